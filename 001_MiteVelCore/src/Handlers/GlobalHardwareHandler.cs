@@ -1,0 +1,22 @@
+using MiteVel.Core.Providers;
+
+namespace MiteVel.Core.Handlers
+{
+    /// <summary>
+    /// Handles all global hardware actions.
+    /// </summary>
+    [Handler("hardware", "global")]
+    public class GlobalHardwareHandler : HardwareHandler
+    {
+        /// <summary>
+        /// Uses the app-wide resource providers, like the other global handlers.
+        /// </summary>
+        public override EmbeddedResourceProvider Providers => App.Providers;
+
+        /// <summary>
+        /// Global scope, matching the handler attribute.
+        /// </summary>
+        public override string Scope => "global";
+
+    }
+}

@@ -1,0 +1,34 @@
+using MiteVel.Core.Models;
+using Newtonsoft.Json.Linq;
+using System;
+using System.Net;
+
+namespace MiteVel.Core.Handlers.Http
+{
+    public class RouteHandlerException : HandlerException
+    {
+        /// <summary>
+        /// Left at the default value of 0 when a null error model is given.
+        /// </summary>
+        public HttpStatusCode StatueCode { get; }
+
+        /// <summary>
+        /// The message becomes the exception's JSON payload as a string token.
+        /// </summary>
+        public RouteHandlerException(HttpStatusCode statueCode, string message = null, Exception innerException = null) : base((JToken)message, innerException)
+        {
+            StatueCode = statueCode;
+        }
+
+        /// <summary>
+        /// Status comes from the error model, which is also the payload.
+        /// </summary>
+        public RouteHandlerException(HttpResponseErrorModel error, Exception innerException = null) : base((object)error, innerException)
+        {
+            if (error != null)
+            {
+                StatueCode = error.Status;
+            }
+        }
+    }
+}

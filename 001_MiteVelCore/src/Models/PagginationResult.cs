@@ -1,0 +1,19 @@
+using Newtonsoft.Json;
+
+namespace MiteVel.Core.Models
+{
+    /// <summary>
+    /// One page of results together with the total count.
+    /// </summary>
+    public class PagginationResult<T>
+    {
+        [JsonProperty("total")]
+        public int Total { get; set; }
+
+        [JsonProperty("currentPage")]
+        public int CurrentPage { get; set; }
+
+        [JsonProperty("data")]
+        public T Data { get; set; }
+    }
+}

@@ -1,0 +1,19 @@
+using Newtonsoft.Json;
+
+namespace MiteVel.Core.Models.UI
+{
+    /// <summary>
+    /// When PreferEmbeded is false, the page opens in the external browser.
+    /// </summary>
+    public class OpenUrlRequestModel
+    {
+        [JsonProperty("url")]
+        public string URL { get; set; }
+
+        [JsonProperty("preferEmbeded")]
+        public bool PreferEmbeded { get; set; }
+
+        [JsonProperty("darkMode")]
+        public bool DarkMode { get; set; }
+    }
+}

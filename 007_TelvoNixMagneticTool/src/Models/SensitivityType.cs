@@ -1,0 +1,11 @@
+namespace TelvoNix.MagneticTool.Models
+{
+    /// <summary>
+    /// Measurement sensitivity mode, either AC or DC.
+    /// </summary>
+    public enum SensitivityType
+    {
+        Ac,
+        Dc
+    }
+}

@@ -1,0 +1,26 @@
+using System.Threading.Tasks;
+using MiteVel.Core;
+using MiteVel.Core.Handlers;
+using MiteVel.Core.Models;
+using MiteVel.Core.Providers;
+using Newtonsoft.Json.Linq;
+
+namespace TelvoNix.Podcast.Handlers
+{
+    [Handler("http", ModuleConstants.SCOPE)]
+    public class PodcastHttpHandler : HttptHandler
+    {
+        public override EmbeddedResourceProvider Providers => PodcastModule.Providers;
+        public override string Scope => ModuleConstants.SCOPE;
+        /// <summary>
+        /// Interface definitions are fetched with GET and the response is marked handled.
+        /// </summary>
+        public override Task<JToken> UI(HttpRequestDataModel request) => Send("get", request, isHandledResponse: true
+        );
+        /// <summary>
+        /// Locale data follows the same GET, handled-response path as UI.
+        /// </summary>
+        public override Task<JToken> Locale(HttpRequestDataModel request) => Send("get", request, isHandledResponse: true
+        );
+    }
+}

@@ -1,0 +1,35 @@
+using MiteVel.Core.Helpers;
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+
+namespace MiteVel.AudioPlayer
+{
+    public static class ImageUtility
+    {
+        private static readonly AsyncLock dowloadingLock = new AsyncLock();
+        /// <summary>
+        /// Cache keyed by the bare url, without the crop query, and never evicted.
+        /// </summary>
+        private static readonly Dictionary<string, byte[]> downloadedImages = new Dictionary<string, byte[]>();
+
+        /// <summary>
+        /// The lock serialises callers, so a second request for the same url waits and then reads
+        /// the cache instead of downloading again.
+        /// </summary>
+        public static async Task<byte[]> GetImageArrayFromUrl(string url)
+        {
+            using var avc = await dowloadingLock.LockAsync();
+            if (downloadedImages.ContainsKey(url))
+            {
+                return downloadedImages[url];
+            }
+            using var client = new System.Net.WebClient();
+            // The crop and width query is appended to the url, so a url that already has a query
+            // string gets a second question mark.
+            var buffer = await client.DownloadDataTaskAsync(url + "?mode=crop&width=800");
+            downloadedImages.Add(url, buffer);
+            return buffer;
+        }
+    }
+}

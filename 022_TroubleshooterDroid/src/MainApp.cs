@@ -1,0 +1,49 @@
+using System;
+using Android.App;
+using Android.Runtime;
+using RALNEZOInstaller.Mobile.Core;
+using RALNEZOInstaller.Mobile.Core.Droid;
+using TelvoNix.Troubleshooter;
+
+namespace Troubleshooter.Droid
+{
+    [Application(Debuggable = false, UsesCleartextTraffic = false)]
+    public class MainApp : Application
+    {
+        public static MainApp Current;
+
+        protected MainApp(IntPtr javaReference, JniHandleOwnership transfer)
+            : base(javaReference, transfer)
+        {
+            Current = this;
+        }
+
+        public override void OnCreate()
+        {
+            base.OnCreate();
+
+            App.OnDebugOutput = DebugOutput;
+            
+            var appConfig =
+                new AppConfig
+                {
+                    AppScope = "troubleshooter",
+                    AppProviders = TroubleshooterModule.Providers,
+                    RalnezoInstallerWebAppBaseUrl = GetString(Resource.String.RalnezoInstallerWebAppBaseUrl),
+                    RalnezoInstallerApiHost = GetString(Resource.String.RalnezoInstallerApiHost),
+                    RalnezoInstallerDravavexToken = GetString(Resource.String.RalnezoInstallerDravavexToken)
+                };
+
+            AndroidHost.Initialize(this, appConfig);
+
+            App.Initialize<AndroidHost>(appConfig, providerAssemblies: new[] { typeof(TroubleshooterModule).Assembly });
+        }
+
+        public static void DebugOutput(Func<object> action)
+        {
+#if DEBUG
+            System.Diagnostics.Trace.WriteLine(action());
+#endif
+        }
+    }
+}
