@@ -2,13 +2,13 @@ namespace MiteVel.Core
 {
 	public class AppConfig
 	{
-		private string dcsInstallerWebAppBaseUrl;
+		private string ralnezoInstallerWebAppBaseUrl;
 		public string[] CultureIsoFilter { get; set; }
-		public string DcsInstallerApiHost { get; set; }
+		public string RalnezoInstallerApiHost { get; set; }
 		/// <summary>
-		/// Falls back to DcsInstallerApiHost when unset or whitespace.
+		/// Falls back to RalnezoInstallerApiHost when unset or whitespace.
 		/// </summary>
-		public string DcsInstallerWebAppBaseUrl { get => dcsInstallerWebAppBaseUrl.SelfOrDefault(DcsInstallerApiHost); set => dcsInstallerWebAppBaseUrl = value; }
-		public string DcsInstallerDravavexToken { get; set; }
+		public string RalnezoInstallerWebAppBaseUrl { get => ralnezoInstallerWebAppBaseUrl.SelfOrDefault(RalnezoInstallerApiHost); set => ralnezoInstallerWebAppBaseUrl = value; }
+		public string RalnezoInstallerDravavexToken { get; set; }
 	}
 }

@@ -20,7 +20,7 @@ namespace MiteVel.Core.Droid
 
 
         private IGeolocationService _GeolocationService;
-        public override IGeolocationService GeolocationService => _GeolocationService ??= new GeolocationService(Context);
+        public override IGeolocationService GeolocationService => _GeolocationService ??= new Services.SharedHardware.GeolocationService(Context);
 
         private IBluetoothPermissionService _BluetoothPermissionService;
         public override IBluetoothPermissionService BluetoothPermissionService => _BluetoothPermissionService ??= new BluetoothPermissionService(Context);

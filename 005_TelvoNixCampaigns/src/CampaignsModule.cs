@@ -2,8 +2,6 @@ using System;
 using System.Reflection;
 using Autofac;
 using MiteVel.Core;
-using MiteVel.Core.IO;
-using MiteVel.Core.Navigation.Tile;
 using MiteVel.Core.Providers;
 
 namespace TelvoNix.Campaigns

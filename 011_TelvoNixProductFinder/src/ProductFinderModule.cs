@@ -1,6 +1,5 @@
 using Autofac;
 using MiteVel.Core;
-using MiteVel.Core.Contracts;
 using MiteVel.Core.Providers;
 using System;
 using System.Reflection;

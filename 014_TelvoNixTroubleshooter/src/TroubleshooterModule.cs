@@ -1,9 +1,9 @@
 using System;
 using System.Reflection;
 using Autofac;
-using DCSInstaller.Mobile.Core;
-using DCSInstaller.Mobile.Core.Models;
-using DCSInstaller.Mobile.Core.Providers;
+using MiteVel.Core;
+using MiteVel.Core.Models;
+using MiteVel.Core.Providers;
 
 namespace TelvoNix.Troubleshooter
 {

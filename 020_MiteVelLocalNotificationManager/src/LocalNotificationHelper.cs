@@ -12,7 +12,7 @@ namespace MiteVel.LocalNotificationManager
     public static class LocalNotificationHelper
     {
         private static System.Random radnomizer = new Random(Guid.NewGuid().GetHashCode());
-        private static readonly string notificationIdKey = "notifications";
+        private static readonly string notificationIdKey = "localNotificationIds";
         private static readonly AsyncLock readWriteLock = new AsyncLock();
 
         /// <summary>
@@ -21,9 +21,9 @@ namespace MiteVel.LocalNotificationManager
         /// <returns></returns>
         public static int GenerateNotificationId()
         {
-            // The two dates are equal, so their difference is zero and the id is just the random
-            // value, from 0 to 2061083645; it always fits in an int.
-            return (int)(DateTime.UtcNow.Date - DateTime.UtcNow.Date).TotalMilliseconds + radnomizer.Next(0, 2061083646);
+            // Milliseconds since midnight UTC (below 86400000) plus a random value below 2061083646,
+            // so the sum always fits in an int.
+            return (int)(DateTime.UtcNow - DateTime.UtcNow.Date).TotalMilliseconds + radnomizer.Next(0, 2061083646);
         }
 
         /// <summary>

@@ -1,8 +1,7 @@
 using Android.App;
 using Android.Content.PM;
 using Android.Runtime;
-using RALNEZOInstaller.Mobile.Core.Droid.WebActivity;
-using TelvoNix.Troubleshooter.Views;
+using MiteVel.Core.Droid.WebActivity;
 
 namespace Troubleshooter.Droid
 {

@@ -1,8 +1,8 @@
 using System;
 using Android.App;
 using Android.Runtime;
-using RALNEZOInstaller.Mobile.Core;
-using RALNEZOInstaller.Mobile.Core.Droid;
+using MiteVel.Core;
+using MiteVel.Core.Droid;
 using TelvoNix.Troubleshooter;
 
 namespace Troubleshooter.Droid
@@ -27,8 +27,6 @@ namespace Troubleshooter.Droid
             var appConfig =
                 new AppConfig
                 {
-                    AppScope = "troubleshooter",
-                    AppProviders = TroubleshooterModule.Providers,
                     RalnezoInstallerWebAppBaseUrl = GetString(Resource.String.RalnezoInstallerWebAppBaseUrl),
                     RalnezoInstallerApiHost = GetString(Resource.String.RalnezoInstallerApiHost),
                     RalnezoInstallerDravavexToken = GetString(Resource.String.RalnezoInstallerDravavexToken)
@@ -36,7 +34,7 @@ namespace Troubleshooter.Droid
 
             AndroidHost.Initialize(this, appConfig);
 
-            App.Initialize<AndroidHost>(appConfig, providerAssemblies: new[] { typeof(TroubleshooterModule).Assembly });
+            App.Initialize<AndroidHost>(appConfig, handlerAssemblies: new[] { typeof(TroubleshooterModule).Assembly });
         }
 
         public static void DebugOutput(Func<object> action)

@@ -48,7 +48,7 @@ namespace MiteVel.Core.Handlers
         [Http.Route("modules", "get", "post")]
         public async Task<JToken> Modules(HttpRequestDataModel request)
         {
-            var response = await Send("GET", request, isInternalTraffic: true);
+            var response = await Send("GET", request, bypassInternalRoutes: true);
 
             // The backend must return an array of objects, each with an "id" that matches a
             // handler scope.
@@ -73,7 +73,7 @@ namespace MiteVel.Core.Handlers
                 // time.
                 using (var cancellatonSource = new CancellationTokenSource(TimeSpan.FromSeconds(10)))
                 {
-                    return await Send("get", request, isInternalTraffic: true, cancellationToken: cancellatonSource.Token);
+                    return await Send("get", request, bypassInternalRoutes: true, cancellationToken: cancellatonSource.Token);
                 }
             }
             catch

@@ -172,7 +172,7 @@ namespace MiteVel.Core.Handlers
 			{
 				App.LogInfo($"Updating local database of http handler '{Scope}'");
 				// extract zip to temp db file
-				ZipHelper.ExtractToDirectory(dbZipStream, tempRootDbFile, overwriteFiles: true);
+				ZipHelper.ExtractToDirectory(dbZipStream, tempRootDbFile, cleanDestinationDirectory: true);
 
 				if (validateDb)
 				{
@@ -281,7 +281,7 @@ namespace MiteVel.Core.Handlers
 
 			// Defaults to "1" when the request gives no maxDbVersion.
 			string maxDbVersion = "1";
-			request?.QueryParams.TryGetValue("maxDbVersion", out maxDbVersion);
+			if (request?.QueryParams.TryGetValue("maxDbVersion", out string requestedMaxDbVersion) == true) maxDbVersion = requestedMaxDbVersion;
 
 			var info = GetDbInfo();
 			var responseToken = await Get(new HttpRequestDataModel()
@@ -340,7 +340,7 @@ namespace MiteVel.Core.Handlers
 								 file,
 								 new FileDownloadProgress(progress =>
 								 {
-									 UpdateDownloadTaskProgress = progress;
+									 UpdateDownloadTaskProgress = progress * 100;
 								 }), cancelationToken);
 						 }
 						 // A cancellation that lands after the download completes still stops the
@@ -377,7 +377,7 @@ namespace MiteVel.Core.Handlers
 						 IOHelper.DeleteFileIfExists(tempFileName);
 					 }
 
-				 }, callerMemberName: $"ContentUpdate_{IOScope}_{DateTime.Now.Ticks}");
+				 }, taskName: $"ContentUpdate_{IOScope}_{DateTime.Now.Ticks}");
 			}
 			catch
 			{

@@ -1,4 +1,3 @@
-using MiteVel.Core.Models.Culture;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.Collections.Generic;

@@ -18,5 +18,10 @@ namespace MiteVel.Core.Providers
         /// Built on first access from the zip resource of the given assembly.
         /// </summary>
         public LocaleProvider Locale => _Locale ?? (_Locale = new LocaleProvider(Assembly, "resources.locale.zip"));
+
+        /// <summary>
+        /// Built on first access from the ui json resource of the given assembly.
+        /// </summary>
+        public JObjectCacheProvider UI => _UI ?? (_UI = new JObjectCacheProvider(() => Assembly.GetUIResources()));
     }
 }

@@ -18,7 +18,7 @@ namespace MiteVel.Core.Droid.Services
         }
 
         /// <summary>
-        /// Disabled notifications come back with EnableNotifications as the required action;
+        /// Disabled notifications come back with EnableNotificationAccess as the required action;
         /// enabled ones come back with a null action.
         /// </summary>
         public Task<NotificationPermissionResult> CheckNotificationPermission()
@@ -33,7 +33,7 @@ namespace MiteVel.Core.Droid.Services
             }
             else 
             {
-                result.ActionRequired = NotificationPermissionAction.EnableNotifications;
+                result.ActionRequired = NotificationPermissionAction.EnableNotificationAccess;
                 result.IsEnabled = false;
             }
 

@@ -1,10 +1,6 @@
 using System.Net.Http;
 using MiteVel.Core;
-using MiteVel.Core.Debug.DebugOutput;
-using MiteVel.Core.Entitlement;
-using MiteVel.Core.Filter.Interfaces;
 using MiteVel.Core.Handlers;
-using MiteVel.Core.IO;
 using MiteVel.Core.Providers;
 
 namespace TelvoNix.Campaigns.Handlers

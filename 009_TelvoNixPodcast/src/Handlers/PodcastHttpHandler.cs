@@ -13,14 +13,14 @@ namespace TelvoNix.Podcast.Handlers
         public override EmbeddedResourceProvider Providers => PodcastModule.Providers;
         public override string Scope => ModuleConstants.SCOPE;
         /// <summary>
-        /// Interface definitions are fetched with GET and the response is marked handled.
+        /// Interface definitions are fetched from the server with GET, bypassing the internal routes.
         /// </summary>
-        public override Task<JToken> UI(HttpRequestDataModel request) => Send("get", request, isHandledResponse: true
+        public override Task<JToken> UI(HttpRequestDataModel request) => Send("get", request, bypassInternalRoutes: true
         );
         /// <summary>
-        /// Locale data follows the same GET, handled-response path as UI.
+        /// Locale data follows the same GET to the server as UI.
         /// </summary>
-        public override Task<JToken> Locale(HttpRequestDataModel request) => Send("get", request, isHandledResponse: true
+        public override Task<JToken> Locale(HttpRequestDataModel request) => Send("get", request, bypassInternalRoutes: true
         );
     }
 }

@@ -1,6 +1,6 @@
-using DCSInstaller.Mobile.Core.Handlers;
-using DCSInstaller.Mobile.Core.Models;
-using DCSInstaller.Mobile.Core.Providers;
+using MiteVel.Core.Handlers;
+using MiteVel.Core.Models;
+using MiteVel.Core.Providers;
 
 namespace TelvoNix.Troubleshooter.Handlers
 {

@@ -2,18 +2,18 @@ using DCSInstaller.Core.Data;
 using DCSInstaller.Core.Troubleshooter;
 using DCSInstaller.Core.Troubleshooter.Models.Dto;
 using DCSInstaller.Core.Troubleshooter.Models;
-using DCSInstaller.Mobile.Core.Extensions;
-using DCSInstaller.Mobile.Core.Handlers;
-using DCSInstaller.Mobile.Core.Handlers.Http;
-using DCSInstaller.Mobile.Core.Models;
-using DCSInstaller.Mobile.Core.Providers;
+using MiteVel.Core.Extensions;
+using MiteVel.Core.Handlers;
+using MiteVel.Core.Handlers.Http;
+using MiteVel.Core.Models;
+using MiteVel.Core.Providers;
 using Newtonsoft.Json.Linq;
 using SQLite;
 using System;
 using System.Linq;
 using System.Net;
 using System.Threading.Tasks;
-using DCSInstaller.Mobile.Core;
+using MiteVel.Core;
 
 namespace TelvoNix.Troubleshooter.Handlers
 {

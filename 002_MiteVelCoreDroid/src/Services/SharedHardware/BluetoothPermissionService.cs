@@ -45,7 +45,7 @@ public class BluetoothPermissionService : IBluetoothPermissionService
 		// A disabled location service still counts as permitted here; only a missing location
 		// grant or the manifest Bluetooth permission blocks access.
 		var hasBluetoothLocationPermission = (geoPermissionResult.ActionRequired == null
-											 || geoPermissionResult.ActionRequired == GeolocationPermissionAction.ServiceDisabled)
+											 || geoPermissionResult.ActionRequired == GeolocationPermissionAction.EnableGeolocationService)
 											&& AndroidX.Core.Content.ContextCompat.CheckSelfPermission(Context, BluetoothPermission) == Android.Content.PM.Permission.Granted;
 		var isBluetoothAdapterEnabled = bluetoothAdapter.IsEnabled;
 		//if geolocation is enabled then geoPermissionResult.ActionRequired should be null hence we can confirm that bluetooth is enabled
@@ -64,7 +64,7 @@ public class BluetoothPermissionService : IBluetoothPermissionService
 			return Task.FromResult(new BluetoothPermissionResult
 			{
 				IsEnabled = false,
-				ActionRequired = BluetoothPermissionAction.Request,
+				ActionRequired = BluetoothPermissionAction.RequestPermission,
 			});
 		}
 

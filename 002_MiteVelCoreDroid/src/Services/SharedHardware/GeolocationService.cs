@@ -35,7 +35,7 @@ public class GeolocationService : MiteVel.Core.Services.SharedHardware.Geolocati
 	public Android.App.Application Context { get; set; }
 
 	/// <summary>
-	/// Starts true, so before any request a missing permission is reported as Rationale.
+	/// Starts true, so before any request a missing permission is reported as EnableGeolocationAccess.
 	/// </summary>
 	bool ShouldShowRequestPermissionRationale = true;
 	#endregion
@@ -67,8 +67,8 @@ public class GeolocationService : MiteVel.Core.Services.SharedHardware.Geolocati
 				activity.OnReceivedPermissionRequestResult -= OnReceivedPermissionRequestResult;
 				activity.OnReceivedPermissionRequestResult += OnReceivedPermissionRequestResult;
 
-				// Read before the prompt so CheckPermission can pick Rationale rather than
-				// Request.
+				// Read before the prompt so CheckPermission can pick EnableGeolocationAccess rather than
+				// RequestPermission.
 				ShouldShowRequestPermissionRationale = activity.ShouldShowRequestPermissionRationale(LocationPermission);
 
 				activity?.RequestPermissions(new string[1] { LocationPermission }, REQUEST_LOCATION_PERMISSION);
@@ -122,9 +122,9 @@ public class GeolocationService : MiteVel.Core.Services.SharedHardware.Geolocati
 		// A missing permission takes priority over a disabled service, so only one action is
 		// reported.
 		if (!locationPermissionAccess)
-			result.ActionRequired = ShouldShowRequestPermissionRationale ? GeolocationPermissionAction.Rationale : GeolocationPermissionAction.Request;
+			result.ActionRequired = ShouldShowRequestPermissionRationale ? GeolocationPermissionAction.EnableGeolocationAccess : GeolocationPermissionAction.RequestPermission;
 		else if (!isGeolocationServiceEnabled)
-			result.ActionRequired = GeolocationPermissionAction.ServiceDisabled;
+			result.ActionRequired = GeolocationPermissionAction.EnableGeolocationService;
 
 		return result;
 	}

@@ -1,0 +1,11 @@
+using Android.Webkit;
+
+namespace MiteVel.Core.Droid.Utils
+{
+    public class CustomWebChromeClient : WebChromeClient
+    {
+        public CustomWebChromeClient(IAndroidWebViewWrapper webViewWrapper)
+        {
+        }
+    }
+}

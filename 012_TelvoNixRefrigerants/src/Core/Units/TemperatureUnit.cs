@@ -1,0 +1,9 @@
+namespace RALNEZOInstaller.Core.Units
+{
+    public enum TemperatureUnit
+    {
+        Celsius,
+        Fahrenheit,
+        Kelvin
+    }
+}

@@ -1,0 +1,97 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Threading;
+using System.Threading.Tasks;
+using MiteVel.Core.Handlers;
+using MiteVel.Core.Models;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace MiteVel.Tests.Support
+{
+	/// <summary>One script the app ran in the page: resolve, reject, cancelled or dispatch with its arguments.</summary>
+	public class PageCall
+	{
+		public string Method;
+		public JArray Args;
+		public static PageCall Parse(string script)
+		{
+			var open = script.IndexOf('(');
+			return new PageCall { Method = script.Substring(0, open), Args = JArray.Parse("[" + script.Substring(open + 1, script.Length - open - 2) + "]") };
+		}
+		/// <summary>The result of resolve or the error of reject.</summary>
+		public JToken Value => Args.Count > 2 ? Args[2] : null;
+		public override string ToString() => $"{Method}({string.Join(",", Args)})";
+	}
+
+	/// <summary>The page's side of the bridge: sends request lines, collects what the app runs in the page.</summary>
+	public class Bridge : IWebViewWrapper
+	{
+		static int _NextId;
+		readonly BlockingCollection<PageCall> _Calls = new BlockingCollection<PageCall>();
+		readonly List<PageCall> _Seen = new List<PageCall>();
+
+		public Bridge() => JsRequestHandler = new JsRequestHandler(this);
+
+		public IJsRequestHandler JsRequestHandler { get; }
+		public WebViewUIStatusModel UIStatus { get; } = new WebViewUIStatusModel();
+		public string WebViewUrl => MiteVel.Core.App.Config.RalnezoInstallerWebAppBaseUrl;
+		public Dictionary<string, System.Reflection.MethodInfo> HandlerMethods => Handler.GetHandlerMethods(GetType());
+		public Task<JToken> Respond(string methodName, JToken request, IJsRequestHandler jsRequestHandler, CancellationToken cancellationToken = default)
+			=> Handler.Respond(this, methodName, request, jsRequestHandler, cancellationToken);
+		public void ExecuteJs(string script) => _Calls.Add(PageCall.Parse(script));
+
+		/// <summary>Writes one raw request line to the app.</summary>
+		public Task SendLine(string line) => JsRequestHandler.Respond(line);
+
+		/// <summary>Sends a request and waits for the app's resolve, reject or cancelled of it.</summary>
+		public async Task<PageCall> Send(string handler, string method, string scope, object data = null, string ct = null, bool awaitAnswer = true)
+		{
+			var id = Interlocked.Increment(ref _NextId);
+			var request = new JObject { ["id"] = id, ["handler"] = handler, ["method"] = method, ["scope"] = scope };
+			if (data != null) request["data"] = JToken.FromObject(data);
+			if (ct != null) request["ct"] = ct;
+			var sent = SendLine(request.ToString(Formatting.None));
+			if (!awaitAnswer) return null;
+			var answer = Next(x => x.Method != "dispatch" && x.Args.Count > 1 && x.Args[1].Type == JTokenType.Integer && (int)x.Args[1] == id);
+			await sent;
+			return answer;
+		}
+
+		public async Task<JToken> Resolve(string handler, string method, string scope, object data = null)
+		{
+			var answer = await Send(handler, method, scope, data);
+			Assert.True(answer.Method == "resolve", answer.ToString());
+			return answer.Value;
+		}
+
+		public async Task<JToken> Reject(string handler, string method, string scope, object data = null)
+		{
+			var answer = await Send(handler, method, scope, data);
+			Assert.True(answer.Method == "reject", answer.ToString());
+			return answer.Value;
+		}
+
+		/// <summary>Waits (up to 20 s) for the first script the app runs that matches.</summary>
+		public PageCall Next(Func<PageCall, bool> match, int seconds = 20)
+		{
+			lock (_Seen)
+			{
+				var seen = _Seen.Find(x => match(x));
+				if (seen != null) { _Seen.Remove(seen); return seen; }
+			}
+			var until = DateTime.UtcNow.AddSeconds(seconds);
+			while (_Calls.TryTake(out var call, until - DateTime.UtcNow > TimeSpan.Zero ? until - DateTime.UtcNow : TimeSpan.Zero))
+			{
+				if (match(call)) return call;
+				lock (_Seen) _Seen.Add(call);
+			}
+			throw new TimeoutException("the app ran no matching script in the page");
+		}
+
+		/// <summary>Waits for the next dispatch of the event.</summary>
+		public PageCall Event(string eventName, int seconds = 20) => Next(x => x.Method == "dispatch" && (string)x.Args[0] == eventName, seconds);
+	}
+}

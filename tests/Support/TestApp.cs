@@ -1,0 +1,43 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using Autofac;
+using MiteVel.Core;
+using Xunit;
+
+namespace MiteVel.Tests.Support
+{
+	/// <summary>Tests that start App share its static state, so they run one at a time.</summary>
+	[CollectionDefinition("App", DisableParallelization = true)]
+	public class AppCollection { }
+
+	public static class TestApp
+	{
+		public const string ApiHost = "http://127.0.0.1:5080";
+		public static readonly string DataRoot = Path.Combine(Path.GetTempPath(), "mitevel-tests-" + Environment.ProcessId);
+		static Bridge _Bridge;
+
+		static TestApp()
+		{
+			// App.GetFileRoot and the Essentials stand-in keep the app's files under the home folder.
+			Directory.CreateDirectory(Path.Combine(DataRoot, "Documents"));
+			Environment.SetEnvironmentVariable("HOME", DataRoot);
+			ApiServer.Server.Start(ApiHost);
+		}
+
+		/// <summary>Starts App once, with every module assembly, as the apps join them; returns the page's side.</summary>
+		public static Bridge Start()
+		{
+			if (_Bridge != null) return _Bridge;
+			var modules = Directory.GetFiles(AppContext.BaseDirectory, "TelvoNix.*.dll").Select(Assembly.LoadFrom).ToArray();
+			App.Initialize<TestHost>(new AppConfig { RalnezoInstallerApiHost = ApiHost }, builder =>
+			{
+				foreach (var initializer in modules.SelectMany(x => x.GetExportedTypes())
+					.Where(x => typeof(IModuleInitializer).IsAssignableFrom(x) && !x.IsAbstract && x.GetConstructor(Type.EmptyTypes) != null))
+					((IModuleInitializer)Activator.CreateInstance(initializer)).Initialize(builder);
+			}, modules);
+			return _Bridge = new Bridge();
+		}
+	}
+}
