@@ -55,7 +55,7 @@ namespace MiteVel.Tests.Support
 			if (ct != null) request["ct"] = ct;
 			var sent = SendLine(request.ToString(Formatting.None));
 			if (!awaitAnswer) return null;
-			var answer = Next(x => x.Method != "dispatch" && x.Args.Count > 1 && x.Args[1].Type == JTokenType.Integer && (int)x.Args[1] == id);
+			var answer = await Task.Run(() => Next(x => x.Method != "dispatch" && x.Args.Count > 1 && x.Args[1].Type == JTokenType.Integer && (int)x.Args[1] == id));
 			await sent;
 			return answer;
 		}

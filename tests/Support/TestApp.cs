@@ -14,16 +14,27 @@ namespace MiteVel.Tests.Support
 
 	public static class TestApp
 	{
-		public const string ApiHost = "http://127.0.0.1:5080";
+		/// <summary>The API stand-in, on a free port of this machine.</summary>
+		public static readonly string ApiHost = FreeLocalUrl();
 		public static readonly string DataRoot = Path.Combine(Path.GetTempPath(), "mitevel-tests-" + Environment.ProcessId);
 		static Bridge _Bridge;
 
 		static TestApp()
 		{
 			// App.GetFileRoot and the Essentials stand-in keep the app's files under the home folder.
+			if (Directory.Exists(DataRoot)) Directory.Delete(DataRoot, true);
 			Directory.CreateDirectory(Path.Combine(DataRoot, "Documents"));
 			Environment.SetEnvironmentVariable("HOME", DataRoot);
 			ApiServer.Server.Start(ApiHost);
+		}
+
+		static string FreeLocalUrl()
+		{
+			var listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+			listener.Start();
+			var port = ((System.Net.IPEndPoint)listener.LocalEndpoint).Port;
+			listener.Stop();
+			return $"http://127.0.0.1:{port}";
 		}
 
 		/// <summary>Starts App once, with every module assembly, as the apps join them; returns the page's side.</summary>
