@@ -41,6 +41,7 @@ namespace MiteVel.Tests
 		{
 			var answer = await Route("pressure", "R999", new { temperature = 0 });
 			Assert.Equal("reject", answer.Method);
+			Assert.Contains("R999", (string)answer.Value["statusText"]);
 		}
 
 		[Fact]

@@ -42,7 +42,7 @@ namespace MiteVel.Core.Handlers.Http
         {
             if (HandlerParameters.Length == 0)
             {
-                return (Task<JToken>)Handler.Invoke(handler, null);
+                return (Task<JToken>)Handler.Invoke(handler, BindingFlags.DoNotWrapExceptions, null, null, null);
             }
 
             // A CancellationToken parameter receives the token; every other parameter receives the
@@ -58,7 +58,7 @@ namespace MiteVel.Core.Handlers.Http
             }).ToArray();
 
             // The handler method has to return Task<JToken>, or this cast throws.
-            var result = (Task<JToken>)Handler.Invoke(handler, args);
+            var result = (Task<JToken>)Handler.Invoke(handler, BindingFlags.DoNotWrapExceptions, null, args, null);
 
             return result;
         }
