@@ -5,11 +5,14 @@ using System.Threading.Tasks;
 using MiteVel.Core;
 using MiteVel.Core.Services;
 using MiteVel.Core.Services.SharedHardware;
+using MiteVel.Core.Handlers;
+using MiteVel.DIP;
+using MiteVel.DIP.Models;
 
 namespace MiteVel.Tests.Support
 {
 	/// <summary>The test's own IHost, used until an app's start registers its Android host.</summary>
-	public class TestHost : Host, IHost
+	public class TestHost : Host, IHost, IAuthHost
 	{
 		public static readonly List<string> Log = new List<string>();
 		static void Say(string line) { lock (Log) Log.Add(line); }
@@ -18,6 +21,7 @@ namespace MiteVel.Tests.Support
 		public IDravavexService DravavexService { get; } = new Dravavex();
 		public IHardwareService Hardware { get; } = new HardwareService();
 		public IBackgroundService BackgroundService { get; } = new Background();
+		public IAuthService AuthService { get; } = new SignedOut();
 
 		class Firebase : IFirebaseService
 		{
@@ -46,6 +50,16 @@ namespace MiteVel.Tests.Support
 					catch (Exception ex) { onError?.Invoke(ex); }
 					if (onEnded != null) await onEnded();
 				});
+		}
+
+		/// <summary>Sign-in with no provider behind it: no one is signed in, so the authorized client sends no token.</summary>
+		class SignedOut : AuthService
+		{
+			public SignedOut() : base(null) { }
+			protected override Task<AuthTokens> LoginToAuth0(IWebViewWrapper webViewWrapper = null) => throw new NotSupportedException();
+			protected override Task<AuthTokens> RefreshAuthTokensFromAuth0(string refreshToken) => throw new NotSupportedException();
+			protected override Task<bool> LogoutFromAuth0(IWebViewWrapper webViewWrapper = null) => throw new NotSupportedException();
+			public override UserInfo GetUserInfoFromToken(AuthTokens authTokens) => null;
 		}
 	}
 }
