@@ -12,9 +12,14 @@ namespace MiteVel.Tests
 	[Collection("App")]
 	public class RecentActivitiesTests
 	{
-		readonly Bridge Page = TestApp.Start();
+		readonly Bridge Page = TestApp.Troubleshooter();
 
-		Task<JToken> Save(string name, string timestamp) => Page.Resolve("recentActivities", "save", "global", new { snapshotName = name, scope = "troubleshooter", timestamp, data = new { item = name } });
+		Task<JToken> Save(string name, string timestamp = null)
+		{
+			var snapshot = JObject.FromObject(new { snapshotName = name, scope = "troubleshooter", data = new { item = name } });
+			if (timestamp != null) snapshot["timestamp"] = timestamp;
+			return Page.Resolve("recentActivities", "save", "global", snapshot);
+		}
 
 		Task<JToken> Day(string day) => Page.Resolve("recentActivities", "get-by-date", "global", new { day });
 
@@ -56,7 +61,7 @@ namespace MiteVel.Tests
 		[Fact]
 		public async Task SyncSendsTheUnsyncedOnce()
 		{
-			var ids = new[] { (string)(await Save("c", null))["uniqueId"], (string)(await Save("d", null))["uniqueId"] };
+			var ids = new[] { (string)(await Save("c"))["uniqueId"], (string)(await Save("d"))["uniqueId"] };
 			var first = await Page.Resolve("recentActivities", "sync", "global");
 			Assert.Subset(first["created"].Select(x => (string)x).ToHashSet(), ids.ToHashSet());
 

@@ -3,13 +3,12 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using System.Threading;
+using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using Android.App;
 using MiteVel.Core;
 using MiteVel.Core.Droid.Services;
 using MiteVel.Tests.Support;
-using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Troubleshooter.Droid;
 using Xamarin.Essentials;
@@ -17,82 +16,155 @@ using Xunit;
 
 namespace MiteVel.Tests
 {
-	/// <summary>022 started as the Android stand-in starts it; the page's side of its WebView and the Android log are kept.</summary>
-	public sealed class TroubleshooterApp : IDisposable
-	{
-		public readonly StringWriter Page = new StringWriter(), Log = new StringWriter();
-		public readonly AndroidStandIn Android;
-		int _Id;
-
-		public TroubleshooterApp()
-		{
-			// The API stand-in and the app's data folder.
-			_ = TestApp.DataRoot;
-			Android = AndroidStandIn.Start(typeof(MainApp).Assembly, Page, Log);
-		}
-
-		public static string Text(StringWriter writer)
-		{
-			lock (writer) return writer.ToString();
-		}
-
-		/// <summary>Sends one request line and returns the page's resolve, reject or cancelled of it.</summary>
-		public async Task<PageCall> Send(string handler, string method, string scope, object data = null, string ct = null)
-		{
-			var request = new JObject { ["id"] = Interlocked.Increment(ref _Id), ["handler"] = handler, ["method"] = method, ["scope"] = scope, ["ct"] = ct };
-			if (data != null) request["data"] = JToken.FromObject(data);
-			return PageCall.Parse(await Android.Request(request.ToString(Formatting.None)));
-		}
-
-		public async Task<JToken> Resolve(string handler, string method, string scope, object data = null)
-		{
-			var answer = await Send(handler, method, scope, data);
-			Assert.True(answer.Method == "resolve", answer.ToString());
-			return answer.Value;
-		}
-
-		public void Dispose() => Android.Stop();
-	}
-
-	/// <summary>The jobs of the Troubleshooter app (022), over its web screen's bridge.</summary>
+	/// <summary>The global jobs and the rules they rest on, over the bridge of the Troubleshooter app (022) as the stand-in starts it.</summary>
 	[Collection("App")]
-	public class TroubleshooterAppTests : IClassFixture<TroubleshooterApp>
+	public class TroubleshooterAppTests
 	{
-		readonly TroubleshooterApp App;
-
-		public TroubleshooterAppTests(TroubleshooterApp app) => App = app;
+		readonly Bridge Page = TestApp.Troubleshooter();
 
 		[Fact]
 		public void StartLoadsTheWebAppAddress()
 		{
-			Assert.Equal("http://localhost:5080/", TroubleshooterApp.Text(App.Page).Split(Environment.NewLine)[0]);
+			Assert.Equal("http://localhost:5080/", Page.Shown[0]);
 		}
 
 		[Fact]
-		public async Task StoreKeepsGlobalAndTroubleshooterValues()
+		public async Task BridgeRejectsWhatItCannotAnswer()
 		{
-			await App.Resolve("store", "set", "global", new { data = new { key = "app-test", value = new { n = 1 } } });
-			await App.Resolve("store", "set", "troubleshooter", new { data = new { key = "app-test", value = "no-heat" } });
-			Assert.Equal(1, (int)(await App.Resolve("store", "get", "global", new { data = new { key = "app-test" } }))["n"]);
-			Assert.Equal("no-heat", (string)await App.Resolve("store", "get", "troubleshooter", new { data = new { key = "app-test" } }));
+			await Page.SendLine("{\"handler\":\"store\",\"method\":\"get\",\"scope\":\"global\"}");
+			Assert.Contains("'id'", (string)Page.Event("native.handler.error").Args[1]);
+			await Page.SendLine("{not json");
+			Page.Event("native.handler.error");
+
+			Assert.Contains("No handler registered", (string)await Page.Reject("nothing", "get", "global"));
+			Assert.Contains("does not define method 'nothing'", (string)await Page.Reject("store", "nothing", "global"));
+			Assert.Contains("scope", (string)await Page.Reject("store", "get", null));
 		}
 
 		[Fact]
-		public async Task ConsoleAndAnalyticsReachTheAndroidLog()
+		public async Task CancelEndsAPendingRequest()
 		{
-			await App.Resolve("console", "logInfo", "global", new { message = "hello from the page" });
-			await App.Resolve("analytics", "send", "troubleshooter", new { @event = "Item-Open", data = new { item = "no-heat" } });
-			var log = TroubleshooterApp.Text(App.Log);
-			Assert.Contains("I/DravavexLog: console.log: (global): hello from the page", log);
-			Assert.Contains("I/FA: Logging event: origin=app, name=troubleshooter__item_open, params=Bundle[{item=no-heat}]", log);
+			// An API host that takes the request and never answers.
+			var silent = new TcpListener(IPAddress.Loopback, 0);
+			silent.Start();
+			var apiHost = App.Config.RalnezoInstallerApiHost;
+			App.Config.RalnezoInstallerApiHost = $"http://127.0.0.1:{((IPEndPoint)silent.LocalEndpoint).Port}/";
+			try
+			{
+				var pending = Page.Send("http", "get", "global", new { endpoint = "slow" }, ct: "c1");
+				Assert.True((bool)await Page.Resolve("cancel", "cancel", null, new { ct = "c1" }));
+				Assert.Equal("cancelled", (await pending).Method);
+				Assert.Contains("No cancellation token", (string)await Page.Reject("cancel", "cancel", null, new { ct = "c1" }));
+			}
+			finally
+			{
+				App.Config.RalnezoInstallerApiHost = apiHost;
+				silent.Stop();
+			}
+		}
+
+		[Fact]
+		public async Task StoreKeepsRemovesAndReadsMany()
+		{
+			await Page.Resolve("store", "set", "global", new { data = new { key = "a", value = new { n = 1 } } });
+			await Page.Resolve("store", "set", "troubleshooter", new { data = new { key = "a", value = "no-heat" } });
+			await Page.Resolve("store", "set-multiple", "global", new { data = new { items = new { b = "two", c = 3 } } });
+			var many = await Page.Resolve("store", "get-multiple", "global", new { data = new { keys = new[] { "a", "b", "c" } } });
+			Assert.Equal(1, (int)many["a"]["n"]);
+			Assert.Equal("two", (string)many["b"]);
+			Assert.Equal("no-heat", (string)await Page.Resolve("store", "get", "troubleshooter", new { data = new { key = "a" } }));
+
+			await Page.Resolve("store", "remove", "global", new { data = new { key = "b" } });
+			Assert.Empty($"{await Page.Resolve("store", "get", "global", new { data = new { key = "b" } })}");
+		}
+
+		[Fact]
+		public async Task CultureKeySwitchesTheCulture()
+		{
+			Assert.Equal("en", (string)await Page.Resolve("store", "get", "global", new { data = new { key = "$culture" } }));
+			await Page.Resolve("store", "set", "global", new { data = new { key = "$culture", value = "de" } });
+			try
+			{
+				Assert.Equal("de", App.CurrentCulture);
+				var locale = await Page.Resolve("http", "get", "global", new { endpoint = "locale", @params = new { culture = App.CurrentCulture } });
+				Assert.Equal("Zurück", (string)locale["app"]["back"]);
+				// German lacks this text, so the English one stands.
+				Assert.Equal("You are offline", (string)locale["app"]["offline"]);
+			}
+			finally
+			{
+				await Page.Resolve("store", "set", "global", new { data = new { key = "$culture", value = "en" } });
+			}
+		}
+
+		[Fact]
+		public async Task UiListsOnlyAllowedCultures()
+		{
+			App.Config.CultureIsoFilter = new[] { "en", "de" };
+			try
+			{
+				var ui = await Page.Resolve("http", "get", "global", new { endpoint = "ui" });
+				Assert.Equal(new[] { "en", "de" }, ((JObject)ui["cultures"]).Properties().Select(x => x.Name));
+				Assert.Equal(TestApp.ApiHost + "/", (string)ui["appConfigs"]["ralnezoInstallerApiHost"]);
+			}
+			finally
+			{
+				App.Config.CultureIsoFilter = null;
+			}
+		}
+
+		[Fact]
+		public async Task HttpOnlyReachesTheApiHost()
+		{
+			Assert.Contains("not allowed", (string)await Page.Reject("http", "get", "global", new { endpoint = "http://example.com/api/global/x" }));
+			Assert.Contains("Protocol-relative", (string)await Page.Reject("http", "get", "global", new { endpoint = "//example.com/x" }));
+
+			await Page.Resolve("http", "post", "global", new { endpoint = "notes", data = new { text = "hello" } });
+			Assert.Equal("hello", (string)(await Page.Resolve("http", "get", "global", new { endpoint = $"{TestApp.ApiHost}/api/global/notes" }))["text"]);
+			Assert.Equal(404, (int)(await Page.Reject("http", "get", "global", new { endpoint = "never-posted" }))["status"]);
+		}
+
+		[Fact]
+		public async Task OfflineStopsOnlyCallsThatLeaveTheApp()
+		{
+			Connectivity.NetworkAccess = NetworkAccess.None;
+			try
+			{
+				Assert.True((bool)await Page.Resolve("hardware", "is-offline", "global"));
+				Assert.Equal(408, (int)(await Page.Reject("http", "get", "global", new { endpoint = "notes" }))["status"]);
+				Assert.NotNull(await Page.Resolve("http", "get", "global", new { endpoint = "ui" }));
+			}
+			finally
+			{
+				Connectivity.NetworkAccess = NetworkAccess.Internet;
+			}
+		}
+
+		[Fact]
+		public async Task ModulesAndRegionInfoComeFromTheApi()
+		{
+			Assert.Equal(new[] { "troubleshooter" }, (await Page.Resolve("http", "get", "global", new { endpoint = "modules" })).Select(x => (string)x["id"]));
+			Assert.Equal("DE", (string)(await Page.Resolve("http", "get", "global", new { endpoint = "region-info" }))["iso2"]);
+		}
+
+		[Fact]
+		public async Task AnalyticsAndConsoleReachTheAndroidLog()
+		{
+			await Page.Resolve("analytics", "send", "troubleshooter", new { @event = "Item-Open", data = new { item = "no-heat" } });
+			Page.WaitForLog("I/FA: Logging event: origin=app, name=troubleshooter__item_open, params=Bundle[{item=no-heat}]");
+			Assert.Contains("required", (string)await Page.Reject("analytics", "send", "global", new { @event = "" }));
+			Assert.Contains("does not match", (string)await Page.Reject("analytics", "send", "global", new { @event = new string('x', 40) }));
+
+			await Page.Resolve("console", "logInfo", "global", new { message = "hello from the page" });
+			Page.WaitForLog("I/DravavexLog: console.log: (global): hello from the page");
 		}
 
 		[Fact]
 		public async Task NavigationReachesThePageOnceReady()
 		{
-			Assert.True((bool)await App.Resolve("navigation", "navigation-ready", "global", true));
-			await MiteVel.Core.App.GlobalNavigationHandler.NavigateToRoute("/no-heat?from=test");
-			Assert.Contains("dispatch(\"native.host.ui.global.navigate\",{\"Url\":\"/no-heat?from=test\",\"IsInternalTraffic\":false})", TroubleshooterApp.Text(App.Page));
+			Assert.True((bool)await Page.Resolve("navigation", "navigation-ready", "global", true));
+			await App.GlobalNavigationHandler.NavigateToRoute("/no-heat?from=test");
+			Assert.Equal("/no-heat?from=test", (string)Page.Event("native.host.ui.global.navigate").Args[1]["Url"]);
 		}
 
 		[Fact]
@@ -104,11 +176,10 @@ namespace MiteVel.Tests
 			Barometer.PressureInHectopascals = 950;
 			try
 			{
-				Assert.False((bool)await App.Resolve("hardware", "is-offline", "global"));
-				Assert.True((bool)await App.Resolve("hardware", "vibrate", "global", 200));
-				Assert.Equal(48.2, (double)(await App.Resolve("hardware", "geolocation", "global", new { accuracy = "high", timeout = 5 }))["latitude"]);
-				Assert.Equal("Wien", (string)(await App.Resolve("hardware", "placemark", "global", new { latitude = 48.1, longitude = 16.3 }))["locality"]);
-				Assert.Equal(95000, (double)await App.Resolve("hardware", "get-relative-pressure", "global", 1));
+				Assert.True((bool)await Page.Resolve("hardware", "vibrate", "global", 200));
+				Assert.Equal(48.2, (double)(await Page.Resolve("hardware", "geolocation", "global", new { accuracy = "high", timeout = 5 }))["latitude"]);
+				Assert.Equal("Wien", (string)(await Page.Resolve("hardware", "placemark", "global", new { latitude = 48.1, longitude = 16.3 }))["locality"]);
+				Assert.Equal(95000, (double)await Page.Resolve("hardware", "get-relative-pressure", "global", 1));
 			}
 			finally
 			{
@@ -119,72 +190,8 @@ namespace MiteVel.Tests
 		}
 
 		[Fact]
-		public async Task GeolocationPermissionIsAskedOnTheWebScreen()
-		{
-			var before = await App.Resolve("hardware", "geopermission", "global");
-			Assert.False((bool)before["isEnabled"]);
-			Assert.Equal("enableGeolocationAccess", (string)before["actionRequired"]);
-
-			Assert.True((bool)await App.Resolve("hardware", "ask-geopermission", "global"));
-			var after = await App.Resolve("hardware", "geopermission", "global");
-			Assert.True((bool)after["isEnabled"]);
-			Assert.Equal(JTokenType.Null, after["actionRequired"].Type);
-		}
-
-		[Fact]
-		public async Task HttpServesUiLocaleModulesAndRegionInfo()
-		{
-			try
-			{
-				Assert.Equal("http://localhost:5080/", (string)(await App.Resolve("http", "get", "global", new { endpoint = "ui" }))["appConfigs"]["ralnezoInstallerApiHost"]);
-				Assert.Equal("Zurück", (string)(await App.Resolve("http", "get", "global", new { endpoint = "locale", @params = new { culture = "de" } }))["app"]["back"]);
-				Assert.Equal(new[] { "troubleshooter" }, (await App.Resolve("http", "get", "global", new { endpoint = "modules" })).Select(x => (string)x["id"]));
-				Assert.Equal("DE", (string)(await App.Resolve("http", "get", "global", new { endpoint = "region-info" }))["iso2"]);
-			}
-			finally
-			{
-				await App.Resolve("store", "set", "global", new { data = new { key = "$culture", value = "en" } });
-			}
-		}
-
-		[Fact]
-		public async Task CancelEndsAPendingRequest()
-		{
-			// An API host that takes the request and never answers.
-			var silent = new TcpListener(IPAddress.Loopback, 0);
-			silent.Start();
-			var apiHost = MiteVel.Core.App.Config.RalnezoInstallerApiHost;
-			MiteVel.Core.App.Config.RalnezoInstallerApiHost = $"http://127.0.0.1:{((IPEndPoint)silent.LocalEndpoint).Port}/";
-			try
-			{
-				var pending = App.Send("http", "get", "global", new { endpoint = "notes" }, ct: "app-c1");
-				Assert.True((bool)await App.Resolve("cancel", "cancel", null, new { ct = "app-c1" }));
-				Assert.Equal("cancelled", (await pending).Method);
-			}
-			finally
-			{
-				MiteVel.Core.App.Config.RalnezoInstallerApiHost = apiHost;
-				silent.Stop();
-			}
-		}
-
-		[Fact]
-		public async Task TroubleshooterInitAndGetItem()
-		{
-			Assert.True((bool)await App.Resolve("http", "init", "troubleshooter"));
-			var item = await App.Resolve("http", "get", "troubleshooter", new { endpoint = "get-item", @params = new { url = "no-heat", culture = "en" } });
-			Assert.Equal("No heating", (string)item["title"]);
-		}
-	}
-
-	/// <summary>022 run on typed lines, as `dotnet run --project 022_TroubleshooterDroid` runs it.</summary>
-	[Collection("App")]
-	public class TroubleshooterAppRunTests
-	{
-		[Fact]
 		public void RunAnswersEachLineAndStopsAtTheEndOfInput()
 		{
-			_ = TestApp.DataRoot;
 			var page = new StringWriter();
 			var input = new StringReader("{\"id\":1,\"handler\":\"hardware\",\"method\":\"is-offline\",\"scope\":\"global\"}\n");
 			Assert.Equal(0, AndroidStandIn.Run(typeof(MainApp).Assembly, input, page, new StringWriter()));

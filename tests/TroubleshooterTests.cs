@@ -19,7 +19,7 @@ namespace MiteVel.Tests
 	{
 		const string Scope = "troubleshooter";
 		static readonly string PackageFile = Path.Combine(ApiServer.Server.DataRoot, Scope, "db.zip");
-		readonly Bridge Page = TestApp.Start();
+		readonly Bridge Page = TestApp.Troubleshooter();
 
 		static TroubleshooterHttpHandler Handler => App.GetRegisteredHandler<TroubleshooterHttpHandler>("http", Scope);
 
@@ -35,6 +35,17 @@ namespace MiteVel.Tests
 			var answer = await Route(endpoint, @params, method);
 			Assert.True(answer.Method == "resolve", answer.ToString());
 			return answer.Value;
+		}
+
+		/// <summary>Asks get-update-task-status, as the page does, until the update has ended.</summary>
+		async Task<JToken> UpdateTaskEnded()
+		{
+			for (var i = 0; ; i++)
+			{
+				var status = await Resolve("get-update-task-status");
+				if (i == 100 || status["UpdateTaskState"].ToObject<UpdateTaskState>() is UpdateTaskState.Succeeded or UpdateTaskState.Failed) return status;
+				await Task.Delay(100);
+			}
 		}
 
 		[Fact]
@@ -74,15 +85,6 @@ namespace MiteVel.Tests
 		}
 
 		[Fact]
-		public async Task StoreAndAnalytics()
-		{
-			await Page.Resolve("store", "set", Scope, new { data = new { key = "lastItem", value = "no-heat" } });
-			Assert.Equal("no-heat", (string)await Page.Resolve("store", "get", Scope, new { data = new { key = "lastItem" } }));
-			await Page.Resolve("analytics", "send", Scope, new { @event = "item-shown", data = new { url = "no-heat" } });
-			lock (TestHost.Log) Assert.Contains(TestHost.Log, x => x.StartsWith("event troubleshooter__item_shown"));
-		}
-
-		[Fact]
 		public async Task CheckForUpdatesThenDownloadUpdate()
 		{
 			var check = await Resolve("check-for-updates");
@@ -90,7 +92,7 @@ namespace MiteVel.Tests
 			Assert.Equal(new FileInfo(PackageFile).Length, (long)check["PackageSize"]);
 
 			await Resolve("download-update", method: "post");
-			var status = await Resolve("get-update-task-status");
+			var status = await UpdateTaskEnded();
 			Assert.Equal(UpdateTaskState.Succeeded, status["UpdateTaskState"].ToObject<UpdateTaskState>());
 			Assert.Equal(100, (float)status["Progress"]);
 
@@ -115,7 +117,7 @@ namespace MiteVel.Tests
 				ZipFile.CreateFromDirectory(folder, PackageFile);
 
 				await Resolve("download-update", method: "post");
-				var status = await Resolve("get-update-task-status");
+				var status = await UpdateTaskEnded();
 				Assert.Equal(UpdateTaskState.Failed, status["UpdateTaskState"].ToObject<UpdateTaskState>());
 				// The download itself completed; progress is a percentage.
 				Assert.Equal(100, (float)status["Progress"]);

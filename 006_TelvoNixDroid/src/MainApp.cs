@@ -7,7 +7,7 @@ using Android.Runtime;
 using MiteVel.Core;
 using TelvoNix.Droid;
 using TelvoNix.MagneticTool.Droid;
-using TelvoNix.RefSlider.Droid;
+using TelvoNix.Refrigerants;
 using Android.Graphics;
 using AndroidX.Core.Content;
 using Plugin.FirebasePushNotification;
@@ -54,7 +54,7 @@ namespace TelvoNix.Droid
             RALNEZOInstallerAndroidHost.Initialize(this, appConfig);
 
             Modules.Initialize<RALNEZOInstallerAndroidHost>(appConfig, new MiteVel.Core.IModuleInitializer[] {
-                new RefSliderModuleInitializer(),
+                new RefrigerantsModuleInitializer(),
                 new MagneticToolModuleInitializer()
             });
 

@@ -8,7 +8,6 @@ using MiteVel.AudioPlayer.Droid;
 using TelvoNix.Droid.Activities;
 using MiteVel.LocalNotificationManager;
 using MiteVel.LocalNotificationManager.Droid;
-using TelvoNix.Installer.Services;
 using MiteVel.DIP;
 using MiteVel.DIP.Droid;
 

@@ -1,5 +1,6 @@
 using Android.App;
 using Android.Content;
+using MiteVel.AudioPlayer.Droid.Models;
 
 namespace MiteVel.AudioPlayer.Droid
 {

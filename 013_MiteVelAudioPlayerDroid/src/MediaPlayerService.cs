@@ -10,7 +10,6 @@ using Android.Media.Session;
 using Java.Lang;
 using System;
 using Android.Support.V4.Media;
-using Java.IO;
 using Android.Graphics;
 using Android.App;
 using Android.Runtime;
@@ -18,7 +17,6 @@ using AndroidX.Core.App;
 using MiteVel.AudioPlayer.Droid.Models;
 using System.Threading.Tasks;
 using AndroidX.Core.Content;
-using AndroidX.Core.Net;
 using Android.Telephony;
 
 namespace MiteVel.AudioPlayer.Droid

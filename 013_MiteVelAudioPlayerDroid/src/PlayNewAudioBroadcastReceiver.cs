@@ -1,5 +1,6 @@
 using Android.App;
 using Android.Content;
+using MiteVel.AudioPlayer.Droid.Models;
 
 namespace MiteVel.AudioPlayer.Droid
 {
@@ -32,12 +33,12 @@ namespace MiteVel.AudioPlayer.Droid
                 return;
             }
 
-            // The index arrives as a string extra and is parsed; anything that does not parse as
-            // an int is ignored.
-            if (!int.TryParse(intent?.GetStringExtra("CURRENT_AUDIO_LIST_INDEX"), out var intentIndex))
+            // The index arrives as an int extra; a broadcast without one is ignored.
+            if (intent == null || !intent.HasExtra("CURRENT_AUDIO_LIST_INDEX"))
             {
                 return;
             }
+            var intentIndex = intent.GetIntExtra("CURRENT_AUDIO_LIST_INDEX", 0);
 
             if (intentIndex >= 0 && intentIndex < mediaPlayerService.playList.Count)
             {

@@ -16,7 +16,7 @@ namespace TelvoNix.MagneticTool.Droid
             switch (sensorStatus)
             {
                 case SensorStatus.AccuracyMedium:
-                    return MagneticFieldCalibrationAccuracy.Normal;
+                    return MagneticFieldCalibrationAccuracy.Medium;
                 case SensorStatus.AccuracyHigh:
                     return MagneticFieldCalibrationAccuracy.High;
                 default:

@@ -17,7 +17,7 @@ using Android.Webkit;
 
 namespace Android.App
 {
-	public sealed class AndroidStandIn
+	public sealed partial class AndroidStandIn
 	{
 		/// <summary>Runtime permissions: declared ones are granted only once asked for.</summary>
 		private static readonly string[] DangerousPermissions =
@@ -74,6 +74,7 @@ namespace Android.App
 
 			var activityType = types.First(x => x.GetCustomAttribute<ActivityAttribute>(false)?.MainLauncher == true);
 			standIn.Activity = (Activity)Activator.CreateInstance(activityType);
+			standIn.Activity.Intent = new Intent(standIn.Application, activityType).SetAction(Intent.ActionMain);
 			standIn.Activity.PerformCreate(null);
 			standIn.Activity.PerformStart();
 			standIn.Activity.PerformResume();
@@ -158,6 +159,11 @@ namespace Android.App
 		{
 			Context.PowerService => _SystemServices.GetOrAdd(name, _ => new Android.OS.PowerManager()),
 			Context.LocationService => _SystemServices.GetOrAdd(name, _ => new Android.Locations.LocationManager()),
+			Context.AudioService => _SystemServices.GetOrAdd(name, _ => new Android.Media.AudioManager()),
+			Context.MediaSessionService => _SystemServices.GetOrAdd(name, _ => new Android.Media.Session.MediaSessionManager()),
+			Context.NotificationService => _SystemServices.GetOrAdd(name, _ => new NotificationManager()),
+			Context.AlarmService => _SystemServices.GetOrAdd(name, _ => new AlarmManager()),
+			Context.TelephonyService => _SystemServices.GetOrAdd(name, _ => new Android.Telephony.TelephonyManager()),
 			_ => null
 		};
 

@@ -16,7 +16,7 @@ namespace Android.App
 	}
 
 	[AttributeUsage(AttributeTargets.Class, Inherited = false)]
-	public sealed class ActivityAttribute : Attribute
+	public sealed partial class ActivityAttribute : Attribute
 	{
 		public string Label { get; set; }
 		public string Theme { get; set; }
@@ -41,7 +41,7 @@ namespace Android.App
 		public virtual void OnTerminate() { }
 	}
 
-	public class Activity : ContextWrapper
+	public partial class Activity : ContextWrapper
 	{
 		public Activity() { }
 

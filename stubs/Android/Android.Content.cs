@@ -10,7 +10,7 @@ using Android.Runtime;
 
 namespace Android.Content
 {
-	public abstract class Context : Java.Lang.Object
+	public abstract partial class Context : Java.Lang.Object
 	{
 		public const string LocationService = "location";
 		public const string PowerService = "power";
@@ -32,6 +32,7 @@ namespace Android.Content
 		public virtual void StartActivity(Intent intent, Bundle options)
 		{
 			Android.Util.Log.Info("ActivityTaskManager", $"START {intent}");
+			AndroidStandIn.Current.StartActivity(intent);
 		}
 	}
 
@@ -42,7 +43,7 @@ namespace Android.Content
 		protected ContextWrapper(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 	}
 
-	public class Intent : Java.Lang.Object
+	public partial class Intent : Java.Lang.Object
 	{
 	}
 
@@ -60,7 +61,7 @@ namespace Android.Content.Res
 	/// assemblies it references to their names, and the names to the values of the resource files
 	/// (Resources/values/*.xml) embedded in those assemblies.
 	/// </summary>
-	public class Resources : Java.Lang.Object
+	public partial class Resources : Java.Lang.Object
 	{
 		private readonly Dictionary<int, string> _Names = new Dictionary<int, string>();
 		private readonly Dictionary<string, string> _Values = new Dictionary<string, string>();

@@ -5,7 +5,7 @@ using System.Linq;
 
 namespace Android.OS
 {
-	public class Bundle : Java.Lang.Object
+	public partial class Bundle : Java.Lang.Object
 	{
 		private readonly Dictionary<string, object> _Values = new Dictionary<string, object>();
 
@@ -55,6 +55,8 @@ namespace Android.OS
 
 	public enum BuildVersionCodes
 	{
+		N = 24,
+		O = 26,
 		P = 28,
 		Tiramisu = 33
 	}

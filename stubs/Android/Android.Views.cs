@@ -24,7 +24,7 @@ namespace Android.Views
 		Gone = 8
 	}
 
-	public class View : Java.Lang.Object
+	public partial class View : Java.Lang.Object
 	{
 		public View(Context context)
 		{

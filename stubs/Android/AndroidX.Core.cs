@@ -9,8 +9,8 @@ namespace AndroidX.Core.App
 	{
 		public static NotificationManagerCompat From(Context context) => new NotificationManagerCompat();
 
-		/// <summary>The user has not turned the app's notifications off.</summary>
-		public bool AreNotificationsEnabled() => true;
+		/// <summary>As from Android 13: only once the user has allowed POST_NOTIFICATIONS.</summary>
+		public bool AreNotificationsEnabled() => AndroidStandIn.Current.CheckSelfPermission("android.permission.POST_NOTIFICATIONS") == Permission.Granted;
 	}
 
 	public class ActivityCompat : Java.Lang.Object
@@ -22,7 +22,7 @@ namespace AndroidX.Core.App
 
 namespace AndroidX.Core.Content
 {
-	public class ContextCompat : Java.Lang.Object
+	public partial class ContextCompat : Java.Lang.Object
 	{
 		public static Permission CheckSelfPermission(Context context, string permission) =>
 			AndroidStandIn.Current.CheckSelfPermission(permission);

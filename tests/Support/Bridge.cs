@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using Android.App;
 using System.Threading;
 using System.Threading.Tasks;
 using MiteVel.Core.Handlers;
@@ -26,7 +29,10 @@ namespace MiteVel.Tests.Support
 		public override string ToString() => $"{Method}({string.Join(",", Args)})";
 	}
 
-	/// <summary>The page's side of the bridge: sends request lines, collects what the app runs in the page.</summary>
+	/// <summary>
+	/// The page's side of the bridge: sends request lines, collects what the app runs in the page.
+	/// Over an app started as the Android stand-in starts it, or (the test's own IHost) in-process.
+	/// </summary>
 	public class Bridge : IWebViewWrapper
 	{
 		static int _NextId;
@@ -34,6 +40,43 @@ namespace MiteVel.Tests.Support
 		readonly List<PageCall> _Seen = new List<PageCall>();
 
 		public Bridge() => JsRequestHandler = new JsRequestHandler(this);
+
+		public Bridge(Assembly appAssembly)
+		{
+			AppAssembly = appAssembly;
+			Android = AndroidStandIn.Start(appAssembly, new PageWriter(this), Log);
+			MiteVel.Core.App.Config.RalnezoInstallerApiHost = TestApp.ApiHost + "/";
+		}
+
+		public Assembly AppAssembly { get; }
+		public AndroidStandIn Android { get; }
+		/// <summary>The Android log of the app.</summary>
+		public readonly StringWriter Log = new StringWriter();
+		/// <summary>What the page was shown that is no script (the addresses loaded).</summary>
+		public readonly List<string> Shown = new List<string>();
+
+		public string LogText { get { lock (Log) return Log.ToString(); } }
+
+		/// <summary>Waits (up to 10 s) until the Android log holds the text.</summary>
+		public void WaitForLog(string text)
+		{
+			var until = DateTime.UtcNow.AddSeconds(10);
+			while (!LogText.Contains(text) && DateTime.UtcNow < until) Thread.Sleep(20);
+			Assert.Contains(text, LogText);
+		}
+
+		public void Stop() => Android?.Stop();
+
+		class PageWriter : StringWriter
+		{
+			readonly Bridge _Bridge;
+			public PageWriter(Bridge bridge) => _Bridge = bridge;
+			public override void WriteLine(string line)
+			{
+				if (System.Text.RegularExpressions.Regex.IsMatch(line, @"^\w+\(.*\)$")) _Bridge.ExecuteJs(line);
+				else lock (_Bridge.Shown) _Bridge.Shown.Add(line);
+			}
+		}
 
 		public IJsRequestHandler JsRequestHandler { get; }
 		public WebViewUIStatusModel UIStatus { get; } = new WebViewUIStatusModel();
@@ -44,7 +87,7 @@ namespace MiteVel.Tests.Support
 		public void ExecuteJs(string script) => _Calls.Add(PageCall.Parse(script));
 
 		/// <summary>Writes one raw request line to the app.</summary>
-		public Task SendLine(string line) => JsRequestHandler.Respond(line);
+		public Task SendLine(string line) => Android == null ? JsRequestHandler.Respond(line) : Task.Run(() => Android.Send(line));
 
 		/// <summary>Sends a request and waits for the app's resolve, reject or cancelled of it.</summary>
 		public async Task<PageCall> Send(string handler, string method, string scope, object data = null, string ct = null, bool awaitAnswer = true)

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using Android.App;
 using Autofac;
 using MiteVel.Core;
 using Xunit;
@@ -40,7 +41,8 @@ namespace MiteVel.Tests.Support
 		/// <summary>Starts App once, with every module assembly, as the apps join them; returns the page's side.</summary>
 		public static Bridge Start()
 		{
-			if (_Bridge != null) return _Bridge;
+			if (_Bridge != null && _Bridge.Android == null) return _Bridge;
+			_Bridge?.Stop();
 			var modules = Directory.GetFiles(AppContext.BaseDirectory, "TelvoNix.*.dll").Select(Assembly.LoadFrom).ToArray();
 			App.Initialize<TestHost>(new AppConfig { RalnezoInstallerApiHost = ApiHost }, builder =>
 			{
@@ -49,6 +51,17 @@ namespace MiteVel.Tests.Support
 					((IModuleInitializer)Activator.CreateInstance(initializer)).Initialize(builder);
 			}, modules);
 			return _Bridge = new Bridge();
+		}
+
+		/// <summary>The Troubleshooter app (022), started as the Android stand-in starts it.</summary>
+		public static Bridge Troubleshooter() => StartApp(typeof(global::Troubleshooter.Droid.MainApp).Assembly);
+
+		/// <summary>Starts the app as the Android stand-in does, unless it is the one running.</summary>
+		static Bridge StartApp(Assembly appAssembly)
+		{
+			if (_Bridge?.AppAssembly == appAssembly && AndroidStandIn.Current == _Bridge.Android) return _Bridge;
+			_Bridge?.Stop();
+			return _Bridge = new Bridge(appAssembly);
 		}
 	}
 }

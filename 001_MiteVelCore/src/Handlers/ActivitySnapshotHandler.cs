@@ -72,7 +72,7 @@ namespace MiteVel.Core.Handlers
                 snapshot.Longitude = location.Longitude;
                 var placemark = (await App.Host.Hardware.GeocodingService.GetPlacemarksAsync(location)).FirstOrDefault();
                 snapshot.Thoroughfare = placemark?.Thoroughfare;
-                snapshot.CountryLocality = string.Join(", ", new[] { placemark?.Locality, placemark?.CountryName }.Where(x => x.IsNotEmpty()));
+                snapshot.CountryLocality = string.Join(", ", new[] { placemark?.Locality, placemark?.CountryName }.Where(x => x.IsNotEmpty())).NullIfEmpty();
             }
 
             // A saved snapshot is (again) one to send on the next sync.

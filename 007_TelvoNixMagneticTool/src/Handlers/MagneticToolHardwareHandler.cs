@@ -277,7 +277,7 @@ namespace TelvoNix.MagneticTool.Handlers
         public Task<JToken> SetSenisitivity(SetSensitivityRequest setSensitivityRequest)
         {
             // Stored at once. The new value takes effect only while advanced options are on.
-            if (setSensitivityRequest.SensitivityType == SensitivityType.AC)
+            if (setSensitivityRequest.SensitivityType == SensitivityType.Ac)
             {
                 this.acThreshold = setSensitivityRequest.Sensitivity;
                 SetPrefences(PreferencesKeys.AcThreshold, this.acThreshold);

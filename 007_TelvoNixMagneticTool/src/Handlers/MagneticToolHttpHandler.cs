@@ -1,3 +1,4 @@
+using Autofac;
 using System.Threading.Tasks;
 using MiteVel.Core;
 using MiteVel.Core.Handlers;
@@ -45,18 +46,18 @@ namespace TelvoNix.MagneticTool.Handlers
         /// and returns true right after.
         /// </summary>
         [Route("legacy-tests/export", new[] { "get", "post" })]
-        public JToken DownloadLegacyTests()
+        public Task<JToken> DownloadLegacyTests()
         {
             if (!TryGetLegacyTestPhotosExportService(out ILegacyTestPhotosExportService legacyTestPhotosExportService))
             {
-                return false;
+                return Task.FromResult<JToken>(false);
             }
 
             string path = legacyTestPhotosExportService.GetLegacyPhotosFilePath();
 
             App.Host.UIService.ShareFile("Test Photos", path);
 
-            return true;
+            return Task.FromResult<JToken>(true);
         }
 
         private static bool TryGetLegacyTestPhotosExportService(out ILegacyTestPhotosExportService legacyTestPhotosExportService)

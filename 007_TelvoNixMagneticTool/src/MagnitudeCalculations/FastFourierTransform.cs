@@ -81,7 +81,18 @@ namespace TelvoNix.MagneticTool.MagnitudeCalculations
 
             FFT(x);
 
-            return x;
+            // Unpack: the even and odd samples' spectra are (Z[k] + conj(Z[-k])) / 2 and
+            // (Z[k] - conj(Z[-k])) / 2i; bin k of the real signal is even + e^(-2 pi i k / length) * odd.
+            var spectrum = new Complex[x.Length];
+            for (var k = 0; k < x.Length; k++)
+            {
+                var mirror = Complex.Conjugate(x[(x.Length - k) % x.Length]);
+                var even = (x[k] + mirror) / 2;
+                var odd = (x[k] - mirror) / new Complex(0, 2);
+                spectrum[k] = even + Complex.FromPolarCoordinates(1, -2 * Math.PI * k / length) * odd;
+            }
+
+            return spectrum;
         }
 
         /// <summary>
@@ -96,12 +107,15 @@ namespace TelvoNix.MagneticTool.MagnitudeCalculations
             var bits = (int)Math.Log(buffer.Length, 2);
 
             // Bit Reversal pass
-            for (int i = 1; i < buffer.Length / 2; i++)
+            for (int i = 1; i < buffer.Length; i++)
             {
                 int j = BitReverse(i, bits);
-                var temp = buffer[i];
-                buffer[i] = buffer[j];
-                buffer[j] = temp;
+                if (i < j)
+                {
+                    var temp = buffer[i];
+                    buffer[i] = buffer[j];
+                    buffer[j] = temp;
+                }
             }
 
             // DFT pass

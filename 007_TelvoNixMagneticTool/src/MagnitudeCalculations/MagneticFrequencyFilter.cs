@@ -70,7 +70,7 @@ namespace TelvoNix.MagneticTool.MagnitudeCalculations
                 }
 
                 // Trimming here keeps the list from growing past sampleSize.
-                this.values = this.values.TakeLast(sampleSize).ToList();
+                this.values = EnumerableExtensions.TakeLast(this.values, sampleSize).ToList();
 
                 var magnitudes = fft.Magnitude(this.values.Select(v => v.EMF).ToList()).ToArray();
 

@@ -115,7 +115,7 @@ namespace MiteVel.Core.Models.Store
         /// </summary>
         [Column("isSyncFalied")]
         [JsonProperty("isSyncFalied")]
-        public bool IsSyncFailed { get; internal set; }
+        public bool IsSyncFailed { get; set; }
 
         /// <summary>
         /// Database form of Data, limited to 8000 characters by the column attribute.

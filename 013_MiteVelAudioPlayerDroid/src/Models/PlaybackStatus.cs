@@ -1,0 +1,8 @@
+namespace MiteVel.AudioPlayer.Droid.Models
+{
+    public enum PlaybackStatus
+    {
+        PLAYING,
+        PAUSED
+    }
+}

@@ -1,0 +1,124 @@
+using System;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
+using Android.App;
+using Android.Content;
+using MiteVel.Core.Droid;
+using MiteVel.Core.Models;
+using MiteVel.Core.Models.Hardware;
+using MiteVel.Core.Services;
+using MiteVel.LocalNotificationManager;
+using MiteVel.LocalNotificationManager.Droid;
+using MiteVel.Tests.Support;
+using Newtonsoft.Json.Linq;
+using TelvoNix.Droid.Activities;
+using Xunit;
+
+namespace MiteVel.Tests
+{
+	/// <summary>Local notifications through the TelvoNix app's host (ILocalNotificationHost).</summary>
+	[Collection("App")]
+	public class LocalNotificationsTests : IClassFixture<TelvoNixApp>
+	{
+		readonly TelvoNixApp App;
+		readonly ILocalNotificationService Notifications;
+		static NotificationManager Manager => (NotificationManager)Application.Context.GetSystemService(Context.NotificationService);
+
+		public LocalNotificationsTests(TelvoNixApp app)
+		{
+			App = app;
+			Notifications = ((ILocalNotificationHost)MiteVel.Core.App.Host).LocalNotificationService;
+		}
+
+		static bool Posted(int id) => Manager.GetActiveNotifications().Any(x => x.Id == id);
+
+		static bool WaitUntil(Func<bool> condition, int seconds = 10)
+		{
+			var until = DateTime.UtcNow.AddSeconds(seconds);
+			while (!condition() && DateTime.UtcNow < until) Thread.Sleep(20);
+			return condition();
+		}
+
+		[Fact]
+		public void CreatePostsAtOnce()
+		{
+			var id = Notifications.Create("Service due", "Unit 4 needs a check");
+			var posted = Manager.GetActiveNotifications().Single(x => x.Id == id).Notification;
+			Assert.Equal("Service due", posted.Extras.GetString(Notification.ExtraTitle));
+			Assert.Contains($"post id={id}", TelvoNixApp.Text(App.Log));
+		}
+
+		[Fact]
+		public async Task CreateWithTimerPostsWhenTheAlarmFiresAndItsIdIsClearedAfter()
+		{
+			var id = Notifications.Create("Reminder", "Call back", timerSec: 1);
+			Assert.Contains(id, await LocalNotificationHelper.GetSavedNotificationIdsAsync());
+			Assert.False(Posted(id));
+			Assert.True(WaitUntil(() => Posted(id)));
+
+			// The next start of the service clears what has been posted (its due time, kept just after the alarm was set, has passed).
+			await Task.Delay(200);
+			new DroidLocalNotificationService(AndroidHost.Context, typeof(MainActivity));
+			Assert.DoesNotContain(id, await LocalNotificationHelper.GetSavedNotificationIdsAsync());
+		}
+
+		[Fact]
+		public async Task CancelAndCancelAllEndWhatIsPending()
+		{
+			var cancelled = Notifications.Create("One", "cancelled", timerSec: 1);
+			Notifications.Cancel(cancelled);
+			var shown = Notifications.Create("Two", "shown");
+			var pending = Notifications.Create("Three", "pending", timerSec: 1);
+			Notifications.CancelAll();
+			Assert.False(Posted(shown));
+			Assert.True(WaitUntil(() => !LocalNotificationHelper.GetSavedNotificationIdsAsync().Result.Any()));
+
+			await Task.Delay(2000);
+			Assert.False(Posted(cancelled) || Posted(pending));
+		}
+
+		[Fact]
+		public async Task OpeningANotificationWithAnUrlNavigatesThePage()
+		{
+			Assert.True((bool)await App.Resolve("navigation", "navigation-ready", "global", true));
+			var id = Notifications.Create("New campaign", "Spring offers", openUrl: "/campaigns/spring");
+			Manager.GetActiveNotifications().Single(x => x.Id == id).Notification.ContentIntent.Send();
+			TelvoNixApp.WaitFor(App.Page, "dispatch(\"native.host.ui.global.navigate\",{\"Url\":\"/campaigns/spring\",\"IsInternalTraffic\":false})");
+		}
+	}
+
+	/// <summary>Permissions on a fresh start of the TelvoNix app: denied until the user grants them.</summary>
+	[Collection("App")]
+	public class PermissionsTests : IClassFixture<TelvoNixApp>
+	{
+		readonly TelvoNixApp App;
+
+		public PermissionsTests(TelvoNixApp app) => App = app;
+
+		[Fact]
+		public async Task BluetoothIsAskedThroughTheLocationRequestOfTheWebScreen()
+		{
+			var bluetooth = MiteVel.Core.App.Host.Hardware.BluetoothPermissionService;
+			Assert.Equal("enableGeolocationAccess", (string)(await App.Resolve("hardware", "geopermission", "global"))["actionRequired"]);
+			Assert.Equal(BluetoothPermissionAction.RequestPermission, (await bluetooth.CheckPermission()).ActionRequired);
+
+			await bluetooth.AskPermission(App.Screen.JsRequestHandler);
+			Assert.True((bool)(await App.Resolve("hardware", "geopermission", "global"))["isEnabled"]);
+			Assert.True((await bluetooth.CheckPermission()).IsEnabled);
+		}
+
+		[Fact]
+		public async Task NotificationsAreEnabledOnceTheUserAllowsThem()
+		{
+			var notifications = ((INotificationPermissionHost)MiteVel.Core.App.Host).NotificationPermissionService;
+			var before = await notifications.CheckNotificationPermission();
+			Assert.Equal(NotificationPermissionAction.EnableNotificationAccess, before.ActionRequired);
+
+			Assert.True(await notifications.AskNotificationPermission());
+			// The ask shows no prompt: the user allows notifications in the system's settings.
+			App.Android.RequestPermission("android.permission.POST_NOTIFICATIONS");
+			Assert.True((await notifications.CheckNotificationPermission()).IsEnabled);
+		}
+	}
+}
