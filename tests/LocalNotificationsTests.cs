@@ -5,6 +5,7 @@ using System.Threading.Tasks;
 using Android.App;
 using Android.Content;
 using MiteVel.Core.Droid;
+using MiteVel.Core.Droid.WebActivity;
 using MiteVel.Core.Models;
 using MiteVel.Core.Models.Hardware;
 using MiteVel.Core.Services;
@@ -19,17 +20,11 @@ namespace MiteVel.Tests
 {
 	/// <summary>Local notifications through the TelvoNix app's host (ILocalNotificationHost).</summary>
 	[Collection("App")]
-	public class LocalNotificationsTests : IClassFixture<TelvoNixApp>
+	public class LocalNotificationsTests
 	{
-		readonly TelvoNixApp App;
-		readonly ILocalNotificationService Notifications;
+		readonly Bridge Page = TelvoNixApp.Start();
+		static ILocalNotificationService Notifications => ((ILocalNotificationHost)MiteVel.Core.App.Host).LocalNotificationService;
 		static NotificationManager Manager => (NotificationManager)Application.Context.GetSystemService(Context.NotificationService);
-
-		public LocalNotificationsTests(TelvoNixApp app)
-		{
-			App = app;
-			Notifications = ((ILocalNotificationHost)MiteVel.Core.App.Host).LocalNotificationService;
-		}
 
 		static bool Posted(int id) => Manager.GetActiveNotifications().Any(x => x.Id == id);
 
@@ -46,7 +41,7 @@ namespace MiteVel.Tests
 			var id = Notifications.Create("Service due", "Unit 4 needs a check");
 			var posted = Manager.GetActiveNotifications().Single(x => x.Id == id).Notification;
 			Assert.Equal("Service due", posted.Extras.GetString(Notification.ExtraTitle));
-			Assert.Contains($"post id={id}", TelvoNixApp.Text(App.Log));
+			Assert.Contains($"post id={id}", Page.LogText);
 		}
 
 		[Fact]
@@ -81,30 +76,29 @@ namespace MiteVel.Tests
 		[Fact]
 		public async Task OpeningANotificationWithAnUrlNavigatesThePage()
 		{
-			Assert.True((bool)await App.Resolve("navigation", "navigation-ready", "global", true));
+			Assert.True((bool)await Page.Resolve("navigation", "navigation-ready", "global", true));
 			var id = Notifications.Create("New campaign", "Spring offers", openUrl: "/campaigns/spring");
+			// The user opens it: the system sends its content intent.
 			Manager.GetActiveNotifications().Single(x => x.Id == id).Notification.ContentIntent.Send();
-			TelvoNixApp.WaitFor(App.Page, "dispatch(\"native.host.ui.global.navigate\",{\"Url\":\"/campaigns/spring\",\"IsInternalTraffic\":false})");
+			Page.Next(x => x.Method == "dispatch" && (string)x.Args[0] == "native.host.ui.global.navigate" && (string)x.Args[1]["Url"] == "/campaigns/spring");
 		}
 	}
 
-	/// <summary>Permissions on a fresh start of the TelvoNix app: denied until the user grants them.</summary>
+	/// <summary>Permissions of the TelvoNix app (no test of it grants them but these): denied until the user grants them.</summary>
 	[Collection("App")]
-	public class PermissionsTests : IClassFixture<TelvoNixApp>
+	public class PermissionsTests
 	{
-		readonly TelvoNixApp App;
-
-		public PermissionsTests(TelvoNixApp app) => App = app;
+		readonly Bridge Page = TelvoNixApp.Start();
 
 		[Fact]
 		public async Task BluetoothIsAskedThroughTheLocationRequestOfTheWebScreen()
 		{
 			var bluetooth = MiteVel.Core.App.Host.Hardware.BluetoothPermissionService;
-			Assert.Equal("enableGeolocationAccess", (string)(await App.Resolve("hardware", "geopermission", "global"))["actionRequired"]);
+			Assert.Equal("enableGeolocationAccess", (string)(await Page.Resolve("hardware", "geopermission", "global"))["actionRequired"]);
 			Assert.Equal(BluetoothPermissionAction.RequestPermission, (await bluetooth.CheckPermission()).ActionRequired);
 
-			await bluetooth.AskPermission(App.Screen.JsRequestHandler);
-			Assert.True((bool)(await App.Resolve("hardware", "geopermission", "global"))["isEnabled"]);
+			await bluetooth.AskPermission(((BaseWebActivity)Page.Android.Activity).JsRequestHandler);
+			Assert.True((bool)(await Page.Resolve("hardware", "geopermission", "global"))["isEnabled"]);
 			Assert.True((await bluetooth.CheckPermission()).IsEnabled);
 		}
 
@@ -117,7 +111,7 @@ namespace MiteVel.Tests
 
 			Assert.True(await notifications.AskNotificationPermission());
 			// The ask shows no prompt: the user allows notifications in the system's settings.
-			App.Android.RequestPermission("android.permission.POST_NOTIFICATIONS");
+			Page.Android.RequestPermission("android.permission.POST_NOTIFICATIONS");
 			Assert.True((await notifications.CheckNotificationPermission()).IsEnabled);
 		}
 	}

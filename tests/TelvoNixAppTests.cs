@@ -11,21 +11,19 @@ using Xunit;
 
 namespace MiteVel.Tests
 {
-	/// <summary>The jobs of the TelvoNix app (006), over its web screen's bridge.</summary>
+	/// <summary>The jobs of the TelvoNix app (006), over its web screen's bridge as the stand-in starts it.</summary>
 	[Collection("App")]
-	public class TelvoNixAppTests : IClassFixture<TelvoNixApp>
+	public class TelvoNixAppTests
 	{
-		readonly TelvoNixApp App;
-
-		public TelvoNixAppTests(TelvoNixApp app) => App = app;
+		readonly Bridge Page = TelvoNixApp.Start();
 
 		static JObject Payload(string jwt) => JObject.Parse(Encoding.UTF8.GetString(System.Buffers.Text.Base64Url.DecodeFromChars(jwt.Split('.')[1])));
 
 		[Fact]
 		public async Task StartsWithEveryModuleAndListsThem()
 		{
-			Assert.Equal("http://localhost:5080/", TelvoNixApp.Text(App.Page).Split('\n')[0].Trim());
-			var modules = await App.Resolve("http", "get", "global", new { endpoint = "modules" });
+			Assert.Equal("http://localhost:5080/", Page.Shown[0]);
+			var modules = await Page.Resolve("http", "get", "global", new { endpoint = "modules" });
 			Assert.Equal(new[] { "ambassador", "basket", "campaigns", "magnetic-tool", "partner-portal", "podcast", "product-data-tool", "product-finder", "refrigerants", "troubleshooter" },
 				modules.Select(x => (string)x["id"]));
 		}
@@ -33,15 +31,15 @@ namespace MiteVel.Tests
 		[Fact]
 		public async Task LoginGivesTheTokensAndLogoutEndsThem()
 		{
-			var login = await App.Resolve("auth", "login", "global");
-			var accessToken = (string)(await App.Resolve("auth", "get-access-token", "global"))["accessToken"];
-			var identityToken = (string)(await App.Resolve("auth", "get-identity-token", "global"))["identityToken"];
+			var login = await Page.Resolve("auth", "login", "global");
+			var accessToken = (string)(await Page.Resolve("auth", "get-access-token", "global"))["accessToken"];
+			var identityToken = (string)(await Page.Resolve("auth", "get-identity-token", "global"))["identityToken"];
 			Assert.Equal((string)login["AccessToken"], accessToken);
 			Assert.Equal("http://localhost:5080/", (string)Payload(accessToken)["aud"]);
 			Assert.Equal("installer@example.com", AuthService.Current.GetUserInfoFromToken(new AuthTokens { IdentityToken = identityToken }).Email);
 
-			Assert.True((bool)await App.Resolve("auth", "logout", "global"));
-			Assert.Contains("Refresh token was not found", (string)await App.Reject("auth", "get-access-token", "global"));
+			Assert.True((bool)await Page.Resolve("auth", "logout", "global"));
+			Assert.Contains("Refresh token was not found", (string)await Page.Reject("auth", "get-access-token", "global"));
 		}
 
 		/// <summary>The signed-in side of ModulesTests.AuthorizedScopesGet401WhileNoOneIsSignedIn.</summary>
@@ -52,25 +50,25 @@ namespace MiteVel.Tests
 		[InlineData("product-data-tool")]
 		public async Task AuthorizedModulesCarryTheIdentityTokenOnceSignedIn(string scope)
 		{
-			Assert.Equal(401, (int)(await App.Reject("http", "get", scope, new { endpoint = "signed-in" }))["status"]);
-			await App.Resolve("auth", "login", "global");
+			Assert.Equal(401, (int)(await Page.Reject("http", "get", scope, new { endpoint = "signed-in" }))["status"]);
+			await Page.Resolve("auth", "login", "global");
 			try
 			{
-				Assert.Equal(2, (int)(await App.Resolve("http", "post", scope, new { endpoint = "signed-in", data = new { n = 2 } }))["n"]);
-				Assert.Equal(2, (int)(await App.Resolve("http", "get", scope, new { endpoint = "signed-in" }))["n"]);
+				Assert.Equal(2, (int)(await Page.Resolve("http", "post", scope, new { endpoint = "signed-in", data = new { n = 2 } }))["n"]);
+				Assert.Equal(2, (int)(await Page.Resolve("http", "get", scope, new { endpoint = "signed-in" }))["n"]);
 			}
 			finally
 			{
-				await App.Resolve("auth", "logout", "global");
+				await Page.Resolve("auth", "logout", "global");
 			}
 		}
 
 		[Fact]
 		public async Task PushNotificationOpenedNavigatesThePage()
 		{
-			Assert.True((bool)await App.Resolve("navigation", "navigation-ready", "global", true));
+			Assert.True((bool)await Page.Resolve("navigation", "navigation-ready", "global", true));
 			FirebasePushNotificationManager.Open(new Dictionary<string, object> { ["url"] = "/refrigerants?from=push" });
-			TelvoNixApp.WaitFor(App.Page, "dispatch(\"native.host.ui.global.navigate\",{\"Url\":\"/refrigerants?from=push\",\"IsInternalTraffic\":false})");
+			Page.Next(x => x.Method == "dispatch" && (string)x.Args[0] == "native.host.ui.global.navigate" && (string)x.Args[1]["Url"] == "/refrigerants?from=push");
 		}
 	}
 }

@@ -24,12 +24,6 @@ namespace Android.App
 	{
 		private readonly Dictionary<PendingIntent, object> _Alarms = new Dictionary<PendingIntent, object>();
 
-		/// <summary>The PendingIntents whose alarms are still to go off.</summary>
-		public IReadOnlyList<PendingIntent> Scheduled
-		{
-			get { lock (_Alarms) return _Alarms.Keys.ToList(); }
-		}
-
 		public void Set(AlarmType type, long triggerAtMillis, PendingIntent operation)
 		{
 			var now = type == AlarmType.ElapsedRealtime || type == AlarmType.ElapsedRealtimeWakeup ? SystemClock.ElapsedRealtime() : Java.Lang.JavaSystem.CurrentTimeMillis();

@@ -159,6 +159,7 @@ namespace Android.App
 		{
 			Context.PowerService => _SystemServices.GetOrAdd(name, _ => new Android.OS.PowerManager()),
 			Context.LocationService => _SystemServices.GetOrAdd(name, _ => new Android.Locations.LocationManager()),
+			Context.SensorService => _SystemServices.GetOrAdd(name, _ => new Android.Hardware.SensorManager()),
 			Context.AudioService => _SystemServices.GetOrAdd(name, _ => new Android.Media.AudioManager()),
 			Context.MediaSessionService => _SystemServices.GetOrAdd(name, _ => new Android.Media.Session.MediaSessionManager()),
 			Context.NotificationService => _SystemServices.GetOrAdd(name, _ => new NotificationManager()),

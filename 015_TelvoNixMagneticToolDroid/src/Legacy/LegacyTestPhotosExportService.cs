@@ -1,6 +1,5 @@
 using System.IO;
 using System.IO.Compression;
-using System.Linq;
 using MiteVel.Core;
 using SQLite;
 using TelvoNix.MagneticTool.Legacy;
