@@ -22,7 +22,7 @@ namespace MiteVel.Tests
 	[Collection("App")]
 	public class LocalNotificationsTests
 	{
-		readonly Bridge Page = TelvoNixApp.Start();
+		readonly Bridge Page = TestApp.TelvoNix();
 		static ILocalNotificationService Notifications => ((ILocalNotificationHost)MiteVel.Core.App.Host).LocalNotificationService;
 		static NotificationManager Manager => (NotificationManager)Application.Context.GetSystemService(Context.NotificationService);
 
@@ -88,17 +88,27 @@ namespace MiteVel.Tests
 	[Collection("App")]
 	public class PermissionsTests
 	{
-		readonly Bridge Page = TelvoNixApp.Start();
+		readonly Bridge Page = TestApp.TelvoNix();
 
 		[Fact]
-		public async Task BluetoothIsAskedThroughTheLocationRequestOfTheWebScreen()
+		public async Task LocationAndBluetoothAreEnabledOnceTheUserGrantsTheRequest()
 		{
 			var bluetooth = MiteVel.Core.App.Host.Hardware.BluetoothPermissionService;
 			Assert.Equal("enableGeolocationAccess", (string)(await Page.Resolve("hardware", "geopermission", "global"))["actionRequired"]);
 			Assert.Equal(BluetoothPermissionAction.RequestPermission, (await bluetooth.CheckPermission()).ActionRequired);
 
+			// The page asks; the web screen shows the request until the user answers it.
+			Assert.True((bool)await Page.Resolve("hardware", "ask-geopermission", "global"));
+			Assert.False((bool)(await Page.Resolve("hardware", "geopermission", "global"))["isEnabled"]);
+			Page.Android.AnswerPermissionRequest(false);
+			Assert.Equal("enableGeolocationAccess", (string)(await Page.Resolve("hardware", "geopermission", "global"))["actionRequired"]);
+
+			// Bluetooth asks through the same location request; this time the user grants it.
 			await bluetooth.AskPermission(((BaseWebActivity)Page.Android.Activity).JsRequestHandler);
-			Assert.True((bool)(await Page.Resolve("hardware", "geopermission", "global"))["isEnabled"]);
+			Page.Android.AnswerPermissionRequest(true);
+			var granted = await Page.Resolve("hardware", "geopermission", "global");
+			Assert.True((bool)granted["isEnabled"]);
+			Assert.Equal(JTokenType.Null, granted["actionRequired"].Type);
 			Assert.True((await bluetooth.CheckPermission()).IsEnabled);
 		}
 
@@ -111,7 +121,7 @@ namespace MiteVel.Tests
 
 			Assert.True(await notifications.AskNotificationPermission());
 			// The ask shows no prompt: the user allows notifications in the system's settings.
-			Page.Android.RequestPermission("android.permission.POST_NOTIFICATIONS");
+			Page.Android.GrantInSettings("android.permission.POST_NOTIFICATIONS");
 			Assert.True((await notifications.CheckNotificationPermission()).IsEnabled);
 		}
 	}

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using Android.App;
 using Android.Hardware;
-using Android.Runtime;
 using MiteVel.Core;
 using MiteVel.Tests.Support;
 using SQLite;
@@ -15,16 +14,6 @@ using Xunit;
 
 namespace MiteVel.Tests
 {
-	/// <summary>The Android side the magnetic tool's sensor service reads (its Application context), until the TelvoNix app joins the module.</summary>
-	[Application]
-	public class MagneticToolTestApp : Application
-	{
-		public MagneticToolTestApp(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
-	}
-
-	[Activity(MainLauncher = true)]
-	public class MagneticToolTestActivity : Activity { }
-
 	/// <summary>The magnetic tool (007 with its Android side 015) through the handlers App registers for its scope, on the sensor stand-in.</summary>
 	[Collection("App")]
 	public class MagneticToolTests
@@ -32,12 +21,10 @@ namespace MiteVel.Tests
 		const string Scope = "magnetic-tool";
 		const string Magnetometer = "native.host.hardware.magnetic-tool.magnetometer";
 		const string Threshold = "native.host.hardware.magnetic-tool.magnetometer-threshold";
-		readonly Bridge Page = TestApp.Start();
+		readonly Bridge Page = TestApp.TelvoNix();
 
 		public MagneticToolTests()
 		{
-			if (AndroidStandIn.Current == null)
-				AndroidStandIn.Start(typeof(MagneticToolTestApp).Assembly, TextWriter.Null, TextWriter.Null);
 			SensorManager.MagneticField = new[] { 0f, 0f, 60f };
 			SensorManager.MagneticFieldAmplitude = new[] { 0f, 0f, 0f };
 		}

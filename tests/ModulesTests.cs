@@ -11,7 +11,7 @@ namespace MiteVel.Tests
 	[Collection("App")]
 	public class ModulesTests
 	{
-		readonly Bridge Page = TestApp.Start();
+		readonly Bridge Page = TestApp.TelvoNix();
 
 		[Theory]
 		[InlineData("ambassador", "note", false)]
@@ -39,7 +39,7 @@ namespace MiteVel.Tests
 		public async Task AnalyticsSendLogsTheScopedEvent(string scope)
 		{
 			Assert.True((bool)await Page.Resolve("analytics", "send", scope, new { @event = "page-open", data = new { id = "1" } }));
-			lock (TestHost.Log) Assert.Contains($"event {scope.Replace('-', '_')}__page_open [id, 1]", TestHost.Log);
+			Page.WaitForLog($"name={scope.Replace('-', '_')}__page_open, params=Bundle[{{id=1}}]");
 		}
 
 		[Theory]

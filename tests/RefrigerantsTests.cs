@@ -11,7 +11,7 @@ namespace MiteVel.Tests
 	public class RefrigerantsTests
 	{
 		const string Scope = "refrigerants";
-		readonly Bridge Page = TestApp.Start();
+		readonly Bridge Page = TestApp.TelvoNix();
 
 		Task<PageCall> Route(string endpoint, string refId, object data)
 			=> Page.Send("http", "get", Scope, new { endpoint, @params = new { refId }, data });
@@ -57,7 +57,7 @@ namespace MiteVel.Tests
 			await Page.Resolve("store", "set", Scope, new { data = new { key = "refId", value = "R407C" } });
 			Assert.Equal("R407C", (string)await Page.Resolve("store", "get", Scope, new { data = new { key = "refId" } }));
 			await Page.Resolve("analytics", "send", Scope, new { @event = "pressure-shown", data = new { refId = "R407C" } });
-			lock (TestHost.Log) Assert.Contains(TestHost.Log, x => x.StartsWith("event refrigerants__pressure_shown"));
+			Page.WaitForLog("name=refrigerants__pressure_shown");
 		}
 	}
 }

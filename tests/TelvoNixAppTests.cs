@@ -15,7 +15,7 @@ namespace MiteVel.Tests
 	[Collection("App")]
 	public class TelvoNixAppTests
 	{
-		readonly Bridge Page = TelvoNixApp.Start();
+		readonly Bridge Page = TestApp.TelvoNix();
 
 		static JObject Payload(string jwt) => JObject.Parse(Encoding.UTF8.GetString(System.Buffers.Text.Base64Url.DecodeFromChars(jwt.Split('.')[1])));
 

@@ -19,7 +19,7 @@ namespace Android.App
 {
 	public sealed partial class AndroidStandIn
 	{
-		/// <summary>Runtime permissions: declared ones are granted only once asked for.</summary>
+		/// <summary>Runtime permissions: declared ones are granted only once the user grants them.</summary>
 		private static readonly string[] DangerousPermissions =
 		{
 			"android.permission.ACCESS_FINE_LOCATION", "android.permission.ACCESS_COARSE_LOCATION",
@@ -42,7 +42,8 @@ namespace Android.App
 		internal WebView WebView { get; set; }
 
 		private readonly HashSet<string> _DeclaredPermissions;
-		private readonly ConcurrentDictionary<string, bool> _AskedPermissions = new ConcurrentDictionary<string, bool>();
+		private readonly ConcurrentDictionary<string, bool> _UserAnswers = new ConcurrentDictionary<string, bool>();
+		private (Activity, string[], int)? _PermissionRequest;
 		private readonly ConcurrentDictionary<string, Java.Lang.Object> _SystemServices = new ConcurrentDictionary<string, Java.Lang.Object>();
 		private readonly ConcurrentDictionary<int, TaskCompletionSource<string>> _Pending = new ConcurrentDictionary<int, TaskCompletionSource<string>>();
 
@@ -169,19 +170,38 @@ namespace Android.App
 		};
 
 		public Permission CheckSelfPermission(string permission) =>
-			_DeclaredPermissions.Contains(permission) && (!DangerousPermissions.Contains(permission) || _AskedPermissions.ContainsKey(permission))
+			_DeclaredPermissions.Contains(permission) && (!DangerousPermissions.Contains(permission) || _UserAnswers.TryGetValue(permission, out var granted) && granted)
 				? Permission.Granted
 				: Permission.Denied;
 
-		/// <summary>The user grants what the manifest declares; anything else is denied.</summary>
-		public Permission RequestPermission(string permission)
+		/// <summary>
+		/// The screen shows the request until the user answers it (AnswerPermissionRequest); a run
+		/// answers every request at once with ANDROID_PERMISSION_ANSWER=grant or deny.
+		/// </summary>
+		public void ShowPermissionRequest(Activity activity, string[] permissions, int requestCode)
 		{
-			_AskedPermissions[permission] = true;
-			return CheckSelfPermission(permission);
+			Android.Util.Log.Info("Permissions", $"asks {string.Join(", ", permissions)}");
+			_PermissionRequest = (activity, permissions, requestCode);
+			var answer = Environment.GetEnvironmentVariable("ANDROID_PERMISSION_ANSWER");
+			if (answer == "grant" || answer == "deny")
+				AnswerPermissionRequest(answer == "grant");
 		}
+
+		/// <summary>The user answers the request the screen shows; only what the manifest declares can be granted.</summary>
+		public void AnswerPermissionRequest(bool grant)
+		{
+			var (activity, permissions, requestCode) = _PermissionRequest ?? throw new InvalidOperationException("No permission request is shown.");
+			_PermissionRequest = null;
+			foreach (var permission in permissions)
+				_UserAnswers[permission] = grant;
+			activity.OnRequestPermissionsResult(requestCode, permissions, Array.ConvertAll(permissions, CheckSelfPermission));
+		}
+
+		/// <summary>The user allows the permission in the system's settings.</summary>
+		public void GrantInSettings(string permission) => _UserAnswers[permission] = true;
 
 		/// <summary>True once the user has denied the permission.</summary>
 		public bool ShouldShowRequestPermissionRationale(string permission) =>
-			_AskedPermissions.ContainsKey(permission) && CheckSelfPermission(permission) == Permission.Denied;
+			_UserAnswers.TryGetValue(permission, out var granted) && !granted;
 	}
 }

@@ -71,12 +71,8 @@ namespace Android.App
 
 		public bool ShouldShowRequestPermissionRationale(string permission) => AndroidStandIn.Current.ShouldShowRequestPermissionRationale(permission);
 
-		/// <summary>The user answers at once: see AndroidStandIn.RequestPermission.</summary>
-		public void RequestPermissions(string[] permissions, int requestCode)
-		{
-			var grantResults = Array.ConvertAll(permissions, AndroidStandIn.Current.RequestPermission);
-			OnRequestPermissionsResult(requestCode, permissions, grantResults);
-		}
+		/// <summary>The request is shown until the user answers it: see AndroidStandIn.AnswerPermissionRequest.</summary>
+		public void RequestPermissions(string[] permissions, int requestCode) => AndroidStandIn.Current.ShowPermissionRequest(this, permissions, requestCode);
 
 		public virtual void OnRequestPermissionsResult(int requestCode, string[] permissions, [GeneratedEnum] Permission[] grantResults) { }
 	}

@@ -6,8 +6,6 @@ using System.Reflection;
 using Android.App;
 using System.Threading;
 using System.Threading.Tasks;
-using MiteVel.Core.Handlers;
-using MiteVel.Core.Models;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Xunit;
@@ -29,18 +27,14 @@ namespace MiteVel.Tests.Support
 		public override string ToString() => $"{Method}({string.Join(",", Args)})";
 	}
 
-	/// <summary>
-	/// The page's side of the bridge: sends request lines, collects what the app runs in the page.
-	/// Over an app started as the Android stand-in starts it, or (the test's own IHost) in-process.
-	/// </summary>
-	public class Bridge : IWebViewWrapper
+	/// <summary>The page's side of an app's bridge: sends request lines, collects what the app runs in the page.</summary>
+	public class Bridge
 	{
 		static int _NextId;
 		readonly BlockingCollection<PageCall> _Calls = new BlockingCollection<PageCall>();
 		readonly List<PageCall> _Seen = new List<PageCall>();
 
-		public Bridge() => JsRequestHandler = new JsRequestHandler(this);
-
+		/// <summary>Starts the app as the Android stand-in does and points it at the tests' API stand-in.</summary>
 		public Bridge(Assembly appAssembly)
 		{
 			AppAssembly = appAssembly;
@@ -65,7 +59,7 @@ namespace MiteVel.Tests.Support
 			Assert.Contains(text, LogText);
 		}
 
-		public void Stop() => Android?.Stop();
+		public void Stop() => Android.Stop();
 
 		class PageWriter : StringWriter
 		{
@@ -73,21 +67,15 @@ namespace MiteVel.Tests.Support
 			public PageWriter(Bridge bridge) => _Bridge = bridge;
 			public override void WriteLine(string line)
 			{
-				if (System.Text.RegularExpressions.Regex.IsMatch(line, @"^\w+\(.*\)$")) _Bridge.ExecuteJs(line);
+				if (System.Text.RegularExpressions.Regex.IsMatch(line, @"^\w+\(.*\)$")) _Bridge.Take(line);
 				else lock (_Bridge.Shown) _Bridge.Shown.Add(line);
 			}
 		}
 
-		public IJsRequestHandler JsRequestHandler { get; }
-		public WebViewUIStatusModel UIStatus { get; } = new WebViewUIStatusModel();
-		public string WebViewUrl => MiteVel.Core.App.Config.RalnezoInstallerWebAppBaseUrl;
-		public Dictionary<string, System.Reflection.MethodInfo> HandlerMethods => Handler.GetHandlerMethods(GetType());
-		public Task<JToken> Respond(string methodName, JToken request, IJsRequestHandler jsRequestHandler, CancellationToken cancellationToken = default)
-			=> Handler.Respond(this, methodName, request, jsRequestHandler, cancellationToken);
-		public void ExecuteJs(string script) => _Calls.Add(PageCall.Parse(script));
+		void Take(string script) => _Calls.Add(PageCall.Parse(script));
 
 		/// <summary>Writes one raw request line to the app.</summary>
-		public Task SendLine(string line) => Android == null ? JsRequestHandler.Respond(line) : Task.Run(() => Android.Send(line));
+		public Task SendLine(string line) => Task.Run(() => Android.Send(line));
 
 		/// <summary>Sends a request and waits for the app's resolve, reject or cancelled of it.</summary>
 		public async Task<PageCall> Send(string handler, string method, string scope, object data = null, string ct = null, bool awaitAnswer = true)

@@ -1,15 +1,12 @@
 using System;
 using System.IO;
-using System.Linq;
 using System.Reflection;
 using Android.App;
-using Autofac;
-using MiteVel.Core;
 using Xunit;
 
 namespace MiteVel.Tests.Support
 {
-	/// <summary>Tests that start App share its static state, so they run one at a time.</summary>
+	/// <summary>Tests that start an app share App's static state, so they run one at a time.</summary>
 	[CollectionDefinition("App", DisableParallelization = true)]
 	public class AppCollection { }
 
@@ -38,20 +35,8 @@ namespace MiteVel.Tests.Support
 			return $"http://127.0.0.1:{port}";
 		}
 
-		/// <summary>Starts App once, with every module assembly, as the apps join them; returns the page's side.</summary>
-		public static Bridge Start()
-		{
-			if (_Bridge != null && _Bridge.Android == null) return _Bridge;
-			_Bridge?.Stop();
-			var modules = Directory.GetFiles(AppContext.BaseDirectory, "TelvoNix.*.dll").Select(Assembly.LoadFrom).ToArray();
-			App.Initialize<TestHost>(new AppConfig { RalnezoInstallerApiHost = ApiHost }, builder =>
-			{
-				foreach (var initializer in modules.SelectMany(x => x.GetExportedTypes())
-					.Where(x => typeof(IModuleInitializer).IsAssignableFrom(x) && !x.IsAbstract && x.GetConstructor(Type.EmptyTypes) != null))
-					((IModuleInitializer)Activator.CreateInstance(initializer)).Initialize(builder);
-			}, modules);
-			return _Bridge = new Bridge();
-		}
+		/// <summary>The TelvoNix app (006) with every module, started as the Android stand-in starts it.</summary>
+		public static Bridge TelvoNix() => StartApp(typeof(global::TelvoNix.Droid.MainApp).Assembly);
 
 		/// <summary>The Troubleshooter app (022), started as the Android stand-in starts it.</summary>
 		public static Bridge Troubleshooter() => StartApp(typeof(global::Troubleshooter.Droid.MainApp).Assembly);
