@@ -74,19 +74,5 @@ namespace MiteVel.Tests
 			Assert.Equal(2, (int)(await Page.Resolve("http", "post", scope, new { endpoint = "items", data = new { n = 2 } }))["n"]);
 			Assert.Equal(2, (int)(await Page.Resolve("http", "get", scope, new { endpoint = "items" }))["n"]);
 		}
-
-		/// <summary>Until sign-in lands with the TelvoNix app, the authorized client sends no token.</summary>
-		[Theory]
-		[InlineData("ambassador", "items")]
-		[InlineData("campaigns", "items")]
-		[InlineData("partner-portal", "items")]
-		[InlineData("partner-portal", "ui")]
-		[InlineData("partner-portal", "locale")]
-		[InlineData("product-data-tool", "items")]
-		public async Task AuthorizedScopesGet401WhileNoOneIsSignedIn(string scope, string endpoint)
-		{
-			foreach (var method in new[] { "post", "get" })
-				Assert.Equal(401, (int)(await Page.Reject("http", method, scope, new { endpoint, data = new { n = 2 } }))["status"]);
-		}
 	}
 }

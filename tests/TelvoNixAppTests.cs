@@ -42,7 +42,7 @@ namespace MiteVel.Tests
 			Assert.Contains("Refresh token was not found", (string)await Page.Reject("auth", "get-access-token", "global"));
 		}
 
-		/// <summary>The signed-in side of ModulesTests.AuthorizedScopesGet401WhileNoOneIsSignedIn.</summary>
+		/// <summary>The authorized client sends no token while no one is signed in, and the identity token once someone is.</summary>
 		[Theory]
 		[InlineData("ambassador")]
 		[InlineData("campaigns")]
@@ -56,6 +56,9 @@ namespace MiteVel.Tests
 			{
 				Assert.Equal(2, (int)(await Page.Resolve("http", "post", scope, new { endpoint = "signed-in", data = new { n = 2 } }))["n"]);
 				Assert.Equal(2, (int)(await Page.Resolve("http", "get", scope, new { endpoint = "signed-in" }))["n"]);
+				// Partner-portal's ui and locale come from the API through the same client.
+				if (scope == "partner-portal")
+					Assert.Equal("Partnerportal", (string)(await Page.Resolve("http", "get", scope, new { endpoint = "locale", @params = new { culture = "de" } }))["title"]);
 			}
 			finally
 			{
