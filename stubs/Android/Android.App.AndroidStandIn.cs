@@ -65,6 +65,8 @@ namespace Android.App
 		/// </summary>
 		public static AndroidStandIn Start(Assembly appAssembly, TextWriter output = null, TextWriter log = null)
 		{
+			// The app's files folder (what App.GetFileRoot reads) always exists on Android.
+			Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments, Environment.SpecialFolderOption.Create);
 			var standIn = Current = new AndroidStandIn(appAssembly, output ?? Console.Out, log ?? Console.Error);
 			var types = new[] { appAssembly }.Concat(appAssembly.GetReferencedAssemblies().Select(Assembly.Load)).SelectMany(x => x.GetTypes()).ToList();
 
