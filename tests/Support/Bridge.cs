@@ -108,17 +108,23 @@ namespace MiteVel.Tests.Support
 		/// <summary>Waits (up to 20 s) for the first script the app runs that matches.</summary>
 		public PageCall Next(Func<PageCall, bool> match, int seconds = 20)
 		{
-			lock (_Seen)
-			{
-				var seen = _Seen.Find(x => match(x));
-				if (seen != null) { _Seen.Remove(seen); return seen; }
-			}
+			// Another waiter may have set aside the script this one waits for, so the scripts set
+			// aside are looked through again after each short wait.
 			var until = DateTime.UtcNow.AddSeconds(seconds);
-			while (_Calls.TryTake(out var call, until - DateTime.UtcNow > TimeSpan.Zero ? until - DateTime.UtcNow : TimeSpan.Zero))
+			do
 			{
-				if (match(call)) return call;
-				lock (_Seen) _Seen.Add(call);
+				lock (_Seen)
+				{
+					var seen = _Seen.Find(x => match(x));
+					if (seen != null) { _Seen.Remove(seen); return seen; }
+				}
+				while (_Calls.TryTake(out var call, 50))
+				{
+					if (match(call)) return call;
+					lock (_Seen) _Seen.Add(call);
+				}
 			}
+			while (DateTime.UtcNow < until);
 			throw new TimeoutException("the app ran no matching script in the page");
 		}
 
