@@ -21,11 +21,10 @@ namespace MiteVel.Tests
 	public sealed class PodcastPlayerApp : IDisposable
 	{
 		static readonly byte[] Artwork = Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mNkYPhfDwAChwGA60e6kgAAAABJRU5ErkJggg==");
-		public readonly StringWriter Page = new StringWriter(), Log = new StringWriter();
-		public readonly AndroidStandIn Android;
+		public readonly Bridge Page = TestApp.TelvoNix();
+		public AndroidStandIn Android => Page.Android;
 		public readonly string Media;
 		readonly HttpListener _Server = new HttpListener();
-		int _Id;
 
 		public PodcastPlayerApp()
 		{
@@ -37,7 +36,6 @@ namespace MiteVel.Tests
 			_Server.Prefixes.Add(Media);
 			_Server.Start();
 			Task.Run(Serve);
-			Android = AndroidStandIn.Start(typeof(TelvoNix.Droid.MainApp).Assembly, Page, Log);
 		}
 
 		async Task Serve()
@@ -73,15 +71,8 @@ namespace MiteVel.Tests
 		public object Item(string id) => new { id, title = id, artist = "TelvoNix", url = Media + id + ".wav", artworkUrl = Media + "art.png" };
 
 		/// <summary>Sends play-audio from the page; completes with the page's answer once the player closes.</summary>
-		public Task<PageCall> PlayAudio(int index, int sec, params string[] ids)
-		{
-			var request = new JObject
-			{
-				["id"] = Interlocked.Increment(ref _Id), ["handler"] = "podcast-player", ["method"] = "play-audio", ["scope"] = "podcast",
-				["data"] = JToken.FromObject(new { playlist = ids.Select(Item), playlistIndex = index, playlistItemTimeSec = sec })
-			};
-			return Android.Request(request.ToString(Formatting.None), TimeSpan.FromMinutes(1)).ContinueWith(x => PageCall.Parse(x.Result));
-		}
+		public Task<PageCall> PlayAudio(int index, int sec, params string[] ids) =>
+			Page.Send("podcast-player", "play-audio", "podcast", new { playlist = ids.Select(Item), playlistIndex = index, playlistItemTimeSec = sec });
 
 		public static T Until<T>(Func<T> value, int seconds = 10)
 		{
@@ -93,11 +84,6 @@ namespace MiteVel.Tests
 		/// <summary>The player screen, once its media is prepared and playing.</summary>
 		public AudioPlayerActivity Player() =>
 			Until(() => Android.StartedActivities.OfType<AudioPlayerActivity>().LastOrDefault(x => x.AreMediaControlsPrepared && !x.IsFinishing));
-
-		public static string Text(StringWriter writer)
-		{
-			lock (writer) return writer.ToString();
-		}
 
 		/// <summary>The player's notification once it shows the title.</summary>
 		public Notification PlayerNotification(string title) =>
@@ -112,11 +98,7 @@ namespace MiteVel.Tests
 			public int ItemId => global::Android.Resource.Id.Home;
 		}
 
-		public void Dispose()
-		{
-			Android.Stop();
-			_Server.Stop();
-		}
+		public void Dispose() => _Server.Stop();
 	}
 
 	/// <summary>The podcast audio player (009, 013, 018) from the TelvoNix app's start: play-audio over the bridge, the player screen and its media service.</summary>
@@ -183,7 +165,7 @@ namespace MiteVel.Tests
 		public async Task FailingItemPlaysNothingAndTheRequestResolvesWhenClosed()
 		{
 			var answer = App.PlayAudio(0, 0, "missing");
-			PodcastPlayerApp.Until(() => PodcastPlayerApp.Text(App.Log).Contains("W/MediaPlayer: " + App.Media + "missing.wav"));
+			App.Page.WaitForLog("W/MediaPlayer: " + App.Media + "missing.wav");
 			var player = PodcastPlayerApp.Until(() => App.Android.StartedActivities.OfType<AudioPlayerActivity>().LastOrDefault());
 
 			Assert.False(player.AreMediaControlsPrepared);
