@@ -52,6 +52,8 @@ namespace MiteVel.Tests
 			try
 			{
 				var pending = Page.Send("http", "get", "global", new { endpoint = "slow" }, ct: "c1");
+				// The request has reached the API host, so its token is there to cancel.
+				using var connection = await silent.AcceptTcpClientAsync();
 				Assert.True((bool)await Page.Resolve("cancel", "cancel", null, new { ct = "c1" }));
 				Assert.Equal("cancelled", (await pending).Method);
 				Assert.Contains("No cancellation token", (string)await Page.Reject("cancel", "cancel", null, new { ct = "c1" }));
