@@ -207,8 +207,6 @@ namespace Android.Graphics
 		{
 			_Argb = argb;
 		}
-
-		public int ToArgb() => _Argb;
 	}
 }
 

@@ -37,8 +37,6 @@ namespace Android.App
 		public static Context Context => AndroidStandIn.Current?.Application;
 
 		public virtual void OnCreate() { }
-
-		public virtual void OnTerminate() { }
 	}
 
 	public partial class Activity : ContextWrapper

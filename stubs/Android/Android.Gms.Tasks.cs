@@ -16,7 +16,6 @@ namespace Android.Gms.Tasks
 			Exception = exception;
 		}
 
-		public bool IsComplete => true;
 		public bool IsSuccessful => Exception == null;
 		public Java.Lang.Object Result { get; }
 		public Java.Lang.Exception Exception { get; }

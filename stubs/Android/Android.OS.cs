@@ -69,8 +69,8 @@ namespace Android.OS
 		}
 	}
 
+	/// <summary>Named by a using of AndroidHost; nothing of it is called.</summary>
 	public static class Process
 	{
-		public static int MyPid() => Environment.ProcessId;
 	}
 }

@@ -15,25 +15,6 @@ namespace Android.Runtime
 		IntPtr Handle { get; }
 	}
 
-	[AttributeUsage(AttributeTargets.All, AllowMultiple = false)]
-	public class RegisterAttribute : Attribute
-	{
-		public RegisterAttribute(string name) { Name = name; }
-		public RegisterAttribute(string name, string signature, string connector) : this(name) { Signature = signature; Connector = connector; }
-		public string Name { get; }
-		public string Signature { get; set; }
-		public string Connector { get; set; }
-		public bool DoNotGenerateAcw { get; set; }
-		public int ApiSince { get; set; }
-	}
-
-	[AttributeUsage(AttributeTargets.All)]
-	public sealed class PreserveAttribute : Attribute
-	{
-		public bool AllMembers;
-		public bool Conditional;
-	}
-
 	[AttributeUsage(AttributeTargets.Parameter | AttributeTargets.ReturnValue)]
 	public class GeneratedEnumAttribute : Attribute { }
 

@@ -37,7 +37,6 @@ namespace Xamarin.Essentials
 
 	public static class MainThread
 	{
-		public static bool IsMainThread => true;
 		public static void BeginInvokeOnMainThread(Action action) => action();
 		public static Task InvokeOnMainThreadAsync(Func<Task> funcTask) => funcTask();
 		public static Task<T> InvokeOnMainThreadAsync<T>(Func<Task<T>> funcTask) => funcTask();
