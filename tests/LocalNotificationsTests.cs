@@ -102,6 +102,9 @@ namespace MiteVel.Tests
 			Assert.False((bool)(await Page.Resolve("hardware", "geopermission", "global"))["isEnabled"]);
 			Page.Android.AnswerPermissionRequest(false);
 			Assert.Equal("enableGeolocationAccess", (string)(await Page.Resolve("hardware", "geopermission", "global"))["actionRequired"]);
+			Assert.Equal("The location permission was not granted.", (string)await Page.Reject("hardware", "geolocation", "global"));
+			// A snapshot is still saved, without a place.
+			await Page.Resolve("recentActivities", "save", "global", new { snapshotName = "denied", scope = "global" });
 
 			// Bluetooth asks through the same location request; this time the user grants it.
 			await bluetooth.AskPermission(((BaseWebActivity)Page.Android.Activity).JsRequestHandler);
@@ -110,6 +113,7 @@ namespace MiteVel.Tests
 			Assert.True((bool)granted["isEnabled"]);
 			Assert.Equal(JTokenType.Null, granted["actionRequired"].Type);
 			Assert.True((await bluetooth.CheckPermission()).IsEnabled);
+			Assert.Equal(0, (double)(await Page.Resolve("hardware", "geolocation", "global"))["latitude"]);
 		}
 
 		[Fact]

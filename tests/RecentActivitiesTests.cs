@@ -30,6 +30,7 @@ namespace MiteVel.Tests
 		{
 			var place = new Placemark { Location = new Location(46.05, 14.5), Thoroughfare = "Trg", Locality = "Ljubljana", CountryName = "Slovenia" };
 			Geocoding.KnownPlaces.Add(place);
+			Page.Android.GrantInSettings("android.permission.ACCESS_FINE_LOCATION");
 			try
 			{
 				Geolocation.DeviceLocation = new Location(46.05, 14.5);

@@ -28,6 +28,17 @@ namespace MiteVel.Tests
 				modules.Select(x => (string)x["id"]));
 		}
 
+		/// <summary>play-audio answers once the player closes: at the end of a run's input the user leaves it.</summary>
+		[Fact]
+		public void RunLeavesThePlayerAtTheEndOfInput()
+		{
+			var page = new System.IO.StringWriter();
+			var item = new { id = "a", title = "a", url = TestApp.ApiHost + "missing.wav" };
+			var line = JObject.FromObject(new { id = 1, handler = "podcast-player", method = "play-audio", scope = "podcast", data = new { playlist = new[] { item }, playlistIndex = 0 } });
+			Assert.Equal(0, Android.App.AndroidStandIn.Run(typeof(TelvoNix.Droid.MainApp).Assembly, new System.IO.StringReader(line.ToString(Newtonsoft.Json.Formatting.None) + "\n"), page, new System.IO.StringWriter()));
+			Assert.Contains("resolve(\"podcast\",1,true)", page.ToString());
+		}
+
 		[Fact]
 		public async Task LoginGivesTheTokensAndLogoutEndsThem()
 		{

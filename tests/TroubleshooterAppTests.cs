@@ -176,6 +176,7 @@ namespace MiteVel.Tests
 			Geolocation.DeviceLocation = new Location(48.2, 16.37);
 			Geocoding.KnownPlaces.Add(place);
 			Barometer.PressureInHectopascals = 950;
+			Page.Android.GrantInSettings("android.permission.ACCESS_FINE_LOCATION");
 			try
 			{
 				Assert.True((bool)await Page.Resolve("hardware", "vibrate", "global", 200));

@@ -94,7 +94,9 @@ namespace Android.App
 
 		/// <summary>
 		/// Starts the app, hands each input line to the page's bridge and, at the end of input, waits
-		/// for the answers still owed (a minute at most), then stops the activity.
+		/// for the answers still owed (a minute at most), then stops the activity. While it waits, the
+		/// user leaves (back) each screen started over the web screen, so the requests that answer
+		/// when it closes do.
 		/// </summary>
 		public static int Run(Assembly appAssembly, TextReader input, TextWriter output = null, TextWriter log = null)
 		{
@@ -104,7 +106,9 @@ namespace Android.App
 			while ((line = input.ReadLine()) != null)
 				if (line.Trim().Length > 0)
 					answers.Add(standIn.Request(line, TimeSpan.FromMinutes(1)));
-			Task.WhenAll(answers).ContinueWith(x => { }).Wait();
+			var owed = Task.WhenAll(answers).ContinueWith(x => { });
+			while (!owed.Wait(TimeSpan.FromMilliseconds(100)))
+				Android.OS.Looper.MainLooper.Post(() => standIn.StartedActivities.Where(x => !x.IsFinishing).ToList().ForEach(x => x.OnBackPressed()));
 			standIn.Stop();
 			return 0;
 		}

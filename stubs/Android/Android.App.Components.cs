@@ -149,6 +149,9 @@ namespace Android.App
 
 		public virtual bool OnOptionsItemSelected(IMenuItem item) => false;
 
+		/// <summary>The user presses back: the screen closes.</summary>
+		public virtual void OnBackPressed() => Finish();
+
 		/// <summary>Closes the activity: OnPause, OnStop and OnDestroy run on the main looper.</summary>
 		public virtual void Finish()
 		{

@@ -1,7 +1,10 @@
 // Stand-in for Xamarin.Essentials' Android side (Platform.Init, VersionTracking.Track), beside the plain Essentials stand-in so that the core does not depend on Android.
 using System.Linq;
+using Android;
 using Android.App;
+using Android.Content.PM;
 using Android.OS;
+using AndroidX.Core.Content;
 
 namespace Xamarin.Essentials
 {
@@ -9,9 +12,11 @@ namespace Xamarin.Essentials
 	{
 		private static Activity _Activity;
 
+		/// <summary>From here on the device's location is read only while the app holds its location permission.</summary>
 		public static void Init(Activity activity, Bundle bundle)
 		{
 			_Activity = activity;
+			Geolocation.IsPermitted = () => ContextCompat.CheckSelfPermission(_Activity, Manifest.Permission.AccessFineLocation) == Permission.Granted;
 		}
 	}
 

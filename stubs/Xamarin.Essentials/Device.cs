@@ -1,7 +1,9 @@
 // Stand-in for Xamarin.Essentials' device calls: the device is a plain one whose state (network,
-// position, pressure) a run or a test sets; what it is asked to do is written to standard error.
+// position, known places, pressure) a run or a test sets; what it is asked to do is written to standard error.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
+using System.Text.Json;
 using System.Threading;
 using System.Threading.Tasks;
 
@@ -44,7 +46,8 @@ namespace Xamarin.Essentials
 
 	public static class Connectivity
 	{
-		public static NetworkAccess NetworkAccess { get; set; } = NetworkAccess.Internet;
+		/// <summary>A run sets it with ANDROID_NETWORK_ACCESS (None, Local, ConstrainedInternet, Internet).</summary>
+		public static NetworkAccess NetworkAccess { get; set; } = Enum.Parse<NetworkAccess>(Environment.GetEnvironmentVariable("ANDROID_NETWORK_ACCESS") ?? "Internet", true);
 	}
 
 	public static class AppInfo
@@ -105,22 +108,33 @@ namespace Xamarin.Essentials
 
 	public static class Geolocation
 	{
-		/// <summary>Where the device is; null while it has no fix.</summary>
-		public static Location DeviceLocation { get; set; } = new Location(0, 0);
-		static Location Fix() => DeviceLocation == null ? null : new Location(DeviceLocation.Latitude, DeviceLocation.Longitude) { Altitude = DeviceLocation.Altitude, Accuracy = 5 };
-		public static Task<Location> GetLastKnownLocationAsync() => Task.FromResult(Fix());
-		public static Task<Location> GetLocationAsync(GeolocationRequest request) => Task.FromResult(Fix());
+		/// <summary>Where the device is; null while it has no fix. A run sets it with ANDROID_LOCATION="latitude,longitude".</summary>
+		public static Location DeviceLocation { get; set; } = Environment.GetEnvironmentVariable("ANDROID_LOCATION") is string set
+			? new Location(double.Parse(set.Split(',')[0], CultureInfo.InvariantCulture), double.Parse(set.Split(',')[1], CultureInfo.InvariantCulture))
+			: new Location(0, 0);
+
+		/// <summary>Whether the app holds its location permission; Platform.Init hands in the Android side's answer.</summary>
+		internal static Func<bool> IsPermitted = () => true;
+
+		static Task<Location> Fix() => !IsPermitted()
+			? Task.FromException<Location>(new PermissionException("The location permission was not granted."))
+			: Task.FromResult(DeviceLocation == null ? null : new Location(DeviceLocation.Latitude, DeviceLocation.Longitude) { Altitude = DeviceLocation.Altitude, Accuracy = 5 });
+		public static Task<Location> GetLastKnownLocationAsync() => Fix();
+		public static Task<Location> GetLocationAsync(GeolocationRequest request) => Fix();
 		public static Task<Location> GetLocationAsync(GeolocationRequest request, CancellationToken cancelToken)
 		{
 			cancelToken.ThrowIfCancellationRequested();
-			return Task.FromResult(Fix());
+			return Fix();
 		}
 	}
 
 	public static class Geocoding
 	{
-		/// <summary>The places the device's geocoder knows.</summary>
-		public static List<Placemark> KnownPlaces { get; } = new List<Placemark>();
+		/// <summary>
+		/// The places the device's geocoder knows. A run sets them with ANDROID_GEOCODER_PLACES, a JSON
+		/// array of placemarks: [{"location":{"latitude":..,"longitude":..},"featureName":..,"thoroughfare":..,"locality":..,"countryName":..}].
+		/// </summary>
+		public static List<Placemark> KnownPlaces { get; } = JsonSerializer.Deserialize<List<Placemark>>(Environment.GetEnvironmentVariable("ANDROID_GEOCODER_PLACES") ?? "[]", new JsonSerializerOptions(JsonSerializerDefaults.Web));
 
 		static double Distance(Location a, double latitude, double longitude)
 			=> Math.Pow(a.Latitude - latitude, 2) + Math.Pow(a.Longitude - longitude, 2);
@@ -152,8 +166,8 @@ namespace Xamarin.Essentials
 
 	public static class Barometer
 	{
-		/// <summary>The air pressure at the device, in hectopascals.</summary>
-		public static double PressureInHectopascals { get; set; } = 1013.25;
+		/// <summary>The air pressure at the device, in hectopascals. A run sets it with ANDROID_PRESSURE_HPA.</summary>
+		public static double PressureInHectopascals { get; set; } = double.Parse(Environment.GetEnvironmentVariable("ANDROID_PRESSURE_HPA") ?? "1013.25", CultureInfo.InvariantCulture);
 		public static bool IsMonitoring { get; private set; }
 		public static event EventHandler<BarometerChangedEventArgs> ReadingChanged;
 

@@ -65,7 +65,15 @@ namespace MiteVel.Core.Handlers
             if (snapshot.Id.IsEmpty()) snapshot.Id = Guid.NewGuid().ToString();
             if (snapshot.Timestamp == default) snapshot.Timestamp = DateTimeOffset.Now;
 
-            var location = await GetDeviceLocation();
+            Location location = null;
+            try
+            {
+                location = await GetDeviceLocation();
+            }
+            catch (PermissionException)
+            {
+                // Without the location permission the snapshot is saved without a place.
+            }
             if (location != null)
             {
                 snapshot.Latitude = location.Latitude;
