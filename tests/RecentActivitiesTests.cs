@@ -1,6 +1,10 @@
+using System;
 using System.Linq;
 using System.Net.Http;
 using System.Threading.Tasks;
+using MiteVel.Core;
+using MiteVel.Core.Handlers;
+using MiteVel.Core.Models.Store;
 using MiteVel.Tests.Support;
 using Newtonsoft.Json.Linq;
 using Xamarin.Essentials;
@@ -57,6 +61,14 @@ namespace MiteVel.Tests
 				Geolocation.DeviceLocation = new Location(0, 0);
 				Geocoding.KnownPlaces.Remove(place);
 			}
+		}
+
+		[Fact]
+		public async Task SnapshotKeepsItsTimestampAtItsOwnOffset()
+		{
+			var taken = new DateTimeOffset(2001, 2, 5, 10, 0, 0, TimeSpan.FromHours(5));
+			await App.GetRegisteredHandler<GlobaRecentActivityHandler>("recentActivities", "global").Save(new ActivitySnapshot { SnapshotName = "f", Scope = "global", Timestamp = taken });
+			Assert.Equal(taken, (DateTimeOffset)(await Day("2001-02-05"))["data"][0]["timestamp"]);
 		}
 
 		[Fact]

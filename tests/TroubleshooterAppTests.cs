@@ -92,6 +92,8 @@ namespace MiteVel.Tests
 				Assert.Equal("Zurück", (string)locale["app"]["back"]);
 				// German lacks this text, so the English one stands.
 				Assert.Equal("You are offline", (string)locale["app"]["offline"]);
+				// An array is the German one, whole.
+				Assert.Equal(new[] { "Mo", "Di", "Mi", "Do", "Fr", "Sa", "So" }, locale["app"]["weekdays"].Select(x => (string)x));
 			}
 			finally
 			{
@@ -183,12 +185,31 @@ namespace MiteVel.Tests
 				Assert.Equal(48.2, (double)(await Page.Resolve("hardware", "geolocation", "global", new { accuracy = "high", timeout = 5 }))["latitude"]);
 				Assert.Equal("Wien", (string)(await Page.Resolve("hardware", "placemark", "global", new { latitude = 48.1, longitude = 16.3 }))["locality"]);
 				Assert.Equal(95000, (double)await Page.Resolve("hardware", "get-relative-pressure", "global", 1));
+				// With no timeout given, the default of three seconds.
+				Assert.Equal(95000, (double)await Page.Resolve("hardware", "get-relative-pressure", "global"));
 			}
 			finally
 			{
 				Geolocation.DeviceLocation = new Location(0, 0);
 				Geocoding.KnownPlaces.Remove(place);
 				Barometer.PressureInHectopascals = 1013.25;
+			}
+		}
+
+		[Fact]
+		public async Task HardwareAnswersNullWhereTheDeviceKnowsNoPlaceOrPosition()
+		{
+			Page.Android.GrantInSettings("android.permission.ACCESS_FINE_LOCATION");
+			Assert.Equal(JTokenType.Null, (await Page.Resolve("hardware", "placemark", "global", new { latitude = 48.1, longitude = 16.3 })).Type);
+			Assert.Equal(JTokenType.Null, (await Page.Resolve("hardware", "current-placemark", "global")).Type);
+			Geolocation.DeviceLocation = null;
+			try
+			{
+				Assert.Equal(JTokenType.Null, (await Page.Resolve("hardware", "geolocation-last-known", "global")).Type);
+			}
+			finally
+			{
+				Geolocation.DeviceLocation = new Location(0, 0);
 			}
 		}
 

@@ -11,7 +11,7 @@ namespace MiteVel.Core
 		public static async Task DownloadAsync(this HttpClient client, string requestUri, Stream destination, IProgress<float> progress = null, CancellationToken cancellationToken = default)
 		{
 			// ResponseHeadersRead lets the body stream without buffering it fully in memory.
-			using (var response = await client.GetAsync(requestUri, HttpCompletionOption.ResponseHeadersRead))
+			using (var response = await client.GetAsync(requestUri, HttpCompletionOption.ResponseHeadersRead, cancellationToken))
 			{
 				var contentLength = response.Content.Headers.ContentLength;
 				if (!response.IsSuccessStatusCode)
@@ -25,7 +25,7 @@ namespace MiteVel.Core
 					// without progress.
 					if (progress == null || !contentLength.HasValue)
 					{
-						await download.CopyToAsync(destination);
+						await download.CopyToAsync(destination, cancellationToken);
 						return;
 					}
 					// Converts byte counts to a 0–1 fraction: 40960 of 81920 bytes reports 0.5.

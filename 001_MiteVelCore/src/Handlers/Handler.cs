@@ -159,9 +159,8 @@ namespace MiteVel.Core.Handlers
                     }
                     else
                     {
-                        // A null request gives null to each data parameter, so value-type
-                        // parameters will fail at invoke time.
-                        return request?.ToObject(type);
+                        // A null request gives each data parameter its declared default, or null.
+                        return request == null && param.HasDefaultValue ? param.DefaultValue : request?.ToObject(type);
                     }
                 })
                 .ToArray();

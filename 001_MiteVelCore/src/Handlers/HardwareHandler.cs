@@ -60,7 +60,8 @@ namespace MiteVel.Core.Handlers
                 try
                 {
                     var result = await action();
-                    tcs.TrySetResult(JToken.FromObject(result, App.CamelCaseJsonSerializer));
+                    // A device with no location gives null, which goes to the page as null.
+                    tcs.TrySetResult(result == null ? JValue.CreateNull() : JToken.FromObject(result, App.CamelCaseJsonSerializer));
                 }
                 catch (FeatureNotSupportedException fnsEx)
                 {
@@ -110,9 +111,9 @@ namespace MiteVel.Core.Handlers
         [HandlerMethod("placemark")]
         public async Task<JToken> GetPlacemarks(LatLongitunedeModel location)
         {
-            // FirstOrDefault returns null when no placemark is found, and FromObject then receives
-            // that null.
-            return JToken.FromObject((await GeocodingService.GetPlacemarksAsync(location.Latitude, location.Longitude)).FirstOrDefault(), App.CamelCaseJsonSerializer);
+            // FirstOrDefault returns null when no placemark is found, and the page then gets null.
+            var placemark = (await GeocodingService.GetPlacemarksAsync(location.Latitude, location.Longitude)).FirstOrDefault();
+            return placemark == null ? JValue.CreateNull() : JToken.FromObject(placemark, App.CamelCaseJsonSerializer);
         }
 
         [HandlerMethod("current-placemark")]
@@ -129,7 +130,7 @@ namespace MiteVel.Core.Handlers
                     var location = await GeolocationService.GetLocationAsync(GeolocationAccuracy.High, 30);
                     var result = (await GeocodingService.GetPlacemarksAsync(location)).FirstOrDefault();
                     
-                    tcs.TrySetResult(JToken.FromObject(result, App.CamelCaseJsonSerializer));
+                    tcs.TrySetResult(result == null ? JValue.CreateNull() : JToken.FromObject(result, App.CamelCaseJsonSerializer));
                 }
                 catch (FeatureNotSupportedException fnsEx)
                 {

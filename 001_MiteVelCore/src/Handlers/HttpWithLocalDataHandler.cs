@@ -321,14 +321,15 @@ namespace MiteVel.Core.Handlers
 
 					 UpdateTaskState = Handlers.UpdateTaskState.Started;
 					 UpdateDownloadTaskProgress = 0;
-					 // Created inside the background job, so it is null until the job starts.
-					 UpdateDownloadCancellationTokenSource = new CancellationTokenSource();
+					 // Created inside the background job, so it is null until the job starts; the job
+					 // keeps its own, as a later request puts a new one in the field.
+					 CancellationTokenSource cancellationTokenSource = UpdateDownloadCancellationTokenSource = new CancellationTokenSource();
 					 try
 					 {
 						 // Either the user (through this endpoint) or the background service can
 						 // cancel.
-						 CancellationTokenSource linkedSource = CancellationTokenSource.CreateLinkedTokenSource(
-								UpdateDownloadCancellationTokenSource.Token,
+						 using CancellationTokenSource linkedSource = CancellationTokenSource.CreateLinkedTokenSource(
+								cancellationTokenSource.Token,
 								backgroundCanellationToken);
 						 CancellationToken cancelationToken = linkedSource.Token;
 
@@ -357,7 +358,7 @@ namespace MiteVel.Core.Handlers
 						 UpdateDownloadTaskProgress = 100;
 						 UpdateTaskState = Handlers.UpdateTaskState.Succeeded;
 					 }
-					 catch (TaskCanceledException)
+					 catch (OperationCanceledException)
 					 {
 						 UpdateTaskState = Handlers.UpdateTaskState.Failed;
 						 App.LogError($"Content udpate download task has been canceled.");
@@ -370,8 +371,8 @@ namespace MiteVel.Core.Handlers
 					 }
 					 finally
 					 {
-						 UpdateDownloadCancellationTokenSource.Dispose();
-						 UpdateDownloadCancellationTokenSource = null;
+						 Interlocked.CompareExchange(ref UpdateDownloadCancellationTokenSource, null, cancellationTokenSource);
+						 cancellationTokenSource.Dispose();
 						 // The downloaded archive is always deleted, whether the update succeeded
 						 // or failed.
 						 IOHelper.DeleteFileIfExists(tempFileName);

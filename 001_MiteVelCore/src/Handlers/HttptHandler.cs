@@ -211,6 +211,10 @@ namespace MiteVel.Core.Handlers
                         status = httpErrorException.StatueCode;
                         throw httpErrorException;
                     }
+                    catch (OperationCanceledException)
+                    {
+                        throw;
+                    }
                     catch (Exception ex)
                     {
                         // This catches errors that occur if iternal route is not a JToken call or completes with an exception.
@@ -230,12 +234,12 @@ namespace MiteVel.Core.Handlers
                 App.DebugOutput(() => $"Http: External Route: {Scope} - {method}: {builder}");
 
                 var content = (request.Data != null) ? new StringContent(request.Data.ToString(), Encoding.UTF8, "application/json") : null;
-                var httpRequest = new HttpRequestMessage(httpMethod, builder.Uri)
+                using var httpRequest = new HttpRequestMessage(httpMethod, builder.Uri)
                 {
                     Content = content
                 };
 
-                var httpResponse = await (customHttpClient ?? HttpClient).SendAsync(httpRequest, cancellationToken);
+                using var httpResponse = await (customHttpClient ?? HttpClient).SendAsync(httpRequest, cancellationToken);
 
                 var responseContent = await httpResponse.Content.ReadAsStringAsync();
                 if (httpResponse.IsSuccessStatusCode)

@@ -41,15 +41,8 @@ namespace MiteVel.Core.Handlers
 		{
 			if (cancellationTokenId.IsEmpty()) return CancellationToken.None;
 
-			// Check-then-add is not atomic: if two callers race, one may get a source that never
-			// reaches the dictionary and so can never be cancelled.
-			if (!Sources.TryGetValue(cancellationTokenId, out CancellationTokenSource source))
-			{
-				source = new CancellationTokenSource();
-				Sources.TryAdd(cancellationTokenId, source);
-			}
-
-			return source.Token;
+			// Callers that race for one id all get the source that the dictionary keeps.
+			return Sources.GetOrAdd(cancellationTokenId, _ => new CancellationTokenSource()).Token;
 		}
 
 		public bool TryCancelToken(string cancellationTokenId)

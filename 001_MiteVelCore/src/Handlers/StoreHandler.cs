@@ -63,9 +63,9 @@ namespace MiteVel.Core.Handlers
         [HandlerMethod("get-multiple")]
         public async Task<JToken> GetMultiple(JToken request)
         {
-            // Throws if data.keys is absent, because ToObject is called on a null token. A
-            // duplicated key in the result makes ToDictionary below throw.
-            var keys = request.SelectToken("data.keys").ToObject<string[]>();
+            // Throws if data.keys is absent, because ToObject is called on a null token. Keys are
+            // trimmed and each is read once, as ToDictionary below takes each key once.
+            var keys = request.SelectToken("data.keys").ToObject<string[]>().Select(x => CleanItemKey(x)).Distinct().ToArray();
 
             return JToken.FromObject((await GetAsync(keys)).ToDictionary(x => x.Key, x => x.Value));
         }
@@ -140,8 +140,7 @@ namespace MiteVel.Core.Handlers
 
             if (keysToGetFromDb.Count > 0)
             {
-                // This path skips StoreValueOrDefault's result, so uncached keys come back without
-                // their defaults.
+                // Uncached keys come back with their defaults, as a single-key get gives them.
                 var readItems = GetPreferences(keysToGetFromDb.ToArray());
 
                 items.AddRange(readItems);
@@ -167,25 +166,32 @@ namespace MiteVel.Core.Handlers
 
         private bool TryGetCached(string key, out StoreKeyValue cachedItem)
         {
-            if (CachedItems == null)
+            lock (dbStoreLock)
             {
-                cachedItem = null;
-                return false;
-            }
+                if (CachedItems == null)
+                {
+                    cachedItem = null;
+                    return false;
+                }
 
-            return CachedItems.TryGetValue(key, out cachedItem);
+                return CachedItems.TryGetValue(key, out cachedItem);
+            }
         }
 
         private void SetCachedItem(StoreKeyValue item)
         {
-            if (CachedItems == null)
+            // Reads fill the cache too, so it is changed under the store's lock.
+            lock (dbStoreLock)
             {
-                // Created lazily on the first cacheable write or read, so a store with no
-                // cacheable keys never allocates it.
-                CachedItems = new Dictionary<string, StoreKeyValue>();
-            }
+                if (CachedItems == null)
+                {
+                    // Created lazily on the first cacheable write or read, so a store with no
+                    // cacheable keys never allocates it.
+                    CachedItems = new Dictionary<string, StoreKeyValue>();
+                }
 
-            CachedItems[item.Key] = item;
+                CachedItems[item.Key] = item;
+            }
         }
 
         private void SetCacheableItems(params StoreKeyValue[] items)
@@ -209,7 +215,7 @@ namespace MiteVel.Core.Handlers
             {
                 if (CacheableKeys.Contains(key))
                 {
-                    CachedItems?.Remove(key);
+                    lock (dbStoreLock) CachedItems?.Remove(key);
                 }
             }
         }
@@ -251,7 +257,7 @@ namespace MiteVel.Core.Handlers
 
             // Reads without defaults here, because defaulting is applied once below on the single
             // item.
-            var item = GetPreferences(new[] { key }).FirstOrDefault();
+            var item = GetPreferences(new[] { key }, false).FirstOrDefault();
 
             if (!selfOrDefault)
             {
@@ -330,11 +336,10 @@ namespace MiteVel.Core.Handlers
 
             if (selfOrDefault)
             {
-                // Throws if keys was null. The return value is discarded, so only in-place changes
-                // made by the override affect the items.
-                foreach (var key in keys)
+                // Throws if keys was null. Each item is replaced by what the override returns.
+                for (var i = 0; i < keys.Length; i++)
                 {
-                    StoreValueOrDefault(key, items.FirstOrDefault(x => x.Key == key));
+                    items[i] = StoreValueOrDefault(keys[i], items[i]);
                 }
             }
 
@@ -408,9 +413,8 @@ namespace MiteVel.Core.Handlers
         {
             if (keys == null) return;
 
-            // Unlike reads and writes, removal does not trim keys, so a key with surrounding
-            // spaces targets a different entry.
-            foreach (var key in keys.Where(x => x.IsNotEmpty()))
+            // Keys are trimmed, as reads and writes trim them.
+            foreach (var key in keys.Select(x => CleanItemKey(x)).Where(x => x.IsNotEmpty()))
             {
                 if (IsJsonFileStorageKey(key))
                 {

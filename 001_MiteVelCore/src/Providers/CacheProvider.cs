@@ -78,11 +78,11 @@ namespace MiteVel.Core.Providers
                     if (!IsExpired())
                         return _Cache;//not expired - do not reload
 
-                    // The old value is disposed before the loader runs, so a loader that throws
-                    // leaves the cache empty.
+                    // The new value is loaded before the old one is cleaned up, so a reader that
+                    // skipped the lock never finds the cache emptied by a load.
+                    var data = _LoadFunction();
                     Cleanup();
-                    
-                    SetCache(_LoadFunction());
+                    SetCache(data);
 
                     OnCacheLoaded?.Invoke(this, _Cache);
                 }
@@ -103,9 +103,9 @@ namespace MiteVel.Core.Providers
                     if (!IsExpired())
                         return _Cache;//not expired - do not reload
 
+                    var data = await _AsyncLoadFunction();
                     Cleanup();
-
-                    SetCache(await _AsyncLoadFunction());
+                    SetCache(data);
 
                     OnCacheLoaded?.Invoke(this, _Cache);
                 }

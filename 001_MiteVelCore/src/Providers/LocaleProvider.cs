@@ -109,8 +109,8 @@ namespace MiteVel.Core.Providers
                 {
                     using (var archive = new ZipArchive(zipStream, ZipArchiveMode.Read))
                     {
-                        var expectedDefaultFile = defaultPathStr + ".json";
-                        var expectedRequestedFile = reqPathStr + ".json";
+                        var expectedDefaultFile = (defaultPathStr + ".json").ToLower();
+                        var expectedRequestedFile = (reqPathStr + ".json").ToLower();
 
                         foreach (var zipEntry in archive.Entries)
                         {
@@ -156,10 +156,10 @@ namespace MiteVel.Core.Providers
             //Get the request culture in the requested path
             JObject reqCulture = jsonData.SelectToken(reqPathStr) as JObject;
 
-            // Keys from the requested culture overwrite the defaults; keys it lacks keep the
-            // English text.
+            // Keys from the requested culture overwrite the defaults, arrays whole; keys it lacks
+            // keep the English text.
             if (reqCulture != null)
-                defaultCulture.Merge(reqCulture);
+                defaultCulture.Merge(reqCulture, new JsonMergeSettings { MergeArrayHandling = MergeArrayHandling.Replace });
 
             return defaultCulture;
         }

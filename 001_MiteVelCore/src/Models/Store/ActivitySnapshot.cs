@@ -31,15 +31,15 @@ namespace MiteVel.Core.Models.Store
         public string SnapshotName { get; set; }
 
         /// <summary>
-        /// Stored column for the local date and time; together with the offset ticks it rebuilds
-        /// Timestamp.
+        /// Stored column for the date and time at the snapshot's own offset; together with the
+        /// offset ticks it rebuilds Timestamp.
         /// </summary>
         [Column("timestampDateTime")]
         [Indexed]
         [JsonIgnore]
         public DateTime TimestampDateTime
         {
-            get => Timestamp.LocalDateTime;
+            get => Timestamp.DateTime;
             set
             {
                 _timestampDateTime = value;

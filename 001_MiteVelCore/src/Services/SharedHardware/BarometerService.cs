@@ -76,9 +76,9 @@ namespace MiteVel.Core.Services.SharedHardware
 
                 try
                 {
-                    // Cancelling or the timeout runs SetCanceled; on a task that is already
-                    // complete this throws.
-                    using (cts.Token.Register(() => tcs.SetCanceled(), false))
+                    // Cancelling or the timeout cancels the task, unless a reading has already
+                    // completed it.
+                    using (cts.Token.Register(() => tcs.TrySetCanceled(), false))
                     {
                         StartGettingPressureOperation();
 
