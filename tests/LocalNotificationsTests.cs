@@ -82,6 +82,26 @@ namespace MiteVel.Tests
 			Manager.GetActiveNotifications().Single(x => x.Id == id).Notification.ContentIntent.Send();
 			Page.Next(x => x.Method == "dispatch" && (string)x.Args[0] == "native.host.ui.global.navigate" && (string)x.Args[1]["Url"] == "/campaigns/spring");
 		}
+
+		/// <summary>Each start of the service posts in the channel the earlier starts made, so the user's settings for it stay.</summary>
+		[Fact]
+		public void EveryStartPostsInTheSameChannel()
+		{
+			string Channel(int id) => Manager.GetActiveNotifications().Single(x => x.Id == id).Notification.ChannelId;
+			var first = Notifications.Create("One", "first start");
+			var next = new DroidLocalNotificationService(AndroidHost.Context, typeof(MainActivity)).Create("Two", "next start");
+			Assert.Equal(Channel(first), Channel(next));
+		}
+
+		/// <summary>Background work tells onEnded once the work has ended.</summary>
+		[Fact]
+		public async Task BackgroundWorkTellsOnEndedWhenItEnds()
+		{
+			var done = false;
+			var ended = new TaskCompletionSource<bool>();
+			await MiteVel.Core.App.Host.BackgroundService.RunAsync(async token => { await Task.Delay(200, token); done = true; }, () => { ended.SetResult(done); return Task.CompletedTask; });
+			Assert.True(await ended.Task.WaitAsync(TimeSpan.FromSeconds(10)));
+		}
 	}
 
 	/// <summary>Permissions of the TelvoNix app (no test of it grants them but these): denied until the user grants them.</summary>

@@ -53,6 +53,29 @@ namespace MiteVel.Tests
 			Assert.Contains("Refresh token was not found", (string)await Page.Reject("auth", "get-access-token", "global"));
 		}
 
+		/// <summary>Signs in as the app does; its refresh fails on the way, as on a network timeout.</summary>
+		class RefreshTimesOut : MiteVel.DIP.Droid.AndroidAuthService
+		{
+			public RefreshTimesOut() : base(((AuthService)AuthService.Current).Config) { }
+			protected override Task<AuthTokens> RefreshAuthTokensFromAuth0(string refreshToken) => throw new System.TimeoutException();
+		}
+
+		[Fact]
+		public async Task RefreshFailingOnTheWayKeepsTheUserSignedIn()
+		{
+			var auth = new RefreshTimesOut();
+			Assert.False((await auth.Login()).IsInvalid);
+			try
+			{
+				Assert.IsType<System.TimeoutException>((await auth.RefreshRuntimeAuthTokens()).Exception);
+				Assert.True(await auth.IsLoggedIn());
+			}
+			finally
+			{
+				await auth.LogoutLocally();
+			}
+		}
+
 		/// <summary>The authorized client sends no token while no one is signed in, and the identity token once someone is.</summary>
 		[Theory]
 		[InlineData("ambassador")]

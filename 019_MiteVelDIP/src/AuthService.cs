@@ -33,7 +33,7 @@ namespace MiteVel.DIP
             // Refresh the access token when it has 2 minutes left to be less vulnerable to runtime timeouts.
             return new CacheProvider<RuntimeAuthTokens>(RefreshRuntimeAuthTokens) { IsCachedDataExpired = c => c?.AccessTokenExpiration < DateTime.Now.AddMinutes(2) };
         }
-        public static IAuthService Current => (App.Host as IAuthHost).AuthService;
+        public static IAuthService Current => (App.Host as IAuthHost)?.AuthService;
         public async Task<RuntimeAuthTokens> GetRuntimeAuthTokens()
         {
             return await RuntimeAuthTokensProvider.GetCacheAsync();
@@ -65,8 +65,9 @@ namespace MiteVel.DIP
                 }
                 catch (Exception ex)
                 {
-                    // Refresh token is invalid or Auth0 refused request.
-                    await StoreRefreshToken(null);
+                    // Only a refresh token that Auth0 refused is dropped; a network or server
+                    // failure keeps it for the next try.
+                    if (ex is RefreshTokenInvalidException) await StoreRefreshToken(null);
                     newRuntimeAuthToken = new RuntimeAuthTokens(ex);
                     App.LogError($"Unable to refresh runtime tokens. {ex}");
                 }
@@ -91,7 +92,7 @@ namespace MiteVel.DIP
                     // which would only prolong the login proccess
                     var refreshToken = await GetStoredRefreshToken();
                     // If the silent refresh succeeds, the web login is skipped and the completion
-                    // source is already set. A failed refresh drops the stale token before the
+                    // source is already set. A refused refresh drops the stale token before the
                     // interactive login.
                     if (refreshToken.IsNotEmpty())
                     {
@@ -101,9 +102,9 @@ namespace MiteVel.DIP
                             authTokens = refreshedAuthTokens;
                             tcs.SetResult(authTokens);
                         }
-                        catch
+                        catch (Exception ex)
                         {
-                            await StoreRefreshToken(null);
+                            if (ex is RefreshTokenInvalidException) await StoreRefreshToken(null);
                         }
                     }
                     if (authTokens == null)

@@ -31,10 +31,10 @@ namespace MiteVel.LocalNotificationManager.Droid
         Lazy<NotificationManager> notificationManager = new Lazy<NotificationManager>(() => (NotificationManager)Android.App.Application.Context.GetSystemService(Context.NotificationService));
         Lazy<AlarmManager> alarmManager = new Lazy<AlarmManager>(() => (AlarmManager)Android.App.Application.Context.GetSystemService(Context.AlarmService));
         /// <summary>
-        /// A new channel id is generated per service instance, so each construction registers a
-        /// fresh channel rather than reusing an earlier one.
+        /// One channel id for every start, so each construction updates the same channel and the
+        /// user's settings for it stay.
         /// </summary>
-        readonly string NOTIFICATION_CHANNEL_ID = Guid.NewGuid().ToString();
+        readonly string NOTIFICATION_CHANNEL_ID = "LocalNotificationChannel";
 
         public DroidLocalNotificationService(Android.App.Application context, Type mainActivityType)
         {

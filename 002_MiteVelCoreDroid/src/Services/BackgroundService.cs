@@ -61,15 +61,17 @@ namespace MiteVel.Core.Droid.Services
                 }
                 finally
                 {
-                    // Runs on success, failure or cancellation, so the wake lock is let go and the
-                    // watchdog loop stops.
+                    // Runs on success, failure or cancellation, so the wake lock is let go, the
+                    // watchdog loop stops and the caller is told.
                     taskEnded = true;
 
                     if (wakeLock.IsHeld)
                         wakeLock.Release();
 
-                    cancellationTokenSource?.Dispose();
-                    cancellationTokenSource = null;
+                    Interlocked.Exchange(ref cancellationTokenSource, null)?.Dispose();
+
+                    if (onEnded != null)
+                        await onEnded();
                 }
             });
 
@@ -80,7 +82,7 @@ namespace MiteVel.Core.Droid.Services
                 {
                     await Task.Delay(1000);
 
-                    if (_InBackgroundSince.HasValue)
+                    if (taskEnded == false && _InBackgroundSince.HasValue)
                     {
                         // For example, backgrounded at 12:00:00, the first check after 12:03:00
                         // expires the run.
@@ -88,9 +90,9 @@ namespace MiteVel.Core.Droid.Services
                         {
                             taskExpired = true;
                             onExpiring?.Invoke();
-                            // Null-conditional because the action's finally block may already have
-                            // disposed and cleared the source.
-                            cancellationTokenSource?.Cancel();
+                            // Only one of this and the action's finally block takes the source, so
+                            // a source already disposed is never cancelled.
+                            Interlocked.Exchange(ref cancellationTokenSource, null)?.Cancel();
                             wakeLock.Release();
                         }
                     }

@@ -25,7 +25,7 @@ namespace TelvoNix.MagneticTool.MagnitudeCalculations
             // https://www.mathworks.com/help/matlab/ref/hann.html?requestedDomain=true
             // symmetric -> M = 1 -> https://i.imgur.com/BAdxAIe.png
             hannWindow = Enumerable.Range(0, length + 2)
-                                   .Select(n => 0.5 * (1 - Math.Cos(2 * Math.PI * n / (length - 1))))
+                                   .Select(n => 0.5 * (1 - Math.Cos(2 * Math.PI * n / (length + 1))))
                                    .Skip(1)
                                    .Take(length)
                                    .ToArray();

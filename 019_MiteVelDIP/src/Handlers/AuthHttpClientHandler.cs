@@ -14,9 +14,8 @@ namespace MiteVel.DIP.Handlers
     {
         protected override async Task<HttpResponseMessage> SendAsync(HttpRequestMessage request, CancellationToken cancellationToken)
         {
-            // This awaits the task returned by the null-conditional call. If Current is null, that
-            // task is null, and awaiting it throws a NullReferenceException.
-            var runtimeAuthTokens = await AuthService.Current?.GetRuntimeAuthTokens();
+            // With no current auth service there are no tokens to read.
+            var runtimeAuthTokens = AuthService.Current == null ? null : await AuthService.Current.GetRuntimeAuthTokens();
             if (runtimeAuthTokens?.TryGetIdentityToken(out string identityToken) == true)
             {
                 request.Headers.Add("Authorization", $"Bearer {identityToken}");

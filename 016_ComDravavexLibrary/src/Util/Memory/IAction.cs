@@ -1,5 +1,6 @@
 using System;
 using Android.Runtime;
+using Java.Interop;
 
 namespace Com.Dravavex.Library.Util.Memory {
 	/// <java-name>com/dravavex/library/util/memory/Action</java-name>
