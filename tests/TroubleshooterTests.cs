@@ -116,7 +116,10 @@ namespace MiteVel.Tests
 				File.Delete(PackageFile);
 				ZipFile.CreateFromDirectory(folder, PackageFile);
 
-				await Resolve("download-update", method: "post");
+				// The request answers when the update has ended, with its failure.
+				var download = await Route("download-update", method: "post");
+				Assert.Equal("reject", download.Method);
+				Assert.Contains("Db validation failed.", download.ToString());
 				var status = await UpdateTaskEnded();
 				Assert.Equal(UpdateTaskState.Failed, status["UpdateTaskState"].ToObject<UpdateTaskState>());
 				// The download itself completed; progress is a percentage.

@@ -83,7 +83,7 @@ namespace MiteVel.LocalNotificationManager
             }
         }
 
-       protected sealed class NotificationStore : StoreHandler
+       private sealed class NotificationStore : StoreHandler
         {
             /// <summary>
             /// Lazy's default mode is thread-safe, so every caller gets the same single store.

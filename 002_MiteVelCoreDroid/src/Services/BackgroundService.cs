@@ -46,9 +46,9 @@ namespace MiteVel.Core.Droid.Services
 
             CancellationTokenSource cancellationTokenSource = new CancellationTokenSource();
 
-            // StartNew with an async lambda yields a Task<Task>; awaiting it waits only until the
-            // lambda first yields, not until the action finishes.
-            await Task.Factory.StartNew(async () =>
+            // StartNew with an async lambda yields a Task<Task>; unwrapped, it ends when the action
+            // ends, and it is awaited below, once the watchdog runs.
+            var actionTask = Task.Factory.StartNew(async () =>
             {
                 try
                 {
@@ -73,7 +73,7 @@ namespace MiteVel.Core.Droid.Services
                     if (onEnded != null)
                         await onEnded();
                 }
-            });
+            }).Unwrap();
 
             // Watchdog polls once a second until the action ends or the run expires.
             await Task.Factory.StartNew(async () =>
@@ -98,6 +98,8 @@ namespace MiteVel.Core.Droid.Services
                     }
                 }
             });
+
+            await actionTask;
         }
     }
 }
