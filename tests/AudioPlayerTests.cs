@@ -189,5 +189,42 @@ namespace MiteVel.Tests
 			PodcastPlayerApp.Close(player);
 			await answer;
 		}
+
+		/// <summary>The service stopped itself on an index past the playlist's end and went on to prepare no track: a fatal error.</summary>
+		[Fact]
+		public async Task PlaylistIndexPastTheEndPlaysNothingWithoutAFatalError()
+		{
+			var logged = App.Page.LogText.Length;
+			var answer = App.PlayAudio(3, 0, "first");
+			var player = PodcastPlayerApp.Until(() => App.Android.StartedActivities.OfType<AudioPlayerActivity>().LastOrDefault());
+
+			PodcastPlayerApp.Close(player);
+			Assert.Equal("resolve", (await answer).Method);
+			Assert.False(player.AreMediaControlsPrepared);
+			Assert.DoesNotContain("FATAL", App.Page.LogText.Substring(logged));
+		}
+
+		/// <summary>A start without the playlist threw out of the service's start instead of stopping it.</summary>
+		[Fact]
+		public void StartWithoutAPlaylistStopsTheService()
+		{
+			var logged = App.Page.LogText.Length;
+			Application.Context.StartService(new Intent(Application.Context, typeof(MediaPlayerService)));
+
+			PodcastPlayerApp.Until(() => App.Page.LogText.Substring(logged).Contains("cancel id=101"));
+			Assert.DoesNotContain("FATAL", App.Page.LogText.Substring(logged));
+		}
+
+		/// <summary>An artwork address that fails to download left the player with no notification.</summary>
+		[Fact]
+		public async Task ArtworkThatFailsToDownloadLeavesTheNotificationWithoutArt()
+		{
+			var item = new { id = "first", title = "no art", artist = "TelvoNix", url = App.Media + "first.wav", artworkUrl = App.Media + "missing.png" };
+			var answer = App.Page.Send("podcast-player", "play-audio", "podcast", new { playlist = new[] { item }, playlistIndex = 0, playlistItemTimeSec = 0 });
+
+			Assert.Null(App.PlayerNotification("no art").LargeIcon);
+			PodcastPlayerApp.Close(App.Player());
+			await answer;
+		}
 	}
 }

@@ -265,14 +265,16 @@ namespace MiteVel.AudioPlayer.Droid
         protected override void OnDestroy()
         {
             base.OnDestroy();
-            // The notification is removed on any destroy, even when the service is not bound.
-            player.RemoveNotification();
+            // The notification is removed on any destroy once the service has connected, even when
+            // it is no longer bound.
+            player?.RemoveNotification();
             UnregisterReceiver(playerNotificationDeleted);
-            // The handler is detached and the service stopped only when bound, so a destroyed
+            // The handlers are detached and the service stopped only when bound, so a destroyed
             // screen does not leave playback running.
             if (serviceBound == true)
             {
                 serviceConnection.Player.OnMediaPrepared -= Player_OnMediaPrepared;
+                serviceConnection.Player.OnAudioPlayingChanged -= Player_OnAudioPlayingChanged;
                 UnbindService(serviceConnection);
                 //service is active
                 player.StopSelf();
@@ -327,8 +329,8 @@ namespace MiteVel.AudioPlayer.Droid
         private void UpdateAudioThumbnail(AudioItem audioItem)
         {
             var currentAudio = audioItem;
-            // The artwork is fetched off the UI thread; an empty or missing download leaves the
-            // current image unchanged.
+            // The artwork is fetched off the UI thread; an empty, missing or failed download leaves
+            // the current image unchanged.
             Task.Run(async () =>
             {
                 var bitmap = await ImageUtility.GetImageArrayFromUrl(currentAudio.ArtworkUrl);
@@ -343,7 +345,7 @@ namespace MiteVel.AudioPlayer.Droid
             {
                 RunOnUiThread(() =>
                 {
-                    if (task.Result == null)
+                    if (task.IsFaulted || task.Result == null)
                     {
                         return;
                     }

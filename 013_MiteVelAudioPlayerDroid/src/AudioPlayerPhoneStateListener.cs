@@ -16,13 +16,13 @@ namespace MiteVel.AudioPlayer.Droid
         {
             switch(state)
             {
-                // Both a ringing phone and an active call pause playback and mark it as
+                // Both a ringing phone and an active call pause running playback and mark it as
                 // interrupted by the call.
                 case CallState.Ringing:
                 case CallState.Offhook:
                     //if at least one call exists or the phone is ringing
                     //pause the MediaPlayer
-                    if(mediaPlayerService.mediaPlayer != null)
+                    if(mediaPlayerService.mediaPlayer != null && mediaPlayerService.IsPlaying)
                     {
                         mediaPlayerService.PauseMedia();
                         mediaPlayerService.ongoingCall = true;

@@ -75,11 +75,11 @@ namespace MiteVel.AudioPlayer.Droid
                 switch (keyEvent.KeyCode)
                 {
                     case Keycode.MediaPause:
+                    case Keycode.MediaStop:
                         mediaPlayerService.PauseMedia();
                         break;
-                    // Play/pause, stop and play keys all resume, so none of them pause playback.
+                    // Play/pause and play keys both resume, so neither of them pauses playback.
                     case Keycode.MediaPlayPause:
-                    case Keycode.MediaStop:
                     case Keycode.MediaPlay:
                         mediaPlayerService.ResumeMedia();
                         break;

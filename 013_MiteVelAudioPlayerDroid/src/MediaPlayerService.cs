@@ -7,7 +7,6 @@ using System.Linq;
 using Android.Support.V4.Media.Session;
 using Newtonsoft.Json;
 using Android.Media.Session;
-using Java.Lang;
 using System;
 using Android.Support.V4.Media;
 using Android.Graphics;
@@ -115,6 +114,7 @@ namespace MiteVel.AudioPlayer.Droid
         private BroadcastReceiver notificationDeleted;
         private BroadcastReceiver playNewAudio;
         internal bool ongoingCall;
+        private bool pausedByFocusLoss;
         private PhoneStateListener phoneStateListener;
         private TelephonyManager telephonyManager;
         public const string PLAYER_NOTIFICATION_DISMISSED = "MiteVel.AudioPlayer.Droid.PLAYER_NOTIFICATION_DISMISSED";
@@ -229,6 +229,7 @@ namespace MiteVel.AudioPlayer.Droid
             catch (System.Exception)
             {
                 StopSelf();
+                return;
             }
             mediaPlayer.PrepareAsync();
         }
@@ -407,13 +408,13 @@ namespace MiteVel.AudioPlayer.Droid
         {
             if (UseLegacyAudioFocusRequest)
             {
-                // RemoveAudioFocus relies on audioManager having been set by an earlier
-                // RequestAudioFocus call.
-                return audioManager.AbandonAudioFocus(this) == AudioFocusRequest.Granted;
+                // audioManager is null until a RequestAudioFocus call, as after a start that stopped
+                // the service at once.
+                return audioManager?.AbandonAudioFocus(this) == AudioFocusRequest.Granted;
             }
             else
             {
-                return audioManager.AbandonAudioFocusRequest(audioFocusRequset) == AudioFocusRequest.Granted;
+                return audioManager?.AbandonAudioFocusRequest(audioFocusRequset) == AudioFocusRequest.Granted;
             }
         }
 
@@ -426,19 +427,26 @@ namespace MiteVel.AudioPlayer.Droid
                     {
                         InitMediaPlayer();
                     }
-                    else if (!mediaPlayer.IsPlaying)
+                    else if (pausedByFocusLoss)
                     {
+                        pausedByFocusLoss = false;
                         ResumeMedia();
+                    }
+                    else if (mediaPlayer.IsPlaying)
+                    {
+                        mediaPlayer.SetVolume(1f, 1f);
                     }
                     break;
 
                 // Permanent and transient loss are both handled as a pause; Gain resumes from the
-                // saved position.
+                // saved position only playback that a loss paused, and restores a ducked volume.
                 case AudioFocus.Loss:
+                    pausedByFocusLoss |= IsPlaying;
                     PauseMedia();
                     break;
 
                 case AudioFocus.LossTransient:
+                    pausedByFocusLoss |= IsPlaying;
                     PauseMedia();
                     break;
 
@@ -457,7 +465,7 @@ namespace MiteVel.AudioPlayer.Droid
         {
             // A non-control intent carries a new playlist as JSON with the start index and
             // position in seconds.
-            if (!transportControlsActions.Any(x => x.Equals(intent.Action)))
+            if (!transportControlsActions.Any(x => x.Equals(intent?.Action)))
             {
                 try
                 {
@@ -480,17 +488,20 @@ namespace MiteVel.AudioPlayer.Droid
                     else
                     {
                         StopSelf();
+                        return StartCommandResult.NotSticky;
                     }
                 }
-                catch (NullPointerException)
+                catch (System.Exception)
                 {
                     StopSelf();
+                    return StartCommandResult.NotSticky;
                 }
             }
 
             if (!RequestAudioFocus())
             {
                 StopSelf();
+                return StartCommandResult.NotSticky;
             }
 
             // The session and player are built on the first start only; later starts only dispatch
@@ -518,7 +529,7 @@ namespace MiteVel.AudioPlayer.Droid
 
         public override bool OnUnbind(Intent intent)
         {
-            mediaSession.Release();
+            mediaSession?.Release();
             RemoveNotification();
             return base.OnUnbind(intent);
         }
@@ -613,7 +624,7 @@ namespace MiteVel.AudioPlayer.Droid
                 MediaMetadataCompat metadata =
                     new MediaMetadataCompat
                         .Builder()
-                        .PutBitmap(MediaMetadataCompat.MetadataKeyAlbumArt, task.Result)
+                        .PutBitmap(MediaMetadataCompat.MetadataKeyAlbumArt, task.IsFaulted ? null : task.Result)
                         .PutString(MediaMetadataCompat.MetadataKeyArtist, activeAudio.Artist)
                         .PutString(MediaMetadataCompat.MetadataKeyTitle, activeAudio.Title)
                         .Build();
@@ -627,7 +638,7 @@ namespace MiteVel.AudioPlayer.Droid
             // change that requested it.
             Task.Run(async () => await DownloadImage(activeAudio.ArtworkUrl)).ContinueWith((task) =>
             {
-                BuildNotificationInternal(playbackStatus, task.Result);
+                BuildNotificationInternal(playbackStatus, task.IsFaulted ? null : task.Result);
             }, TaskScheduler.FromCurrentSynchronizationContext());
         }
 

@@ -48,6 +48,7 @@ namespace MiteVel.AudioPlayer.Droid
             else
             {
                 mediaPlayerService.StopSelf();
+                return;
             }
 
             // The player is reset and prepared again for the new active track; playback begins

@@ -25,9 +25,9 @@ namespace MiteVel.AudioPlayer
                 return downloadedImages[url];
             }
             using var client = new System.Net.WebClient();
-            // The crop and width query is appended to the url, so a url that already has a query
-            // string gets a second question mark.
-            var buffer = await client.DownloadDataTaskAsync(url + "?mode=crop&width=800");
+            // The crop and width query is appended to the url, after its own query string if it
+            // has one.
+            var buffer = await client.DownloadDataTaskAsync(url + (url.Contains("?") ? "&" : "?") + "mode=crop&width=800");
             downloadedImages.Add(url, buffer);
             return buffer;
         }

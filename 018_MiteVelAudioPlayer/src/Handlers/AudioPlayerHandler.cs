@@ -86,11 +86,10 @@ namespace MiteVel.AudioPlayer.Handlers
             try
             {
                 currentAudioItemTimer.Start();
-                // Completes when the player closes or reports an error; errors are swallowed and
-                // the call still returns true.
+                // Completes when the player closes or reports an error; an error is thrown, so the
+                // call is rejected.
                 await PlayerClosedTcs.Task;
             }
-            catch (Exception) { }
             finally
             {
                 currentAudioItemTimer.Stop();
