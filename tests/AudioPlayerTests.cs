@@ -17,7 +17,7 @@ using Xunit;
 
 namespace MiteVel.Tests
 {
-	/// <summary>The TelvoNix app (006) started as the Android stand-in starts it, beside a local server of podcast audio (WAV: first 30 s, second 20 s) and artwork.</summary>
+	/// <summary>The TelvoNix app (TelvoNix.Droid) started as the Android stand-in starts it, beside a local server of podcast audio (WAV: first 30 s, second 20 s) and artwork.</summary>
 	public sealed class PodcastPlayerApp : IDisposable
 	{
 		static readonly byte[] Artwork = Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mNkYPhfDwAChwGA60e6kgAAAABJRU5ErkJggg==");
@@ -101,7 +101,7 @@ namespace MiteVel.Tests
 		public void Dispose() => _Server.Stop();
 	}
 
-	/// <summary>The podcast audio player (009, 013, 018) from the TelvoNix app's start: play-audio over the bridge, the player screen and its media service.</summary>
+	/// <summary>The podcast audio player (TelvoNix.Podcast, MiteVel.AudioPlayer.Droid, MiteVel.AudioPlayer) from the TelvoNix app's start: play-audio over the bridge, the player screen and its media service.</summary>
 	[Collection("App")]
 	public class AudioPlayerTests : IClassFixture<PodcastPlayerApp>
 	{

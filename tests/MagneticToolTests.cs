@@ -14,7 +14,7 @@ using Xunit;
 
 namespace MiteVel.Tests
 {
-	/// <summary>The magnetic tool (007 with its Android side 015) through the handlers App registers for its scope, on the sensor stand-in.</summary>
+	/// <summary>The magnetic tool (TelvoNix.MagneticTool with its Android side TelvoNix.MagneticTool.Droid) through the handlers App registers for its scope, on the sensor stand-in.</summary>
 	[Collection("App")]
 	public class MagneticToolTests
 	{

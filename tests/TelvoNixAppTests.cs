@@ -11,7 +11,7 @@ using Xunit;
 
 namespace MiteVel.Tests
 {
-	/// <summary>The jobs of the TelvoNix app (006), over its web screen's bridge as the stand-in starts it.</summary>
+	/// <summary>The jobs of the TelvoNix app (TelvoNix.Droid), over its web screen's bridge as the stand-in starts it.</summary>
 	[Collection("App")]
 	public class TelvoNixAppTests
 	{

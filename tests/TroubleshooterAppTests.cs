@@ -16,7 +16,7 @@ using Xunit;
 
 namespace MiteVel.Tests
 {
-	/// <summary>The global jobs and the rules they rest on, over the bridge of the Troubleshooter app (022) as the stand-in starts it.</summary>
+	/// <summary>The global jobs and the rules they rest on, over the bridge of the Troubleshooter app (Troubleshooter.Droid) as the stand-in starts it.</summary>
 	[Collection("App")]
 	public class TroubleshooterAppTests
 	{

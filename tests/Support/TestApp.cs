@@ -35,10 +35,10 @@ namespace MiteVel.Tests.Support
 			return $"http://127.0.0.1:{port}";
 		}
 
-		/// <summary>The TelvoNix app (006) with every module, started as the Android stand-in starts it.</summary>
+		/// <summary>The TelvoNix app (TelvoNix.Droid) with every module, started as the Android stand-in starts it.</summary>
 		public static Bridge TelvoNix() => StartApp(typeof(global::TelvoNix.Droid.MainApp).Assembly);
 
-		/// <summary>The Troubleshooter app (022), started as the Android stand-in starts it.</summary>
+		/// <summary>The Troubleshooter app (Troubleshooter.Droid), started as the Android stand-in starts it.</summary>
 		public static Bridge Troubleshooter() => StartApp(typeof(global::Troubleshooter.Droid.MainApp).Assembly);
 
 		/// <summary>Starts the app as the Android stand-in does, unless it is the one running.</summary>
