@@ -88,14 +88,14 @@ namespace Com.Dravavex.Library.Analytics
 		static void n_CatchApiUsage_Ljava_lang_String_arrayLcom_dravavex_library_analytics_model_Api_Parameter_ (IntPtr jnienv, IntPtr native__this, IntPtr native_apiName, IntPtr native_parameters)
 		{
 			global::Com.Dravavex.Library.Analytics.AnalyticsWrapper __this = global::Java.Lang.Object.GetObject<global::Com.Dravavex.Library.Analytics.AnalyticsWrapper> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			string p0 = Android.Runtime.JNIEnv.GetString (native_apiName, JniHandleOwnership.DoNotTransfer);
-			global::Com.Dravavex.Library.Analytics.Model.Api.Parameter[] p1 = (global::Com.Dravavex.Library.Analytics.Model.Api.Parameter[]) global::Android.Runtime.JNIEnv.GetArray (native_parameters, JniHandleOwnership.DoNotTransfer, typeof (global::Com.Dravavex.Library.Analytics.Model.Api.Parameter));
-			__this.CatchApiUsage (p0, p1);
+			string apiName = Android.Runtime.JNIEnv.GetString (native_apiName, JniHandleOwnership.DoNotTransfer);
+			global::Com.Dravavex.Library.Analytics.Model.Api.Parameter[] parameters = (global::Com.Dravavex.Library.Analytics.Model.Api.Parameter[]) global::Android.Runtime.JNIEnv.GetArray (native_parameters, JniHandleOwnership.DoNotTransfer, typeof (global::Com.Dravavex.Library.Analytics.Model.Api.Parameter));
+			__this.CatchApiUsage (apiName, parameters);
 			// Writes the elements back into the Java array so that replacements made by the
 			// managed override reach the Java caller. This is skipped when Java passed a null
 			// array.
-			if (p1 != null)
-				global::Android.Runtime.JNIEnv.CopyArray (p1, native_parameters);
+			if (parameters != null)
+				global::Android.Runtime.JNIEnv.CopyArray (parameters, native_parameters);
 		}
 #pragma warning restore 0169
 
@@ -149,11 +149,11 @@ namespace Com.Dravavex.Library.Analytics
 		static void n_CatchApiUsageAsync_Ljava_lang_String_arrayLcom_dravavex_library_analytics_model_Api_Parameter_ (IntPtr jnienv, IntPtr native__this, IntPtr native_apiName, IntPtr native_parameters)
 		{
 			global::Com.Dravavex.Library.Analytics.AnalyticsWrapper __this = global::Java.Lang.Object.GetObject<global::Com.Dravavex.Library.Analytics.AnalyticsWrapper> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			string p0 = Android.Runtime.JNIEnv.GetString (native_apiName, JniHandleOwnership.DoNotTransfer);
-			global::Com.Dravavex.Library.Analytics.Model.Api.Parameter[] p1 = (global::Com.Dravavex.Library.Analytics.Model.Api.Parameter[]) global::Android.Runtime.JNIEnv.GetArray (native_parameters, JniHandleOwnership.DoNotTransfer, typeof (global::Com.Dravavex.Library.Analytics.Model.Api.Parameter));
-			__this.CatchApiUsageAsync (p0, p1);
-			if (p1 != null)
-				global::Android.Runtime.JNIEnv.CopyArray (p1, native_parameters);
+			string apiName = Android.Runtime.JNIEnv.GetString (native_apiName, JniHandleOwnership.DoNotTransfer);
+			global::Com.Dravavex.Library.Analytics.Model.Api.Parameter[] parameters = (global::Com.Dravavex.Library.Analytics.Model.Api.Parameter[]) global::Android.Runtime.JNIEnv.GetArray (native_parameters, JniHandleOwnership.DoNotTransfer, typeof (global::Com.Dravavex.Library.Analytics.Model.Api.Parameter));
+			__this.CatchApiUsageAsync (apiName, parameters);
+			if (parameters != null)
+				global::Android.Runtime.JNIEnv.CopyArray (parameters, native_parameters);
 		}
 #pragma warning restore 0169
 
@@ -197,11 +197,11 @@ namespace Com.Dravavex.Library.Analytics
 		static void n_CatchDeprecatedApiUsage_Ljava_lang_String_arrayLcom_dravavex_library_analytics_model_Api_Parameter_ (IntPtr jnienv, IntPtr native__this, IntPtr native_apiName, IntPtr native_parameters)
 		{
 			global::Com.Dravavex.Library.Analytics.AnalyticsWrapper __this = global::Java.Lang.Object.GetObject<global::Com.Dravavex.Library.Analytics.AnalyticsWrapper> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			string p0 = Android.Runtime.JNIEnv.GetString (native_apiName, JniHandleOwnership.DoNotTransfer);
-			global::Com.Dravavex.Library.Analytics.Model.Api.Parameter[] p1 = (global::Com.Dravavex.Library.Analytics.Model.Api.Parameter[]) global::Android.Runtime.JNIEnv.GetArray (native_parameters, JniHandleOwnership.DoNotTransfer, typeof (global::Com.Dravavex.Library.Analytics.Model.Api.Parameter));
-			__this.CatchDeprecatedApiUsage (p0, p1);
-			if (p1 != null)
-				global::Android.Runtime.JNIEnv.CopyArray (p1, native_parameters);
+			string apiName = Android.Runtime.JNIEnv.GetString (native_apiName, JniHandleOwnership.DoNotTransfer);
+			global::Com.Dravavex.Library.Analytics.Model.Api.Parameter[] parameters = (global::Com.Dravavex.Library.Analytics.Model.Api.Parameter[]) global::Android.Runtime.JNIEnv.GetArray (native_parameters, JniHandleOwnership.DoNotTransfer, typeof (global::Com.Dravavex.Library.Analytics.Model.Api.Parameter));
+			__this.CatchDeprecatedApiUsage (apiName, parameters);
+			if (parameters != null)
+				global::Android.Runtime.JNIEnv.CopyArray (parameters, native_parameters);
 		}
 #pragma warning restore 0169
 
@@ -245,11 +245,11 @@ namespace Com.Dravavex.Library.Analytics
 		static void n_CatchDeprecatedLoggingApiUsage_Ljava_lang_String_arrayLcom_dravavex_library_analytics_model_Api_Parameter_ (IntPtr jnienv, IntPtr native__this, IntPtr native_apiName, IntPtr native_parameters)
 		{
 			global::Com.Dravavex.Library.Analytics.AnalyticsWrapper __this = global::Java.Lang.Object.GetObject<global::Com.Dravavex.Library.Analytics.AnalyticsWrapper> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			string p0 = Android.Runtime.JNIEnv.GetString (native_apiName, JniHandleOwnership.DoNotTransfer);
-			global::Com.Dravavex.Library.Analytics.Model.Api.Parameter[] p1 = (global::Com.Dravavex.Library.Analytics.Model.Api.Parameter[]) global::Android.Runtime.JNIEnv.GetArray (native_parameters, JniHandleOwnership.DoNotTransfer, typeof (global::Com.Dravavex.Library.Analytics.Model.Api.Parameter));
-			__this.CatchDeprecatedLoggingApiUsage (p0, p1);
-			if (p1 != null)
-				global::Android.Runtime.JNIEnv.CopyArray (p1, native_parameters);
+			string apiName = Android.Runtime.JNIEnv.GetString (native_apiName, JniHandleOwnership.DoNotTransfer);
+			global::Com.Dravavex.Library.Analytics.Model.Api.Parameter[] parameters = (global::Com.Dravavex.Library.Analytics.Model.Api.Parameter[]) global::Android.Runtime.JNIEnv.GetArray (native_parameters, JniHandleOwnership.DoNotTransfer, typeof (global::Com.Dravavex.Library.Analytics.Model.Api.Parameter));
+			__this.CatchDeprecatedLoggingApiUsage (apiName, parameters);
+			if (parameters != null)
+				global::Android.Runtime.JNIEnv.CopyArray (parameters, native_parameters);
 		}
 #pragma warning restore 0169
 
@@ -293,11 +293,11 @@ namespace Com.Dravavex.Library.Analytics
 		static void n_CatchLoggingApiUsage_Ljava_lang_String_arrayLcom_dravavex_library_analytics_model_Api_Parameter_ (IntPtr jnienv, IntPtr native__this, IntPtr native_apiName, IntPtr native_parameters)
 		{
 			global::Com.Dravavex.Library.Analytics.AnalyticsWrapper __this = global::Java.Lang.Object.GetObject<global::Com.Dravavex.Library.Analytics.AnalyticsWrapper> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			string p0 = Android.Runtime.JNIEnv.GetString (native_apiName, JniHandleOwnership.DoNotTransfer);
-			global::Com.Dravavex.Library.Analytics.Model.Api.Parameter[] p1 = (global::Com.Dravavex.Library.Analytics.Model.Api.Parameter[]) global::Android.Runtime.JNIEnv.GetArray (native_parameters, JniHandleOwnership.DoNotTransfer, typeof (global::Com.Dravavex.Library.Analytics.Model.Api.Parameter));
-			__this.CatchLoggingApiUsage (p0, p1);
-			if (p1 != null)
-				global::Android.Runtime.JNIEnv.CopyArray (p1, native_parameters);
+			string apiName = Android.Runtime.JNIEnv.GetString (native_apiName, JniHandleOwnership.DoNotTransfer);
+			global::Com.Dravavex.Library.Analytics.Model.Api.Parameter[] parameters = (global::Com.Dravavex.Library.Analytics.Model.Api.Parameter[]) global::Android.Runtime.JNIEnv.GetArray (native_parameters, JniHandleOwnership.DoNotTransfer, typeof (global::Com.Dravavex.Library.Analytics.Model.Api.Parameter));
+			__this.CatchLoggingApiUsage (apiName, parameters);
+			if (parameters != null)
+				global::Android.Runtime.JNIEnv.CopyArray (parameters, native_parameters);
 		}
 #pragma warning restore 0169
 

@@ -380,19 +380,19 @@ namespace Com.Dravavex.Library.Core
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.dravavex.library.core']/class[@name='InitialScreenshotHelper']/method[@name='captureScreenshot' and count(parameter)=1 and parameter[1][@type='com.dravavex.library.core.InitialScreenshotHelper.InitialScreenshotCapturingListener']]"
 		[global::Android.Runtime.Register ("captureScreenshot", "(Lcom/dravavex/library/core/InitialScreenshotHelper$InitialScreenshotCapturingListener;)V", "")]
-		public static unsafe void CaptureScreenshot (global::Com.Dravavex.Library.Core.InitialScreenshotHelper.IInitialScreenshotCapturingListener initialScreenshotCapturingListenr)
+		public static unsafe void CaptureScreenshot (global::Com.Dravavex.Library.Core.InitialScreenshotHelper.IInitialScreenshotCapturingListener initialScreenshotCapturingListener)
 		{
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				// A null listener is passed to Java as a null reference. A non-null listener must
 				// derive from Java.Lang.Object, or this cast throws InvalidCastException before
 				// any Java call is made.
-				__args [0] = new JniArgumentValue ((initialScreenshotCapturingListenr == null) ? IntPtr.Zero : ((global::Java.Lang.Object) initialScreenshotCapturingListenr).Handle);
+				__args [0] = new JniArgumentValue ((initialScreenshotCapturingListener == null) ? IntPtr.Zero : ((global::Java.Lang.Object) initialScreenshotCapturingListener).Handle);
 				_members.StaticMethods.InvokeVoidMethod ("captureScreenshot.(Lcom/dravavex/library/core/InitialScreenshotHelper$InitialScreenshotCapturingListener;)V", __args);
 			} finally {
 				// This keeps the managed listener reachable until the Java call returns, so its
 				// peer is not collected in the middle of the call.
-				GC.KeepAlive (initialScreenshotCapturingListenr);
+				GC.KeepAlive (initialScreenshotCapturingListener);
 			}
 		}
 

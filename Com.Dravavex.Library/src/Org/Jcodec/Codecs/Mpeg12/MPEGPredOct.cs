@@ -83,10 +83,10 @@ namespace Org.Jcodec.Codecs.Mpeg12 {
 			global::Org.Jcodec.Codecs.Mpeg12.MPEGPredOct __this = global::Java.Lang.Object.GetObject<global::Org.Jcodec.Codecs.Mpeg12.MPEGPredOct> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// The managed array is a copy of the Java array, so any writes the override makes are
 			// copied back below for the Java caller to see.
-			int[] p0 = (int[]) JNIEnv.GetArray (native__ref, JniHandleOwnership.DoNotTransfer, typeof (int));
-			int __ret = __this.GetPix2 (p0, refW, refH, x1, y1, x2, y2, refVertStep, refVertOff, i);
-			if (p0 != null)
-				JNIEnv.CopyArray (p0, native__ref);
+			int[] @ref = (int[]) JNIEnv.GetArray (native__ref, JniHandleOwnership.DoNotTransfer, typeof (int));
+			int __ret = __this.GetPix2 (@ref, refW, refH, x1, y1, x2, y2, refVertStep, refVertOff, i);
+			if (@ref != null)
+				JNIEnv.CopyArray (@ref, native__ref);
 			return __ret;
 		}
 #pragma warning restore 0169
@@ -136,10 +136,10 @@ namespace Org.Jcodec.Codecs.Mpeg12 {
 		static int n_GetPix4_arrayIIIIIIIIIIIIIII (IntPtr jnienv, IntPtr native__this, IntPtr native__ref, int refW, int refH, int x1, int y1, int x2, int y2, int x3, int y3, int x4, int y4, int refVertStep, int refVertOff, int ix, int iy)
 		{
 			global::Org.Jcodec.Codecs.Mpeg12.MPEGPredOct __this = global::Java.Lang.Object.GetObject<global::Org.Jcodec.Codecs.Mpeg12.MPEGPredOct> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			int[] p0 = (int[]) JNIEnv.GetArray (native__ref, JniHandleOwnership.DoNotTransfer, typeof (int));
-			int __ret = __this.GetPix4 (p0, refW, refH, x1, y1, x2, y2, x3, y3, x4, y4, refVertStep, refVertOff, ix, iy);
-			if (p0 != null)
-				JNIEnv.CopyArray (p0, native__ref);
+			int[] @ref = (int[]) JNIEnv.GetArray (native__ref, JniHandleOwnership.DoNotTransfer, typeof (int));
+			int __ret = __this.GetPix4 (@ref, refW, refH, x1, y1, x2, y2, x3, y3, x4, y4, refVertStep, refVertOff, ix, iy);
+			if (@ref != null)
+				JNIEnv.CopyArray (@ref, native__ref);
 			return __ret;
 		}
 #pragma warning restore 0169
