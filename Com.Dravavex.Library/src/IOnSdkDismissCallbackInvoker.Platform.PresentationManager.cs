@@ -107,7 +107,7 @@ namespace Com.Dravavex.Library {
 			// A null managed argument is sent to Java as a null reference.
 			__args [0] = new JValue (p0 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
 			__args [1] = new JValue (p1 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p1).Handle);
-			JNIEnv.CallVoidMethod  (((global::Java.Lang.Object) this).Handle, id_call_Lcom_dravavex_library_OnSdkDismissCallback_DismissType_Lcom_dravavex_library_OnSdkDismissCallback_ReportType_, __args);
+			JNIEnv.CallVoidMethod  (Handle, id_call_Lcom_dravavex_library_OnSdkDismissCallback_DismissType_Lcom_dravavex_library_OnSdkDismissCallback_ReportType_, __args);
 		}
 
 	}
@@ -127,36 +127,36 @@ namespace Com.Dravavex.Library {
 		/// </summary>
 		/// <java-name>ANDROID</java-name>
 		[global::Android.Runtime.Register ("ANDROID")]
-		public const int Android = (int) 2;
+		public const int Android = 2;
 
 		/// <summary>
 		/// <para>Platform constant indicating Cordova based cross-platform app.</para>
 		/// </summary>
 		/// <java-name>CORDOVA</java-name>
 		[global::Android.Runtime.Register ("CORDOVA")]
-		public const int Cordova = (int) 6;
+		public const int Cordova = 6;
 
 		/// <summary>
 		/// <para>Platform constant indicating Flutter based cross-platform app.</para>
 		/// </summary>
 		/// <java-name>FLUTTER</java-name>
 		[global::Android.Runtime.Register ("FLUTTER")]
-		public const int Flutter = (int) 8;
+		public const int Flutter = 8;
 
 		/// <summary>
 		/// <para>Platform constant indicating React Native based cross-platform app.</para>
 		/// </summary>
 		/// <java-name>RN</java-name>
 		[global::Android.Runtime.Register ("RN")]
-		public const int Rn = (int) 4;
+		public const int Rn = 4;
 
 		/// <java-name>UNITY</java-name>
 		[global::Android.Runtime.Register ("UNITY")]
-		public const int Unity = (int) 7;
+		public const int Unity = 7;
 
 		/// <java-name>XAMARIN</java-name>
 		[global::Android.Runtime.Register ("XAMARIN")]
-		public const int Xamarin = (int) 5;
+		public const int Xamarin = 5;
 	}
 
 	/// <java-name>com/dravavex/library/Platform</java-name>
@@ -258,7 +258,7 @@ namespace Com.Dravavex.Library {
 				id_annotationType = JNIEnv.GetMethodID (class_ref, "annotationType", "()Ljava/lang/Class;");
 			// TransferLocalRef hands the returned local reference to the wrapper, which releases
 			// it.
-			return global::Java.Lang.Object.GetObject<global::Java.Lang.Class> (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_annotationType), JniHandleOwnership.TransferLocalRef)!;
+			return global::Java.Lang.Object.GetObject<global::Java.Lang.Class> (JNIEnv.CallObjectMethod (Handle, id_annotationType), JniHandleOwnership.TransferLocalRef)!;
 		}
 
 		static Delegate cb_equals_Ljava_lang_Object_;
@@ -288,7 +288,7 @@ namespace Com.Dravavex.Library {
 			// A null obj is sent as a null Java reference, so equality with null is decided by the
 			// Java object.
 			__args [0] = new JValue (obj == null ? IntPtr.Zero : ((global::Java.Lang.Object) obj).Handle);
-			bool __ret = JNIEnv.CallBooleanMethod (((global::Java.Lang.Object) this).Handle, id_equals_Ljava_lang_Object_, __args);
+			bool __ret = JNIEnv.CallBooleanMethod (Handle, id_equals_Ljava_lang_Object_, __args);
 			return __ret;
 		}
 
@@ -313,7 +313,7 @@ namespace Com.Dravavex.Library {
 		{
 			if (id_hashCode == IntPtr.Zero)
 				id_hashCode = JNIEnv.GetMethodID (class_ref, "hashCode", "()I");
-			return JNIEnv.CallIntMethod (((global::Java.Lang.Object) this).Handle, id_hashCode);
+			return JNIEnv.CallIntMethod (Handle, id_hashCode);
 		}
 
 		static Delegate cb_toString;
@@ -340,7 +340,7 @@ namespace Com.Dravavex.Library {
 				id_toString = JNIEnv.GetMethodID (class_ref, "toString", "()Ljava/lang/String;");
 			// The Java string is copied into a managed string, and the local reference is released
 			// afterwards.
-			return JNIEnv.GetString (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_toString), JniHandleOwnership.TransferLocalRef)!;
+			return JNIEnv.GetString (JNIEnv.CallObjectMethod (Handle, id_toString), JniHandleOwnership.TransferLocalRef)!;
 		}
 
 	}

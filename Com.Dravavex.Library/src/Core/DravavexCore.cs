@@ -63,12 +63,12 @@ namespace Com.Dravavex.Library.Core {
 
 			// A handle is already set when the runtime is building this object around an existing
 			// Java instance. Continuing would create a second, orphaned Java object.
-			if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
+			if (Handle != IntPtr.Zero)
 				return;
 
 			// Allocates the Java object for the runtime type, which may be a managed subclass with
 			// its own Java wrapper.
-			var __r = _members.InstanceMethods.StartCreateInstance (__id, ((object) this).GetType (), null);
+			var __r = _members.InstanceMethods.StartCreateInstance (__id, GetType (), null);
 			// Takes over the local reference so the peer holds its own reference. This has to
 			// happen before FinishCreateInstance, which works on this.Handle.
 			SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);

@@ -267,7 +267,7 @@ namespace Com.Dravavex.Library.Encryption
 
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.dravavex.library.encryption']/class[@name='EncryptionManager']/field[@name='LINE_FEED']"
 		[Register ("LINE_FEED")]
-		public const string LineFeed = (string) "\n\r";
+		public const string LineFeed = "\n\r";
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.dravavex.library.encryption']/class[@name='EncryptionManager']/method[@name='getIv' and count(parameter)=0]"
 		[global::Android.Runtime.Register ("getIv", "()[B", "")]

@@ -31,15 +31,15 @@ namespace Com.Dravavex.Library.Core.Plugin
 
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.dravavex.library.core.plugin']/class[@name='Plugin']/field[@name='STATE_BACKGROUND']"
 		[Register ("STATE_BACKGROUND")]
-		public const int StateBackground = (int)0;
+		public const int StateBackground = 0;
 
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.dravavex.library.core.plugin']/class[@name='Plugin']/field[@name='STATE_FOREGROUND']"
 		[Register ("STATE_FOREGROUND")]
-		public const int StateForeground = (int)1;
+		public const int StateForeground = 1;
 
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.dravavex.library.core.plugin']/class[@name='Plugin']/field[@name='STATE_PROCESSING_ATTACHMENT']"
 		[Register ("STATE_PROCESSING_ATTACHMENT")]
-		public const int StateProcessingAttachment = (int)2;
+		public const int StateProcessingAttachment = 2;
 
 		/// <summary>
 		/// Java calls land here through n_Sleep, as the registered handler name says.
@@ -465,7 +465,7 @@ namespace Com.Dravavex.Library.Core.Plugin
 				// The runtime type is passed, not typeof(Plugin), so a managed subclass gets an
 				// instance of its own Java wrapper class and Java calls are routed to its
 				// overrides.
-				var __r = _members.InstanceMethods.StartCreateInstance (__id, ((object) this).GetType (), null);
+				var __r = _members.InstanceMethods.StartCreateInstance (__id, GetType (), null);
 				// The new local reference is owned by this object from here on;
 				// FinishCreateInstance must follow SetHandle because it runs the Java constructor
 				// on that handle.

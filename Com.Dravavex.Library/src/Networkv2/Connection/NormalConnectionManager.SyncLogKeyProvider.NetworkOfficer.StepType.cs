@@ -596,106 +596,106 @@ namespace Com.Dravavex.Library.Model
 		internal StepType () {}
 
 		[global::Android.Runtime.Register ("ACTIVITY_CREATED")]
-		public const string ActivityCreated = (string) "ACTIVITY_CREATED";
+		public const string ActivityCreated = "ACTIVITY_CREATED";
 
 		[global::Android.Runtime.Register ("ACTIVITY_DESTROYED")]
-		public const string ActivityDestroyed = (string) "ACTIVITY_DESTROYED";
+		public const string ActivityDestroyed = "ACTIVITY_DESTROYED";
 
 		[global::Android.Runtime.Register ("ACTIVITY_PAUSED")]
-		public const string ActivityPaused = (string) "ACTIVITY_PAUSED";
+		public const string ActivityPaused = "ACTIVITY_PAUSED";
 
 		[global::Android.Runtime.Register ("ACTIVITY_RESUMED")]
-		public const string ActivityResumed = (string) "ACTIVITY_RESUMED";
+		public const string ActivityResumed = "ACTIVITY_RESUMED";
 
 		[global::Android.Runtime.Register ("ACTIVITY_STARTED")]
-		public const string ActivityStarted = (string) "ACTIVITY_STARTED";
+		public const string ActivityStarted = "ACTIVITY_STARTED";
 
 		[global::Android.Runtime.Register ("ACTIVITY_STOPPED")]
-		public const string ActivityStopped = (string) "ACTIVITY_STOPPED";
+		public const string ActivityStopped = "ACTIVITY_STOPPED";
 
 		[global::Android.Runtime.Register ("APPLICATION_BACKGROUND")]
-		public const string ApplicationBackground = (string) "APPLICATION_BACKGROUND";
+		public const string ApplicationBackground = "APPLICATION_BACKGROUND";
 
 		[global::Android.Runtime.Register ("APPLICATION_CREATED")]
-		public const string ApplicationCreated = (string) "APPLICATION_CREATED";
+		public const string ApplicationCreated = "APPLICATION_CREATED";
 
 		[global::Android.Runtime.Register ("APPLICATION_FOREGROUND")]
-		public const string ApplicationForeground = (string) "APPLICATION_FOREGROUND";
+		public const string ApplicationForeground = "APPLICATION_FOREGROUND";
 
 		[global::Android.Runtime.Register ("DIALOG_FRAGMENT_RESUMED")]
-		public const string DialogFragmentResumed = (string) "DIALOG_FRAGMENT_RESUMED";
+		public const string DialogFragmentResumed = "DIALOG_FRAGMENT_RESUMED";
 
 		[global::Android.Runtime.Register ("DISABLE")]
-		public const string Disable = (string) "DISABLE";
+		public const string Disable = "DISABLE";
 
 		[global::Android.Runtime.Register ("DOUBLE_TAP")]
-		public const string DoubleTap = (string) "DOUBLE_TAP";
+		public const string DoubleTap = "DOUBLE_TAP";
 
 		[global::Android.Runtime.Register ("ENABLE")]
-		public const string Enable = (string) "ENABLE";
+		public const string Enable = "ENABLE";
 
 		[global::Android.Runtime.Register ("END_EDITING")]
-		public const string EndEditing = (string) "END_EDITING";
+		public const string EndEditing = "END_EDITING";
 
 		[global::Android.Runtime.Register ("FLING")]
-		public const string Fling = (string) "FLING";
+		public const string Fling = "FLING";
 
 		[global::Android.Runtime.Register ("FRAGMENT_ATTACHED")]
-		public const string FragmentAttached = (string) "FRAGMENT_ATTACHED";
+		public const string FragmentAttached = "FRAGMENT_ATTACHED";
 
 		[global::Android.Runtime.Register ("FRAGMENT_DETACHED")]
-		public const string FragmentDetached = (string) "FRAGMENT_DETACHED";
+		public const string FragmentDetached = "FRAGMENT_DETACHED";
 
 		[global::Android.Runtime.Register ("FRAGMENT_PAUSED")]
-		public const string FragmentPaused = (string) "FRAGMENT_PAUSED";
+		public const string FragmentPaused = "FRAGMENT_PAUSED";
 
 		[global::Android.Runtime.Register ("FRAGMENT_RESUMED")]
-		public const string FragmentResumed = (string) "FRAGMENT_RESUMED";
+		public const string FragmentResumed = "FRAGMENT_RESUMED";
 
 		[global::Android.Runtime.Register ("FRAGMENT_STARTED")]
-		public const string FragmentStarted = (string) "FRAGMENT_STARTED";
+		public const string FragmentStarted = "FRAGMENT_STARTED";
 
 		[global::Android.Runtime.Register ("FRAGMENT_STOPPED")]
-		public const string FragmentStopped = (string) "FRAGMENT_STOPPED";
+		public const string FragmentStopped = "FRAGMENT_STOPPED";
 
 		[global::Android.Runtime.Register ("FRAGMENT_VIEW_CREATED")]
-		public const string FragmentViewCreated = (string) "FRAGMENT_VIEW_CREATED";
+		public const string FragmentViewCreated = "FRAGMENT_VIEW_CREATED";
 
 		[global::Android.Runtime.Register ("FRAGMENT_VISIBILITY_CHANGED")]
-		public const string FragmentVisibilityChanged = (string) "FRAGMENT_VISIBILITY_CHANGED";
+		public const string FragmentVisibilityChanged = "FRAGMENT_VISIBILITY_CHANGED";
 
 		[global::Android.Runtime.Register ("LONG_PRESS")]
-		public const string LongPress = (string) "LONG_PRESS";
+		public const string LongPress = "LONG_PRESS";
 
 		[global::Android.Runtime.Register ("MOVE")]
-		public const string Move = (string) "MOVE";
+		public const string Move = "MOVE";
 
 		[global::Android.Runtime.Register ("OPEN_DIALOG")]
-		public const string OpenDialog = (string) "OPEN_DIALOG";
+		public const string OpenDialog = "OPEN_DIALOG";
 
 		[global::Android.Runtime.Register ("PINCH")]
-		public const string Pinch = (string) "PINCH";
+		public const string Pinch = "PINCH";
 
 		[global::Android.Runtime.Register ("SCROLL")]
-		public const string Scroll = (string) "SCROLL";
+		public const string Scroll = "SCROLL";
 
 		[global::Android.Runtime.Register ("SHAKE")]
-		public const string Shake = (string) "SHAKE";
+		public const string Shake = "SHAKE";
 
 		[global::Android.Runtime.Register ("START_EDITING")]
-		public const string StartEditing = (string) "START_EDITING";
+		public const string StartEditing = "START_EDITING";
 
 		[global::Android.Runtime.Register ("SWIPE")]
-		public const string Swipe = (string) "SWIPE";
+		public const string Swipe = "SWIPE";
 
 		[global::Android.Runtime.Register ("TAB_SELECT")]
-		public const string TabSelect = (string) "TAB_SELECT";
+		public const string TabSelect = "TAB_SELECT";
 
 		[global::Android.Runtime.Register ("TAP")]
-		public const string Tap = (string) "TAP";
+		public const string Tap = "TAP";
 
 		[global::Android.Runtime.Register ("UNKNOWN")]
-		public const string Unknown = (string) "UNKNOWN";
+		public const string Unknown = "UNKNOWN";
 	}
 
 	/// <summary>

@@ -7,7 +7,7 @@ namespace Com.Dravavex.Library.Util.Memory {
 	public class ActionExecutor : global::Java.Lang.Object {
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.dravavex.library.util.memory']/class[@name='ActionExecutor']/field[@name='TAG']"
 		[Register ("TAG")]
-		public const string Tag = (string) "ActionExecutor";
+		public const string Tag = "ActionExecutor";
 
 		/// <summary>
 		/// class_ref, ThresholdClass and ThresholdType come from _members, whose JNI name must

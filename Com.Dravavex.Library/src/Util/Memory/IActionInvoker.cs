@@ -55,7 +55,7 @@ namespace Com.Dravavex.Library.Util.Memory {
 		{
 			// GetObjectClass returns a local reference that becomes invalid after the current
 			// native frame. A global copy is kept and the local one is freed at once.
-			IntPtr local_ref = JNIEnv.GetObjectClass (((global::Java.Lang.Object) this).Handle);
+			IntPtr local_ref = JNIEnv.GetObjectClass (Handle);
 			this.class_ref = JNIEnv.NewGlobalRef (local_ref);
 			JNIEnv.DeleteLocalRef (local_ref);
 		}
@@ -82,7 +82,7 @@ namespace Com.Dravavex.Library.Util.Memory {
 			if (id_onAffirmed == IntPtr.Zero)
 				id_onAffirmed = JNIEnv.GetMethodID (class_ref, "onAffirmed", "()V");
 			// This is a virtual call, so the Java object's own onAffirmed implementation runs.
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onAffirmed);
+			JNIEnv.CallVoidMethod (Handle, id_onAffirmed);
 		}
 
 		static Delegate cb_onDenied;
@@ -104,7 +104,7 @@ namespace Com.Dravavex.Library.Util.Memory {
 		{
 			if (id_onDenied == IntPtr.Zero)
 				id_onDenied = JNIEnv.GetMethodID (class_ref, "onDenied", "()V");
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onDenied);
+			JNIEnv.CallVoidMethod (Handle, id_onDenied);
 		}
 
 		static readonly JniPeerMembers _members = new XAPeerMembers ("com/dravavex/library/util/memory/Action", typeof (IActionInvoker));

@@ -46,7 +46,7 @@ namespace Com.Dravavex.Library.Util.Threading {
 			const string __id = "()V";
 			// Passing the runtime type lets a managed subclass get an instance of its own Java
 			// type rather than of this base class.
-			var __o = _members.InstanceMethods.StartCreateInstance (__id, ((object) this).GetType (), null);
+			var __o = _members.InstanceMethods.StartCreateInstance (__id, GetType (), null);
 			// The peer takes ownership of the new local reference. FinishCreateInstance runs the
 			// Java constructor on this handle, so it must come after SetHandle.
 			SetHandle (__o.Handle, JniHandleOwnership.TransferLocalRef);

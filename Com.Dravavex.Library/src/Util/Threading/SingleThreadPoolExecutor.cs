@@ -42,7 +42,7 @@ namespace Com.Dravavex.Library.Util.Threading {
 				return;
 
 			const string __id = "()V";
-			var __o = _members.InstanceMethods.StartCreateInstance (__id, ((object) this).GetType (), null);
+			var __o = _members.InstanceMethods.StartCreateInstance (__id, GetType (), null);
 			SetHandle (__o.Handle, JniHandleOwnership.TransferLocalRef);
 			_members.InstanceMethods.FinishCreateInstance (__id, this, null);
 		}

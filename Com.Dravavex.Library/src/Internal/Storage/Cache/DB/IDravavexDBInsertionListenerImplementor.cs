@@ -17,7 +17,7 @@ namespace Com.Dravavex.Library.Internal.Storage.Cache.DB
         {
             // The Java peer is created in two steps; until this finishes, the Java-side
             // constructor has not run.
-            global::Android.Runtime.JNIEnv.FinishCreateInstance (((global::Java.Lang.Object) this).Handle, "()V");
+            global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, "()V");
             this.sender = sender;
         }
 
