@@ -274,8 +274,7 @@ namespace Com.Dravavex.Library {
 		{
 			global::Com.Dravavex.Library.IPlatform __this = global::Java.Lang.Object.GetObject<global::Com.Dravavex.Library.IPlatform> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
 			global::Java.Lang.Object? obj = global::Java.Lang.Object.GetObject<global::Java.Lang.Object> (native_obj, JniHandleOwnership.DoNotTransfer);
-			bool __ret = __this.Equals (obj);
-			return __ret;
+			return __this.Equals (obj);
 		}
 #pragma warning restore 0169
 
@@ -288,8 +287,7 @@ namespace Com.Dravavex.Library {
 			// A null obj is sent as a null Java reference, so equality with null is decided by the
 			// Java object.
 			__args [0] = new JValue (obj == null ? IntPtr.Zero : ((global::Java.Lang.Object) obj).Handle);
-			bool __ret = JNIEnv.CallBooleanMethod (Handle, id_equals_Ljava_lang_Object_, __args);
-			return __ret;
+			return JNIEnv.CallBooleanMethod (Handle, id_equals_Ljava_lang_Object_, __args);
 		}
 
 		static Delegate cb_hashCode;

@@ -336,8 +336,7 @@ namespace Com.Dravavex.Library.Analytics
 				// on the Java implementation.
 				__args [0] = new JniArgumentValue (context == null ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
 				// The Java long is returned unchanged, with no unit conversion on this side.
-				var __rm = _members.StaticMethods.InvokeInt64Method (__id, __args);
-				return __rm;
+				return _members.StaticMethods.InvokeInt64Method (__id, __args);
 			} finally {
 				// Keeps the context wrapper alive so its handle stays valid for the whole call.
 				global::System.GC.KeepAlive (context);
@@ -354,8 +353,7 @@ namespace Com.Dravavex.Library.Analytics
 				// A null context is passed to Java as a null reference. What happens next depends
 				// on the Java implementation.
 				__args [0] = new JniArgumentValue (context == null ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
-				var __rm = _members.StaticMethods.InvokeBooleanMethod (__id, __args);
-				return __rm;
+				return _members.StaticMethods.InvokeBooleanMethod (__id, __args);
 			} finally {
 				// Keeps the context wrapper alive so its handle stays valid for the whole call.
 				global::System.GC.KeepAlive (context);

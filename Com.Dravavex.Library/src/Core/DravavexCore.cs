@@ -84,8 +84,7 @@ namespace Com.Dravavex.Library.Core {
 			[Register ("isAutoScreenRecordingEnabled", "()Z", "")]
 			get {
 				const string __id = "isAutoScreenRecordingEnabled.()Z";
-				var __rm = _members.StaticMethods.InvokeBooleanMethod (__id, null);
-				return __rm;
+				return _members.StaticMethods.InvokeBooleanMethod (__id, null);
 			}
 			[Register ("setAutoScreenRecordingEnabled", "(Z)V", "")]
 			set {
@@ -124,8 +123,7 @@ namespace Com.Dravavex.Library.Core {
 			[Register ("getEncryptorVersion", "()I", "")]
 			get {
 				const string __id = "getEncryptorVersion.()I";
-				var __rm = _members.StaticMethods.InvokeInt32Method (__id, null);
-				return __rm;
+				return _members.StaticMethods.InvokeInt32Method (__id, null);
 			}
 		}
 
@@ -193,8 +191,7 @@ namespace Com.Dravavex.Library.Core {
 			[Register ("isFirstRunAfterEncryptorUpdate", "()Z", "")]
 			get {
 				const string __id = "isFirstRunAfterEncryptorUpdate.()Z";
-				var __rm = _members.StaticMethods.InvokeBooleanMethod (__id, null);
-				return __rm;
+				return _members.StaticMethods.InvokeBooleanMethod (__id, null);
 			}
 			[Register ("setFirstRunAfterEncryptorUpdate", "(Z)V", "")]
 			set {
@@ -213,8 +210,7 @@ namespace Com.Dravavex.Library.Core {
 			[Register ("getFirstRunAt", "()J", "")]
 			get {
 				const string __id = "getFirstRunAt.()J";
-				var __rm = _members.StaticMethods.InvokeInt64Method (__id, null);
-				return __rm;
+				return _members.StaticMethods.InvokeInt64Method (__id, null);
 			}
 		}
 
@@ -222,8 +218,7 @@ namespace Com.Dravavex.Library.Core {
 			[Register ("getFirstSeen", "()J", "")]
 			get {
 				const string __id = "getFirstSeen.()J";
-				var __rm = _members.StaticMethods.InvokeInt64Method (__id, null);
-				return __rm;
+				return _members.StaticMethods.InvokeInt64Method (__id, null);
 			}
 		}
 
@@ -261,8 +256,7 @@ namespace Com.Dravavex.Library.Core {
 			[Register ("isAPMEnabled", "()Z", "")]
 			get {
 				const string __id = "isAPMEnabled.()Z";
-				var __rm = _members.StaticMethods.InvokeBooleanMethod (__id, null);
-				return __rm;
+				return _members.StaticMethods.InvokeBooleanMethod (__id, null);
 			}
 		}
 
@@ -270,8 +264,7 @@ namespace Com.Dravavex.Library.Core {
 			[Register ("isAppOnForeground", "()Z", "")]
 			get {
 				const string __id = "isAppOnForeground.()Z";
-				var __rm = _members.StaticMethods.InvokeBooleanMethod (__id, null);
-				return __rm;
+				return _members.StaticMethods.InvokeBooleanMethod (__id, null);
 			}
 		}
 
@@ -279,8 +272,7 @@ namespace Com.Dravavex.Library.Core {
 			[Register ("isFeaturesFetchedBefore", "()Z", "")]
 			get {
 				const string __id = "isFeaturesFetchedBefore.()Z";
-				var __rm = _members.StaticMethods.InvokeBooleanMethod (__id, null);
-				return __rm;
+				return _members.StaticMethods.InvokeBooleanMethod (__id, null);
 			}
 		}
 
@@ -288,8 +280,7 @@ namespace Com.Dravavex.Library.Core {
 			[Register ("isForegroundBusy", "()Z", "")]
 			get {
 				const string __id = "isForegroundBusy.()Z";
-				var __rm = _members.StaticMethods.InvokeBooleanMethod (__id, null);
-				return __rm;
+				return _members.StaticMethods.InvokeBooleanMethod (__id, null);
 			}
 		}
 
@@ -297,8 +288,7 @@ namespace Com.Dravavex.Library.Core {
 			[Register ("isReproStepsScreenshotEnabled", "()Z", "")]
 			get {
 				const string __id = "isReproStepsScreenshotEnabled.()Z";
-				var __rm = _members.StaticMethods.InvokeBooleanMethod (__id, null);
-				return __rm;
+				return _members.StaticMethods.InvokeBooleanMethod (__id, null);
 			}
 		}
 
@@ -306,8 +296,7 @@ namespace Com.Dravavex.Library.Core {
 			[Register ("isUserLoggedOut", "()Z", "")]
 			get {
 				const string __id = "isUserLoggedOut.()Z";
-				var __rm = _members.StaticMethods.InvokeBooleanMethod (__id, null);
-				return __rm;
+				return _members.StaticMethods.InvokeBooleanMethod (__id, null);
 			}
 		}
 
@@ -315,8 +304,7 @@ namespace Com.Dravavex.Library.Core {
 			[Register ("isUsersPageEnabled", "()Z", "")]
 			get {
 				const string __id = "isUsersPageEnabled.()Z";
-				var __rm = _members.StaticMethods.InvokeBooleanMethod (__id, null);
-				return __rm;
+				return _members.StaticMethods.InvokeBooleanMethod (__id, null);
 			}
 		}
 
@@ -324,8 +312,7 @@ namespace Com.Dravavex.Library.Core {
 			[Register ("getLastSeenTimestamp", "()J", "")]
 			get {
 				const string __id = "getLastSeenTimestamp.()J";
-				var __rm = _members.StaticMethods.InvokeInt64Method (__id, null);
-				return __rm;
+				return _members.StaticMethods.InvokeInt64Method (__id, null);
 			}
 			[Register ("setLastSeenTimestamp", "(J)V", "")]
 			set {
@@ -375,8 +362,7 @@ namespace Com.Dravavex.Library.Core {
 			[Register ("getPlatform", "()I", "")]
 			get {
 				const string __id = "getPlatform.()I";
-				var __rm = _members.StaticMethods.InvokeInt32Method (__id, null);
-				return __rm;
+				return _members.StaticMethods.InvokeInt32Method (__id, null);
 			}
 		}
 
@@ -384,8 +370,7 @@ namespace Com.Dravavex.Library.Core {
 			[Register ("getPrimaryColor", "()I", "")]
 			get {
 				const string __id = "getPrimaryColor.()I";
-				var __rm = _members.StaticMethods.InvokeInt32Method (__id, null);
-				return __rm;
+				return _members.StaticMethods.InvokeInt32Method (__id, null);
 			}
 		}
 
@@ -414,8 +399,7 @@ namespace Com.Dravavex.Library.Core {
 			[Register ("isPushNotificationTokenSent", "()Z", "")]
 			get {
 				const string __id = "isPushNotificationTokenSent.()Z";
-				var __rm = _members.StaticMethods.InvokeBooleanMethod (__id, null);
-				return __rm;
+				return _members.StaticMethods.InvokeBooleanMethod (__id, null);
 			}
 			[Register ("setPushNotificationTokenSent", "(Z)V", "")]
 			set {
@@ -452,8 +436,7 @@ namespace Com.Dravavex.Library.Core {
 			[Register ("getSessionCount", "()I", "")]
 			get {
 				const string __id = "getSessionCount.()I";
-				var __rm = _members.StaticMethods.InvokeInt32Method (__id, null);
-				return __rm;
+				return _members.StaticMethods.InvokeInt32Method (__id, null);
 			}
 		}
 
@@ -461,8 +444,7 @@ namespace Com.Dravavex.Library.Core {
 			[Register ("getStartedActivitiesCount", "()I", "")]
 			get {
 				const string __id = "getStartedActivitiesCount.()I";
-				var __rm = _members.StaticMethods.InvokeInt32Method (__id, null);
-				return __rm;
+				return _members.StaticMethods.InvokeInt32Method (__id, null);
 			}
 		}
 
@@ -505,8 +487,7 @@ namespace Com.Dravavex.Library.Core {
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				__args [0] = new JniArgumentValue (native_filePath);
-				var __rm = _members.StaticMethods.InvokeBooleanMethod (__id, __args);
-				return __rm;
+				return _members.StaticMethods.InvokeBooleanMethod (__id, __args);
 			} finally {
 				// The local string reference is released whether or not decrypt throws.
 				JNIEnv.DeleteLocalRef (native_filePath);
@@ -539,8 +520,7 @@ namespace Com.Dravavex.Library.Core {
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				__args [0] = new JniArgumentValue (native_filePath);
-				var __rm = _members.StaticMethods.InvokeBooleanMethod (__id, __args);
-				return __rm;
+				return _members.StaticMethods.InvokeBooleanMethod (__id, __args);
 			} finally {
 				JNIEnv.DeleteLocalRef (native_filePath);
 			}
@@ -622,8 +602,7 @@ namespace Com.Dravavex.Library.Core {
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				__args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
-				var __rm = _members.StaticMethods.InvokeBooleanMethod (__id, __args);
-				return __rm;
+				return _members.StaticMethods.InvokeBooleanMethod (__id, __args);
 			} finally {
 				global::System.GC.KeepAlive (context);
 			}
@@ -636,8 +615,7 @@ namespace Com.Dravavex.Library.Core {
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				__args [0] = new JniArgumentValue ((feature == null) ? IntPtr.Zero : ((global::Java.Lang.Object) feature).Handle);
-				var __rm = _members.StaticMethods.InvokeBooleanMethod (__id, __args);
-				return __rm;
+				return _members.StaticMethods.InvokeBooleanMethod (__id, __args);
 			} finally {
 				global::System.GC.KeepAlive (feature);
 			}
@@ -650,8 +628,7 @@ namespace Com.Dravavex.Library.Core {
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				__args [0] = new JniArgumentValue ((feature == null) ? IntPtr.Zero : ((global::Java.Lang.Object) feature).Handle);
-				var __rm = _members.StaticMethods.InvokeBooleanMethod (__id, __args);
-				return __rm;
+				return _members.StaticMethods.InvokeBooleanMethod (__id, __args);
 			} finally {
 				global::System.GC.KeepAlive (feature);
 			}
@@ -664,8 +641,7 @@ namespace Com.Dravavex.Library.Core {
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				__args [0] = new JniArgumentValue ((feature == null) ? IntPtr.Zero : ((global::Java.Lang.Object) feature).Handle);
-				var __rm = _members.StaticMethods.InvokeBooleanMethod (__id, __args);
-				return __rm;
+				return _members.StaticMethods.InvokeBooleanMethod (__id, __args);
 			} finally {
 				global::System.GC.KeepAlive (feature);
 			}

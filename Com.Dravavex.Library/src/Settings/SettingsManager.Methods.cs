@@ -155,8 +155,7 @@ namespace Com.Dravavex.Library.Settings {
 			const string __id = "autoScreenRecordingEnabled.()Z";
 			// Z in the signature maps to bool. The method takes no arguments, so null is passed in
 			// place of an argument block.
-			var __rm = _members.InstanceMethods.InvokeVirtualBooleanMethod (__id, this, null);
-			return __rm;
+			return _members.InstanceMethods.InvokeVirtualBooleanMethod (__id, this, null);
 		}
 
 		static Delegate GetAutoScreenRecordingMaxDurationHandler ()
@@ -178,8 +177,7 @@ namespace Com.Dravavex.Library.Settings {
 		public virtual unsafe int AutoScreenRecordingMaxDuration ()
 		{
 			const string __id = "autoScreenRecordingMaxDuration.()I";
-			var __rm = _members.InstanceMethods.InvokeVirtualInt32Method (__id, this, null);
-			return __rm;
+			return _members.InstanceMethods.InvokeVirtualInt32Method (__id, this, null);
 		}
 
 		static Delegate GetClearExtraAttachmentFilesHandler ()
@@ -220,8 +218,7 @@ namespace Com.Dravavex.Library.Settings {
 			global::Com.Dravavex.Library.Feature? feature = global::Java.Lang.Object.GetObject<global::Com.Dravavex.Library.Feature> (native_feature, JniHandleOwnership.DoNotTransfer);
 			// ToLocalJniHandle returns a new local reference to the managed result. Ownership
 			// passes to the JVM when this callback returns, so the reference is not deleted here.
-			IntPtr __ret = JNIEnv.ToLocalJniHandle (__this.GetFeatureState (feature!, defaultState));
-			return __ret;
+			return JNIEnv.ToLocalJniHandle (__this.GetFeatureState (feature!, defaultState));
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.dravavex.library.settings']/class[@name='SettingsManager']/method[@name='getFeatureState' and count(parameter)=2 and parameter[1][@type='com.dravavex.library.Feature'] and parameter[2][@type='boolean']]"
@@ -258,8 +255,7 @@ namespace Com.Dravavex.Library.Settings {
 			global::Com.Dravavex.Library.Settings.SettingsManager __this = global::Java.Lang.Object.GetObject<global::Com.Dravavex.Library.Settings.SettingsManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
 			// A null Java context becomes a null managed context and is passed on unchecked.
 			global::Android.Content.Context? context = global::Java.Lang.Object.GetObject<global::Android.Content.Context> (native_context, JniHandleOwnership.DoNotTransfer);
-			IntPtr __ret = JNIEnv.ToLocalJniHandle (__this.GetDravavexLocale (context!));
-			return __ret;
+			return JNIEnv.ToLocalJniHandle (__this.GetDravavexLocale (context!));
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.dravavex.library.settings']/class[@name='SettingsManager']/method[@name='getDravavexLocale' and count(parameter)=1 and parameter[1][@type='android.content.Context']]"

@@ -427,8 +427,7 @@ namespace Com.Dravavex.Library.Settings
                 		// the call. A Java subclass gets a normal virtual call. A managed subclass
                 		// reaches the Java implementation directly, so an override that calls base
                 		// does not loop back into itself.
-                		bool __rm = _members.InstanceMethods.InvokeVirtualBooleanMethod (__id, this, null);
-                		return __rm;
+                		return _members.InstanceMethods.InvokeVirtualBooleanMethod (__id, this, null);
                 	} finally {
                 	}
             }
@@ -566,8 +565,7 @@ namespace Com.Dravavex.Library.Settings
             get {
                 const string __id = "getFeaturesTTL.()J";
                 	try {
-                		long __rm = _members.InstanceMethods.InvokeVirtualInt64Method (__id, this, null);
-                		return __rm;
+                		return _members.InstanceMethods.InvokeVirtualInt64Method (__id, this, null);
                 	} finally {
                 	}
             }
@@ -591,8 +589,7 @@ namespace Com.Dravavex.Library.Settings
             get {
                 const string __id = "isFirstRunAfterEncryptorUpdate.()Z";
                 	try {
-                		bool __rm = _members.InstanceMethods.InvokeVirtualBooleanMethod (__id, this, null);
-                		return __rm;
+                		return _members.InstanceMethods.InvokeVirtualBooleanMethod (__id, this, null);
                 	} finally {
                 	}
             }
@@ -636,8 +633,7 @@ namespace Com.Dravavex.Library.Settings
             get {
                 const string __id = "getFirstSeen.()J";
                 	try {
-                		long __rm = _members.InstanceMethods.InvokeVirtualInt64Method (__id, this, null);
-                		return __rm;
+                		return _members.InstanceMethods.InvokeVirtualInt64Method (__id, this, null);
                 	} finally {
                 	}
             }
@@ -715,8 +711,7 @@ namespace Com.Dravavex.Library.Settings
             get {
                 const string __id = "isInBackground.()Z";
                 	try {
-                		bool __rm = _members.InstanceMethods.InvokeVirtualBooleanMethod (__id, this, null);
-                		return __rm;
+                		return _members.InstanceMethods.InvokeVirtualBooleanMethod (__id, this, null);
                 	} finally {
                 	}
             }
@@ -745,8 +740,7 @@ namespace Com.Dravavex.Library.Settings
                 // The signature has the same format as the instance members.
                 const string __id = "isInitialScreenShotAllowed.()Z";
                 	try {
-                		bool __rm = _members.StaticMethods.InvokeBooleanMethod (__id, null);
-                		return __rm;
+                		return _members.StaticMethods.InvokeBooleanMethod (__id, null);
                 	} finally {
                 	}
             }
@@ -792,8 +786,7 @@ namespace Com.Dravavex.Library.Settings
             get {
                 const string __id = "isAppOnForeground.()Z";
                 	try {
-                		bool __rm = _members.InstanceMethods.InvokeVirtualBooleanMethod (__id, this, null);
-                		return __rm;
+                		return _members.InstanceMethods.InvokeVirtualBooleanMethod (__id, this, null);
                 	} finally {
                 	}
             }

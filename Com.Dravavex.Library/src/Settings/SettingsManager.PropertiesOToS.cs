@@ -106,8 +106,7 @@ namespace Com.Dravavex.Library.Settings
 			get {
 				const string __id = "isOnboardingShowing.()Z";
 				try {
-					bool __rm = _members.InstanceMethods.InvokeVirtualBooleanMethod (__id, this, null);
-					return __rm;
+					return _members.InstanceMethods.InvokeVirtualBooleanMethod (__id, this, null);
 				} finally {
 				}
 			}
@@ -134,8 +133,7 @@ namespace Com.Dravavex.Library.Settings
 			get {
 				const string __id = "getPrimaryColor.()I";
 				try {
-					int __rm = _members.InstanceMethods.InvokeVirtualInt32Method (__id, this, null);
-					return __rm;
+					return _members.InstanceMethods.InvokeVirtualInt32Method (__id, this, null);
 				} finally {
 				}
 			}
@@ -176,8 +174,7 @@ namespace Com.Dravavex.Library.Settings
 			get {
 				const string __id = "isProcessingForeground.()Z";
 				try {
-					bool __rm = _members.InstanceMethods.InvokeVirtualBooleanMethod (__id, this, null);
-					return __rm;
+					return _members.InstanceMethods.InvokeVirtualBooleanMethod (__id, this, null);
 				} finally {
 				}
 			}
@@ -198,8 +195,7 @@ namespace Com.Dravavex.Library.Settings
 			get {
 				const string __id = "isPromptOptionsScreenShown.()Z";
 				try {
-					bool __rm = _members.InstanceMethods.InvokeVirtualBooleanMethod (__id, this, null);
-					return __rm;
+					return _members.InstanceMethods.InvokeVirtualBooleanMethod (__id, this, null);
 				} finally {
 				}
 			}
@@ -263,8 +259,7 @@ namespace Com.Dravavex.Library.Settings
 			get {
 				const string __id = "isPushNotificationTokenSent.()Z";
 				try {
-					bool __rm = _members.StaticMethods.InvokeBooleanMethod (__id, null);
-					return __rm;
+					return _members.StaticMethods.InvokeBooleanMethod (__id, null);
 				} finally {
 				}
 			}
@@ -285,8 +280,7 @@ namespace Com.Dravavex.Library.Settings
 			get {
 				const string __id = "isReproStepsScreenshotEnabled.()Z";
 				try {
-					bool __rm = _members.InstanceMethods.InvokeVirtualBooleanMethod (__id, this, null);
-					return __rm;
+					return _members.InstanceMethods.InvokeVirtualBooleanMethod (__id, this, null);
 				} finally {
 				}
 			}
@@ -307,8 +301,7 @@ namespace Com.Dravavex.Library.Settings
 			get {
 				const string __id = "isRequestPermissionScreenShown.()Z";
 				try {
-					bool __rm = _members.InstanceMethods.InvokeVirtualBooleanMethod (__id, this, null);
-					return __rm;
+					return _members.InstanceMethods.InvokeVirtualBooleanMethod (__id, this, null);
 				} finally {
 				}
 			}
@@ -332,8 +325,7 @@ namespace Com.Dravavex.Library.Settings
 			get {
 				const string __id = "getRequestedOrientation.()I";
 				try {
-					int __rm = _members.InstanceMethods.InvokeVirtualInt32Method (__id, this, null);
-					return __rm;
+					return _members.InstanceMethods.InvokeVirtualInt32Method (__id, this, null);
 				} finally {
 				}
 			}
@@ -354,8 +346,7 @@ namespace Com.Dravavex.Library.Settings
 			get {
 				const string __id = "isScreenCurrentlyRecorded.()Z";
 				try {
-					bool __rm = _members.InstanceMethods.InvokeVirtualBooleanMethod (__id, this, null);
-					return __rm;
+					return _members.InstanceMethods.InvokeVirtualBooleanMethod (__id, this, null);
 				} finally {
 				}
 			}

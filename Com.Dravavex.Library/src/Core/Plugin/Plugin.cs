@@ -183,8 +183,7 @@ namespace Com.Dravavex.Library.Core.Plugin
 			[Register ("isAppContextAvailable", "()Z", "GetIsAppContextAvailableHandler")]
 			get {
 				const string __id = "isAppContextAvailable.()Z";
-				var __rm = _members.InstanceMethods.InvokeVirtualBooleanMethod (__id, this, null);
-				return __rm;
+				return _members.InstanceMethods.InvokeVirtualBooleanMethod (__id, this, null);
 			}
 		}
 
@@ -267,8 +266,7 @@ namespace Com.Dravavex.Library.Core.Plugin
 			[Register ("getState", "()I", "GetGetStateHandler")]
 			get {
 				const string __id = "getState.()I";
-				var __rm = _members.InstanceMethods.InvokeVirtualInt32Method (__id, this, null);
-				return __rm;
+				return _members.InstanceMethods.InvokeVirtualInt32Method (__id, this, null);
 			}
 			[Register ("setState", "(I)V", "GetSetState_IHandler")]
 			set {

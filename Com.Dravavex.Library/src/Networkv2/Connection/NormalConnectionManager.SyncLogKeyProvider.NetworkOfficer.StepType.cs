@@ -69,8 +69,7 @@ namespace Com.Dravavex.Library.Networkv2.Connection
 			get {
 				const string __id = "getConnectTimeOut.()I";
 				try {
-					var __rm = _members.InstanceMethods.InvokeVirtualInt32Method (__id, this, null);
-					return __rm;
+					return _members.InstanceMethods.InvokeVirtualInt32Method (__id, this, null);
 				} finally {
 				}
 			}
@@ -94,8 +93,7 @@ namespace Com.Dravavex.Library.Networkv2.Connection
 			get {
 				const string __id = "getReadTimeOut.()I";
 				try {
-					var __rm = _members.InstanceMethods.InvokeVirtualInt32Method (__id, this, null);
-					return __rm;
+					return _members.InstanceMethods.InvokeVirtualInt32Method (__id, this, null);
 				} finally {
 				}
 			}
@@ -214,8 +212,7 @@ namespace Com.Dravavex.Library.Networkv2.Connection
 			global::Com.Dravavex.Library.Networkv2.Request.Request request = global::Java.Lang.Object.GetObject<global::Com.Dravavex.Library.Networkv2.Request.Request> (native_request, JniHandleOwnership.DoNotTransfer);
 			// ToLocalJniHandle gives back a new local reference that Java takes as its return
 			// value. A null result stays null.
-			IntPtr __ret = JNIEnv.ToLocalJniHandle (__this.SetupConnection (connection, request));
-			return __ret;
+			return JNIEnv.ToLocalJniHandle (__this.SetupConnection (connection, request));
 		}
 
 		/// <summary>

@@ -108,8 +108,7 @@ namespace Com.Dravavex.Library.Util.Threading {
 			global::Com.Dravavex.Library.Apichecker.IReturnableRunnable runnable = global::Java.Lang.Object.GetObject<global::Com.Dravavex.Library.Apichecker.IReturnableRunnable> (native_runnable, JniHandleOwnership.DoNotTransfer);
 			// Java receives a fresh local reference to the result. The managed wrapper keeps its
 			// own reference.
-			IntPtr __ret = JNIEnv.ToLocalJniHandle (__this.ExecuteAndGet (runnable));
-			return __ret;
+			return JNIEnv.ToLocalJniHandle (__this.ExecuteAndGet (runnable));
 		}
 #pragma warning restore 0169
 

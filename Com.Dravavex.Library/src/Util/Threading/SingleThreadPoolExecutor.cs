@@ -65,8 +65,7 @@ namespace Com.Dravavex.Library.Util.Threading {
 			// The ! adds no runtime check. Whatever GetString yields for a Java null is passed to
 			// SetIdentifier unchanged.
 			string identifier = JNIEnv.GetString (native_identifier, JniHandleOwnership.DoNotTransfer)!;
-			IntPtr __ret = JNIEnv.ToLocalJniHandle (__this.SetIdentifier (identifier));
-			return __ret;
+			return JNIEnv.ToLocalJniHandle (__this.SetIdentifier (identifier));
 		}
 #pragma warning restore 0169
 

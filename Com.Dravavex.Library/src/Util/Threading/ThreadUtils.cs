@@ -54,8 +54,7 @@ namespace Com.Dravavex.Library.Util.Threading {
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.dravavex.library.util.threading']/class[@name='ThreadUtils']/method[@name='isCurrentThreadMain' and count(parameter)=0]"
 			[global::Android.Runtime.Register ("isCurrentThreadMain", "()Z", "")]
 			get {
-				var __rm = _members.StaticMethods.InvokeBooleanMethod ("isCurrentThreadMain.()Z", null);
-				return __rm;
+				return _members.StaticMethods.InvokeBooleanMethod ("isCurrentThreadMain.()Z", null);
 			}
 		}
 

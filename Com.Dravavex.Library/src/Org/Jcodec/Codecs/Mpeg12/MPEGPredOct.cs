@@ -110,8 +110,7 @@ namespace Org.Jcodec.Codecs.Mpeg12 {
 				__args [9] = new JniArgumentValue (i);
 				// The signature string must match the Register attribute exactly, and virtual
 				// dispatch lets a Java-side override run.
-				var __rm = _members.InstanceMethods.InvokeVirtualInt32Method ("getPix2.([IIIIIIIIII)I", this, __args);
-				return __rm;
+				return _members.InstanceMethods.InvokeVirtualInt32Method ("getPix2.([IIIIIIIIII)I", this, __args);
 			} finally {
 				// Java may write into the array, so its contents are copied back into ref before
 				// the local reference is freed; with a null ref there is nothing to copy or
@@ -166,8 +165,7 @@ namespace Org.Jcodec.Codecs.Mpeg12 {
 				__args [12] = new JniArgumentValue (refVertOff);
 				__args [13] = new JniArgumentValue (ix);
 				__args [14] = new JniArgumentValue (iy);
-				var __rm = _members.InstanceMethods.InvokeVirtualInt32Method ("getPix4.([IIIIIIIIIIIIIII)I", this, __args);
-				return __rm;
+				return _members.InstanceMethods.InvokeVirtualInt32Method ("getPix4.([IIIIIIIIIIIIIII)I", this, __args);
 			} finally {
 				if (@ref != null) {
 					JNIEnv.CopyArray (native_ref, @ref);
