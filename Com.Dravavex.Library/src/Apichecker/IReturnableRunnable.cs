@@ -10,7 +10,7 @@ namespace Com.Dravavex.Library.Apichecker {
 	[global::Java.Interop.JavaTypeParameters (new string [] { "T" })]
 	public interface IReturnableRunnable : IJavaObject {
 
-		#region " Anybody " in Com.Dravavex.Library.Apichecker.IReturnableRunnableInvoker
+		#region Bound through Com.Dravavex.Library.Apichecker.IReturnableRunnableInvoker
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.dravavex.library.apichecker']/interface[@name='ReturnableRunnable']/method[@name='run' and count(parameter)=0]"
 		[Register ("run", "()Ljava/lang/Object;", "GetRunHandler:Com.Dravavex.Library.Apichecker.IReturnableRunnableInvoker, WelvaDex")]
 		Java.Lang.Object Run ();

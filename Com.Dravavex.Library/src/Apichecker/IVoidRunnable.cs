@@ -8,7 +8,7 @@ namespace Com.Dravavex.Library.Apichecker {
 	[Register ("com/dravavex/library/apichecker/VoidRunnable", "", "Com.Dravavex.Library.Apichecker.IVoidRunnableInvoker")]
 	public interface IVoidRunnable : IJavaObject {
 
-		#region " Anybody " in Com.Dravavex.Library.Apichecker.IVoidRunnableInvoker
+		#region Bound through Com.Dravavex.Library.Apichecker.IVoidRunnableInvoker
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.dravavex.library.apichecker']/interface[@name='VoidRunnable']/method[@name='run' and count(parameter)=0]"
 		[Register ("run", "()V", "GetRunHandler:Com.Dravavex.Library.Apichecker.IVoidRunnableInvoker, WelvaDex")]
 		void Run ();

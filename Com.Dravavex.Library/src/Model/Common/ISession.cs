@@ -8,7 +8,7 @@ namespace Com.Dravavex.Library.Model.Common {
 	[Register ("com/dravavex/library/model/common/Session", "", "Com.Dravavex.Library.Model.Common.ISessionInvoker")]
 	public interface ISession : IJavaObject {
 
-		#region " Anybody " in Com.Dravavex.Library.Model.Common.ISessionInvoker
+		#region Bound through Com.Dravavex.Library.Model.Common.ISessionInvoker
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.dravavex.library.model.common']/interface[@name='Session']/method[@name='getAppVersion' and count(parameter)=0]"
 		string AppVersion {
 			// Java String returns marshal to C# string, and a Java null arrives as a C# null.

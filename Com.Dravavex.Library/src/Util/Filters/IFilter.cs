@@ -10,7 +10,7 @@ namespace Com.Dravavex.Library.Util.Filters {
 	[global::Java.Interop.JavaTypeParameters (new string [] { "T" })]
 	public interface IFilter : IJavaObject {
 
-		#region " Anybody " in Com.Dravavex.Library.Util.Filters.IFilterInvoker
+		#region Bound through Com.Dravavex.Library.Util.Filters.IFilterInvoker
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.dravavex.library.util.filters']/interface[@name='Filter']/method[@name='apply' and count(parameter)=1 and parameter[1][@type='T']]"
 		[Register ("apply", "(Ljava/lang/Object;)Ljava/lang/Object;", "GetApply_Ljava_lang_Object_Handler:Com.Dravavex.Library.Util.Filters.IFilterInvoker, WelvaDex")]
 		Java.Lang.Object Apply (Java.Lang.Object p0);

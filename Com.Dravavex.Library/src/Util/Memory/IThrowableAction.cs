@@ -9,7 +9,7 @@ namespace Com.Dravavex.Library.Util.Memory {
 	[Register ("com/dravavex/library/util/memory/ThrowableAction", "", "Com.Dravavex.Library.Util.Memory.IThrowableActionInvoker")]
 	public interface IThrowableAction : IJavaObject {
 
-		#region " Anybody " in Com.Dravavex.Library.Util.Memory.IThrowableActionInvoker
+		#region Bound through Com.Dravavex.Library.Util.Memory.IThrowableActionInvoker
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.dravavex.library.util.memory']/interface[@name='ThrowableAction']/method[@name='onDetected' and count(parameter)=1 and parameter[1][@type='java.lang.Throwable']]"
 		[Register ("onDetected", "(Ljava/lang/Throwable;)V", "GetOnDetected_Ljava_lang_Throwable_Handler:Com.Dravavex.Library.Util.Memory.IThrowableActionInvoker, WelvaDex")]
 		void OnDetected (Throwable p0);

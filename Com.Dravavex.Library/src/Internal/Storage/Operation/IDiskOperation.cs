@@ -10,7 +10,7 @@ namespace Com.Dravavex.Library.Internal.Storage.Operation {
 	[global::Java.Interop.JavaTypeParameters (new string [] { "T", "N" })]
 	public interface IDiskOperation : IJavaObject {
 
-		#region " Anybody " in Com.Dravavex.Library.Internal.Storage.Operation.IDiskOperationInvoker
+		#region Bound through Com.Dravavex.Library.Internal.Storage.Operation.IDiskOperationInvoker
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.dravavex.library.internal.storage.operation']/interface[@name='DiskOperation']/method[@name='execute' and count(parameter)=1 and parameter[1][@type='T']]"
 		[Register ("execute", "(Ljava/lang/Object;)Ljava/lang/Object;", "GetExecute_Ljava_lang_Object_Handler:Com.Dravavex.Library.Internal.Storage.Operation.IDiskOperationInvoker, WelvaDex")]
 		Java.Lang.Object Execute (Java.Lang.Object p0);

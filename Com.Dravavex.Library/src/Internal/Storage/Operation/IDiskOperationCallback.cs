@@ -10,7 +10,7 @@ namespace Com.Dravavex.Library.Internal.Storage.Operation {
 	[global::Java.Interop.JavaTypeParameters (new string [] { "T" })]
 	public interface IDiskOperationCallback : IJavaObject {
 
-		#region " Anybody " in Com.Dravavex.Library.Internal.Storage.Operation.IDiskOperationCallbackInvoker
+		#region Bound through Com.Dravavex.Library.Internal.Storage.Operation.IDiskOperationCallbackInvoker
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.dravavex.library.internal.storage.operation']/interface[@name='DiskOperationCallback']/method[@name='onFailure' and count(parameter)=1 and parameter[1][@type='java.lang.Throwable']]"
 		[Register ("onFailure", "(Ljava/lang/Throwable;)V", "GetOnFailure_Ljava_lang_Throwable_Handler:Com.Dravavex.Library.Internal.Storage.Operation.IDiskOperationCallbackInvoker, WelvaDex")]
 		void OnFailure (Throwable p0);

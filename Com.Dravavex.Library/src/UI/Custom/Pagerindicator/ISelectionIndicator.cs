@@ -8,7 +8,7 @@ namespace Com.Dravavex.Library.UI.Custom.Pagerindicator {
 	[Register ("com/dravavex/library/ui/custom/pagerindicator/SelectionIndicator", "", "Com.Dravavex.Library.UI.Custom.Pagerindicator.ISelectionIndicatorInvoker")]
 	public interface ISelectionIndicator : IJavaObject {
 
-		#region " Anybody " in Com.Dravavex.Library.UI.Custom.Pagerindicator.ISelectionIndicatorInvoker
+		#region Bound through Com.Dravavex.Library.UI.Custom.Pagerindicator.ISelectionIndicatorInvoker
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.dravavex.library.ui.custom.pagerindicator']/interface[@name='SelectionIndicator']/method[@name='isVisible' and count(parameter)=0]"
 		bool IsVisible {
 			// Z is the JNI code for a Java boolean, which marshals to a C# bool. The getter is

@@ -8,7 +8,7 @@ namespace Com.Dravavex.Library.Internal.Utils.Stability.Execution {
 	[Register ("com/dravavex/library/internal/utils/stability/execution/Executable", "", "Com.Dravavex.Library.Internal.Utils.Stability.Execution.IExecutableInvoker")]
 	public interface IExecutable : IJavaObject {
 
-		#region " Anybody " in Com.Dravavex.Library.Internal.Utils.Stability.Execution.IExecutableInvoker
+		#region Bound through Com.Dravavex.Library.Internal.Utils.Stability.Execution.IExecutableInvoker
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.dravavex.library.internal.utils.stability.execution']/interface[@name='Executable']/method[@name='execute' and count(parameter)=0]"
 		[Register ("execute", "()V", "GetExecuteHandler:Com.Dravavex.Library.Internal.Utils.Stability.Execution.IExecutableInvoker, WelvaDex")]
 		void Execute ();

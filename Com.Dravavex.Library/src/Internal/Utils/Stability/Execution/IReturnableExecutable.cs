@@ -9,7 +9,7 @@ namespace Com.Dravavex.Library.Internal.Utils.Stability.Execution {
 	[global::Java.Interop.JavaTypeParameters (new string [] { "T" })]
 	public interface IReturnableExecutable : IJavaObject {
 
-		#region " Anybody " in Com.Dravavex.Library.Internal.Utils.Stability.Execution.IReturnableExecutableInvoker
+		#region Bound through Com.Dravavex.Library.Internal.Utils.Stability.Execution.IReturnableExecutableInvoker
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.dravavex.library.internal.utils.stability.execution']/interface[@name='ReturnableExecutable']/method[@name='execute' and count(parameter)=0]"
 		[Register ("execute", "()Ljava/lang/Object;", "GetExecuteHandler:Com.Dravavex.Library.Internal.Utils.Stability.Execution.IReturnableExecutableInvoker, WelvaDex")]
 		Java.Lang.Object Execute ();

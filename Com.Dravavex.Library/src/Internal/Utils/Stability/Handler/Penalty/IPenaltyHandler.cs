@@ -8,7 +8,7 @@ namespace Com.Dravavex.Library.Internal.Utils.Stability.Handler.Penalty {
 	[Register ("com/dravavex/library/internal/utils/stability/handler/penalty/PenaltyHandler", "", "Com.Dravavex.Library.Internal.Utils.Stability.Handler.Penalty.IPenaltyHandlerInvoker")]
 	public interface IPenaltyHandler : IJavaObject {
 
-		#region " Anybody " in Com.Dravavex.Library.Internal.Utils.Stability.Handler.Penalty.IPenaltyHandlerInvoker
+		#region Bound through Com.Dravavex.Library.Internal.Utils.Stability.Handler.Penalty.IPenaltyHandlerInvoker
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.dravavex.library.internal.utils.stability.handler.penalty']/interface[@name='PenaltyHandler']/method[@name='getPenaltyType' and count(parameter)=0]"
 		int PenaltyType {
 			// Registers the JNI getter getPenaltyType with signature ()I, so the Java int maps one
