@@ -68,61 +68,61 @@ namespace Com.Dravavex.Survey.Common.UserInteractions {
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.dravavex.survey.common.userInteractions']/class[@name='UserInteractionCacheManager']/method[@name='insertUserInteraction' and count(parameter)=2 and parameter[1][@type='T'] and parameter[2][@type='java.lang.String']]"
 		[global::Android.Runtime.Register ("insertUserInteraction", "(Ljava/lang/Object;Ljava/lang/String;)V", "")]
 		[global::Java.Interop.JavaTypeParameters (new string [] {"T extends com.dravavex.survey.e.c.e"})]
-		public static unsafe void InsertUserInteraction (global::Java.Lang.Object? iUerInteraction, string? uuid)
+		public static unsafe void InsertUserInteraction (global::Java.Lang.Object? userInteraction, string? uuid)
 		{
 			// The wrapper returns a new local reference, not the object's global one, so it is
 			// freed here without disposing the managed object.
-			IntPtr native_iUerInteraction = global::Android.Runtime.JNIEnv.ToLocalJniHandle (iUerInteraction);
+			IntPtr native_userInteraction = global::Android.Runtime.JNIEnv.ToLocalJniHandle (userInteraction);
 			IntPtr native_uuid = JNIEnv.NewString (uuid);
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [2];
-				__args [0] = new JniArgumentValue (native_iUerInteraction);
+				__args [0] = new JniArgumentValue (native_userInteraction);
 				__args [1] = new JniArgumentValue (native_uuid);
 				_members.StaticMethods.InvokeVoidMethod ("insertUserInteraction.(Ljava/lang/Object;Ljava/lang/String;)V", __args);
 			} finally {
 				// Local references are freed in the finally block because a Java exception comes
 				// back as a managed throw.
-				global::Android.Runtime.JNIEnv.DeleteLocalRef (native_iUerInteraction);
+				global::Android.Runtime.JNIEnv.DeleteLocalRef (native_userInteraction);
 				JNIEnv.DeleteLocalRef (native_uuid);
 			}
 		}
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.dravavex.survey.common.userInteractions']/class[@name='UserInteractionCacheManager']/method[@name='insertUserInteractions' and count(parameter)=2 and parameter[1][@type='java.util.List&lt;T&gt;'] and parameter[2][@type='java.lang.String']]"
 		[global::Android.Runtime.Register ("insertUserInteractions", "(Ljava/util/List;Ljava/lang/String;)V", "")]
 		[global::Java.Interop.JavaTypeParameters (new string [] {"T extends com.dravavex.survey.e.c.e"})]
-		public static unsafe void InsertUserInteractions (global::System.Collections.IList? iUerInteractions, string? uuid)
+		public static unsafe void InsertUserInteractions (global::System.Collections.IList? userInteractions, string? uuid)
 		{
 			// The managed list is copied into a new Java list, so changes Java makes later are not
 			// seen in the caller's list.
-			IntPtr native_iUerInteractions = global::Android.Runtime.JavaList.ToLocalJniHandle (iUerInteractions);
+			IntPtr native_userInteractions = global::Android.Runtime.JavaList.ToLocalJniHandle (userInteractions);
 			IntPtr native_uuid = JNIEnv.NewString (uuid);
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [2];
-				__args [0] = new JniArgumentValue (native_iUerInteractions);
+				__args [0] = new JniArgumentValue (native_userInteractions);
 				__args [1] = new JniArgumentValue (native_uuid);
 				_members.StaticMethods.InvokeVoidMethod ("insertUserInteractions.(Ljava/util/List;Ljava/lang/String;)V", __args);
 			} finally {
 				// Only the temporary Java list is freed here; the caller's managed list is left
 				// untouched.
-				JNIEnv.DeleteLocalRef (native_iUerInteractions);
+				JNIEnv.DeleteLocalRef (native_userInteractions);
 				JNIEnv.DeleteLocalRef (native_uuid);
 			}
 		}
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.dravavex.survey.common.userInteractions']/class[@name='UserInteractionCacheManager']/method[@name='updateUserInteraction' and count(parameter)=2 and parameter[1][@type='T'] and parameter[2][@type='java.lang.String']]"
 		[global::Android.Runtime.Register ("updateUserInteraction", "(Ljava/lang/Object;Ljava/lang/String;)V", "")]
 		[global::Java.Interop.JavaTypeParameters (new string [] {"T extends com.dravavex.survey.e.c.e"})]
-		public static unsafe void UpdateUserInteraction (global::Java.Lang.Object? iUerInteraction, string? uuid)
+		public static unsafe void UpdateUserInteraction (global::Java.Lang.Object? userInteraction, string? uuid)
 		{
 			// As with insert, the Java side receives a fresh local reference to the same object,
 			// which is released once the call returns.
-			IntPtr native_iUerInteraction = global::Android.Runtime.JNIEnv.ToLocalJniHandle (iUerInteraction);
+			IntPtr native_userInteraction = global::Android.Runtime.JNIEnv.ToLocalJniHandle (userInteraction);
 			IntPtr native_uuid = JNIEnv.NewString (uuid);
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [2];
-				__args [0] = new JniArgumentValue (native_iUerInteraction);
+				__args [0] = new JniArgumentValue (native_userInteraction);
 				__args [1] = new JniArgumentValue (native_uuid);
 				_members.StaticMethods.InvokeVoidMethod ("updateUserInteraction.(Ljava/lang/Object;Ljava/lang/String;)V", __args);
 			} finally {
-				global::Android.Runtime.JNIEnv.DeleteLocalRef (native_iUerInteraction);
+				global::Android.Runtime.JNIEnv.DeleteLocalRef (native_userInteraction);
 				JNIEnv.DeleteLocalRef (native_uuid);
 			}
 		}
