@@ -34,7 +34,7 @@ namespace Com.Dravavex.Survey.Announcements.Cache {
 			if (PeerReference.IsValid)
 				return;
 			const string __id = "()V";
-			var __r = _members.InstanceMethods.StartCreateInstance (__id, ((object) this).GetType (), null);
+			var __r = _members.InstanceMethods.StartCreateInstance (__id, GetType (), null);
 			// Ownership of the new local reference moves to this object, which is why nothing here
 			// deletes it.
 			SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
@@ -93,8 +93,7 @@ namespace Com.Dravavex.Survey.Announcements.Cache {
 				__args [2] = new JniArgumentValue (native_filePath);
 				// The long returned by Java is passed back unchanged; no sentinel or error value
 				// is checked here.
-				var __rm = _members.StaticMethods.InvokeInt64Method ("insertAnnouncementAsset.(JJLjava/lang/String;)J", __args);
-				return __rm;
+				return _members.StaticMethods.InvokeInt64Method ("insertAnnouncementAsset.(JJLjava/lang/String;)J", __args);
 			} finally {
 				// The path string's reference is freed even when the Java call throws.
 				JNIEnv.DeleteLocalRef (native_filePath);
@@ -107,8 +106,7 @@ namespace Com.Dravavex.Survey.Announcements.Cache {
 			JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 			__args [0] = new JniArgumentValue (id);
 			// A Java boolean maps directly onto a C# bool, with no conversion.
-			var __rm = _members.StaticMethods.InvokeBooleanMethod ("isAnnouncementExist.(J)Z", __args);
-			return __rm;
+			return _members.StaticMethods.InvokeBooleanMethod ("isAnnouncementExist.(J)Z", __args);
 		}
 		internal static readonly JniPeerMembers _members = new XAPeerMembers ("com/dravavex/survey/announcements/cache/AnnouncementCacheManager", typeof (AnnouncementCacheManager));
 	}

@@ -38,7 +38,7 @@ namespace Com.Dravavex.Survey.Common.UserInteractions {
 			if (PeerReference.IsValid)
 				return;
 			const string __id = "()V";
-			var __r = _members.InstanceMethods.StartCreateInstance (__id, ((object) this).GetType (), null);
+			var __r = _members.InstanceMethods.StartCreateInstance (__id, GetType (), null);
 			// The new local reference is handed to this wrapper, which turns it into its own
 			// reference, so it must not be deleted here.
 			SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
