@@ -46,7 +46,7 @@ namespace Com.Dravavex.Library.Util.Threading {
 			const string __id = "()V";
 			// Passing the runtime type lets a managed subclass get an instance of its own Java
 			// type rather than of this base class.
-			var __o = _members.InstanceMethods.StartCreateInstance (__id, ((object) this).GetType (), null);
+			var __o = _members.InstanceMethods.StartCreateInstance (__id, GetType (), null);
 			// The peer takes ownership of the new local reference. FinishCreateInstance runs the
 			// Java constructor on this handle, so it must come after SetHandle.
 			SetHandle (__o.Handle, JniHandleOwnership.TransferLocalRef);
@@ -108,8 +108,7 @@ namespace Com.Dravavex.Library.Util.Threading {
 			global::Com.Dravavex.Library.Apichecker.IReturnableRunnable runnable = global::Java.Lang.Object.GetObject<global::Com.Dravavex.Library.Apichecker.IReturnableRunnable> (native_runnable, JniHandleOwnership.DoNotTransfer);
 			// Java receives a fresh local reference to the result. The managed wrapper keeps its
 			// own reference.
-			IntPtr __ret = JNIEnv.ToLocalJniHandle (__this.ExecuteAndGet (runnable));
-			return __ret;
+			return JNIEnv.ToLocalJniHandle (__this.ExecuteAndGet (runnable));
 		}
 #pragma warning restore 0169
 

@@ -42,7 +42,7 @@ namespace Com.Dravavex.Library.Util.Threading {
 				return;
 
 			const string __id = "()V";
-			var __o = _members.InstanceMethods.StartCreateInstance (__id, ((object) this).GetType (), null);
+			var __o = _members.InstanceMethods.StartCreateInstance (__id, GetType (), null);
 			SetHandle (__o.Handle, JniHandleOwnership.TransferLocalRef);
 			_members.InstanceMethods.FinishCreateInstance (__id, this, null);
 		}
@@ -65,8 +65,7 @@ namespace Com.Dravavex.Library.Util.Threading {
 			// The ! adds no runtime check. Whatever GetString yields for a Java null is passed to
 			// SetIdentifier unchanged.
 			string identifier = JNIEnv.GetString (native_identifier, JniHandleOwnership.DoNotTransfer)!;
-			IntPtr __ret = JNIEnv.ToLocalJniHandle (__this.SetIdentifier (identifier));
-			return __ret;
+			return JNIEnv.ToLocalJniHandle (__this.SetIdentifier (identifier));
 		}
 #pragma warning restore 0169
 

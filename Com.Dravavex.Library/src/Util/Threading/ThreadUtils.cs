@@ -40,7 +40,7 @@ namespace Com.Dravavex.Library.Util.Threading {
 				return;
 
 			const string __id = "()V";
-			var __o = _members.InstanceMethods.StartCreateInstance (__id, ((object) this).GetType (), null);
+			var __o = _members.InstanceMethods.StartCreateInstance (__id, GetType (), null);
 			SetHandle (__o.Handle, JniHandleOwnership.TransferLocalRef);
 			_members.InstanceMethods.FinishCreateInstance (__id, this, null);
 		}
@@ -54,8 +54,7 @@ namespace Com.Dravavex.Library.Util.Threading {
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.dravavex.library.util.threading']/class[@name='ThreadUtils']/method[@name='isCurrentThreadMain' and count(parameter)=0]"
 			[global::Android.Runtime.Register ("isCurrentThreadMain", "()Z", "")]
 			get {
-				var __rm = _members.StaticMethods.InvokeBooleanMethod ("isCurrentThreadMain.()Z", null);
-				return __rm;
+				return _members.StaticMethods.InvokeBooleanMethod ("isCurrentThreadMain.()Z", null);
 			}
 		}
 

@@ -83,10 +83,10 @@ namespace Org.Jcodec.Codecs.Mpeg12 {
 			global::Org.Jcodec.Codecs.Mpeg12.MPEGPredOct __this = global::Java.Lang.Object.GetObject<global::Org.Jcodec.Codecs.Mpeg12.MPEGPredOct> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// The managed array is a copy of the Java array, so any writes the override makes are
 			// copied back below for the Java caller to see.
-			int[] p0 = (int[]) JNIEnv.GetArray (native__ref, JniHandleOwnership.DoNotTransfer, typeof (int));
-			int __ret = __this.GetPix2 (p0, refW, refH, x1, y1, x2, y2, refVertStep, refVertOff, i);
-			if (p0 != null)
-				JNIEnv.CopyArray (p0, native__ref);
+			int[] @ref = (int[]) JNIEnv.GetArray (native__ref, JniHandleOwnership.DoNotTransfer, typeof (int));
+			int __ret = __this.GetPix2 (@ref, refW, refH, x1, y1, x2, y2, refVertStep, refVertOff, i);
+			if (@ref != null)
+				JNIEnv.CopyArray (@ref, native__ref);
 			return __ret;
 		}
 #pragma warning restore 0169
@@ -110,8 +110,7 @@ namespace Org.Jcodec.Codecs.Mpeg12 {
 				__args [9] = new JniArgumentValue (i);
 				// The signature string must match the Register attribute exactly, and virtual
 				// dispatch lets a Java-side override run.
-				var __rm = _members.InstanceMethods.InvokeVirtualInt32Method ("getPix2.([IIIIIIIIII)I", this, __args);
-				return __rm;
+				return _members.InstanceMethods.InvokeVirtualInt32Method ("getPix2.([IIIIIIIIII)I", this, __args);
 			} finally {
 				// Java may write into the array, so its contents are copied back into ref before
 				// the local reference is freed; with a null ref there is nothing to copy or
@@ -136,10 +135,10 @@ namespace Org.Jcodec.Codecs.Mpeg12 {
 		static int n_GetPix4_arrayIIIIIIIIIIIIIII (IntPtr jnienv, IntPtr native__this, IntPtr native__ref, int refW, int refH, int x1, int y1, int x2, int y2, int x3, int y3, int x4, int y4, int refVertStep, int refVertOff, int ix, int iy)
 		{
 			global::Org.Jcodec.Codecs.Mpeg12.MPEGPredOct __this = global::Java.Lang.Object.GetObject<global::Org.Jcodec.Codecs.Mpeg12.MPEGPredOct> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			int[] p0 = (int[]) JNIEnv.GetArray (native__ref, JniHandleOwnership.DoNotTransfer, typeof (int));
-			int __ret = __this.GetPix4 (p0, refW, refH, x1, y1, x2, y2, x3, y3, x4, y4, refVertStep, refVertOff, ix, iy);
-			if (p0 != null)
-				JNIEnv.CopyArray (p0, native__ref);
+			int[] @ref = (int[]) JNIEnv.GetArray (native__ref, JniHandleOwnership.DoNotTransfer, typeof (int));
+			int __ret = __this.GetPix4 (@ref, refW, refH, x1, y1, x2, y2, x3, y3, x4, y4, refVertStep, refVertOff, ix, iy);
+			if (@ref != null)
+				JNIEnv.CopyArray (@ref, native__ref);
 			return __ret;
 		}
 #pragma warning restore 0169
@@ -166,8 +165,7 @@ namespace Org.Jcodec.Codecs.Mpeg12 {
 				__args [12] = new JniArgumentValue (refVertOff);
 				__args [13] = new JniArgumentValue (ix);
 				__args [14] = new JniArgumentValue (iy);
-				var __rm = _members.InstanceMethods.InvokeVirtualInt32Method ("getPix4.([IIIIIIIIIIIIIII)I", this, __args);
-				return __rm;
+				return _members.InstanceMethods.InvokeVirtualInt32Method ("getPix4.([IIIIIIIIIIIIIII)I", this, __args);
 			} finally {
 				if (@ref != null) {
 					JNIEnv.CopyArray (native_ref, @ref);
