@@ -7,7 +7,7 @@ using System.Text;
 using System.Threading.Tasks;
 using Auth0.OidcClient;
 using MiteVel.Core.Handlers;
-using MiteVel.DIP.Exntenstions;
+using MiteVel.DIP.Extensions;
 using MiteVel.DIP.Models;
 using Newtonsoft.Json.Linq;
 

@@ -4,7 +4,7 @@ using System.Security.Claims;
 using System.Security.Principal;
 using MiteVel.DIP.Models;
 
-namespace MiteVel.DIP.Exntenstions
+namespace MiteVel.DIP.Extensions
 {
     public static class AuthentificationExtensions
     {
