@@ -6,7 +6,7 @@ using MiteVel.DIP.Models;
 
 namespace MiteVel.DIP.Extensions
 {
-    public static class AuthentificationExtensions
+    public static class AuthenticationExtensions
     {
         /// <summary>
         /// Returns null unless the identity has at least two claims.
