@@ -19,7 +19,7 @@ namespace MiteVel.DIP.Extensions
             var userId = GetValue(claims, AuthConstants.ClaimsConstants.NameIdentifier);
             var email = GetValue(claims, AuthConstants.ClaimsConstants.EmailAddress);
             // Falls back to the identity's Name when no givenname claim is present.
-            var firtName = GetValue(claims, AuthConstants.ClaimsConstants.FirstName) ?? claimsIdentity?.Name;
+            var firstName = GetValue(claims, AuthConstants.ClaimsConstants.FirstName) ?? claimsIdentity?.Name;
             var lastName = GetValue(claims, AuthConstants.ClaimsConstants.LastName);
             var picture = GetValue(claims, AuthConstants.ClaimsConstants.Picture);
             var street = GetValue(claims, AuthConstants.ClaimsConstants.CustomClaims.Street);
@@ -35,7 +35,7 @@ namespace MiteVel.DIP.Extensions
             {
                 Id = userId,
                 Email = email,
-                FirstName = firtName,
+                FirstName = firstName,
                 LastName = lastName,
                 Picture = picture,
                 Street = street,
