@@ -47,7 +47,7 @@ namespace MiteVel.DIP.Extensions
                 Country = country,
                 State = state,
                 Language = language,
-                ExternalEdentity = claimsIdentity
+                ExternalIdentity = claimsIdentity
             };
             // Falls back to the email address when the token has no identity_id claim. If both are
             // missing, it is null.

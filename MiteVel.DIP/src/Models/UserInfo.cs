@@ -31,16 +31,16 @@ namespace MiteVel.DIP.Models
         public string PhoneNumber { get; set; }
         public string Language { get; set; }
         public string Department { get; set; }
-        public ClaimsIdentity ExternalEdentity { get; set; }
+        public ClaimsIdentity ExternalIdentity { get; set; }
         public string Company { get; set; }
         /// <summary>
-        /// Json.NET calls this ShouldSerialize convention, so ExternalEdentity is never written
+        /// Json.NET calls this ShouldSerialize convention, so ExternalIdentity is never written
         /// when the profile is serialised.
         /// </summary>
-        public bool ShouldSerializeExternalEdentity()
+        public bool ShouldSerializeExternalIdentity()
         {
             // https://stackoverflow.com/questions/46859696/prevent-jsonignore-of-claimsidentity-xamarin
-            // ignore ExternalEdentity claim identity due to ClaimsIdentity serialization issue 
+            // ignore ExternalIdentity claim identity due to ClaimsIdentity serialization issue 
             return false;
         }
     }
