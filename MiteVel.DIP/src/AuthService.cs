@@ -16,7 +16,7 @@ namespace MiteVel.DIP
     public abstract class AuthService : IAuthService
     {
         public IAuthConfig Config { get; }
-        readonly AsyncLock _AsycAuthLock = new AsyncLock();
+        readonly AsyncLock _AsyncAuthLock = new AsyncLock();
         CacheProvider<RuntimeAuthTokens> _RuntimeAuthTokensProvider;
         public AuthService(IAuthConfig config)
         {
@@ -40,7 +40,7 @@ namespace MiteVel.DIP
         }
         public async Task<bool> IsLoggedIn()
         {
-            using (await _AsycAuthLock.LockAsync())
+            using (await _AsyncAuthLock.LockAsync())
             {
                 return (await GetStoredRefreshToken()).IsNotEmpty();
             }
@@ -53,7 +53,7 @@ namespace MiteVel.DIP
             {
                 return new RuntimeAuthTokens(new DeviceIsOfflineException()) { AccessTokenExpiration = DateTime.MinValue };
             }
-            using (await _AsycAuthLock.LockAsync())
+            using (await _AsyncAuthLock.LockAsync())
             {
                 RuntimeAuthTokens newRuntimeAuthToken;
                 try
@@ -78,7 +78,7 @@ namespace MiteVel.DIP
         public async Task<RuntimeAuthTokens> Login(IWebViewWrapper webViewWrapper = null)
         {
             RuntimeAuthTokens result;
-            using (await _AsycAuthLock.LockAsync())
+            using (await _AsyncAuthLock.LockAsync())
             {
                 if (App.Host.IsOffline)
                 {
@@ -142,7 +142,7 @@ namespace MiteVel.DIP
         }
         public async Task Logout(IWebViewWrapper webViewWrapper = null)
         {
-            using (await _AsycAuthLock.LockAsync())
+            using (await _AsyncAuthLock.LockAsync())
             {
                 // Local state is cleared before the provider logout. A failed provider logout
                 // still leaves the device signed out.
