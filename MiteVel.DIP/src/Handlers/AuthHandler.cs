@@ -36,7 +36,7 @@ namespace MiteVel.DIP.Handlers
         /// Alias kept so that pages calling either name get the same result.
         /// </summary>
         [HandlerMethod("getAccessToken")]
-        public Task<JToken> GetAccessToken1(JToken request) => GetAccessToken(request);
+        public Task<JToken> GetAccessTokenAlias(JToken request) => GetAccessToken(request);
         [HandlerMethod("get-access-token")]
         public async Task<JToken> GetAccessToken(JToken request)
         {
