@@ -98,8 +98,7 @@ namespace MiteVel.DIP
                     {
                         try
                         {
-                            var refreshedAuthTokens = await RefreshAuthTokensFromAuth0(refreshToken);
-                            authTokens = refreshedAuthTokens;
+                            authTokens = await RefreshAuthTokensFromAuth0(refreshToken);
                             tcs.SetResult(authTokens);
                         }
                         catch (Exception ex)
