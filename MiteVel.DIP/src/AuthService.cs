@@ -117,9 +117,9 @@ namespace MiteVel.DIP
                                 authTokens = await LoginToAuth0(webViewWrapper);
                                 tcs.SetResult(authTokens);
                             }
-                            catch (Exception ex2)
+                            catch (Exception ex)
                             {
-                                tcs.SetException(ex2);
+                                tcs.SetException(ex);
                             }
                         });
                     }
