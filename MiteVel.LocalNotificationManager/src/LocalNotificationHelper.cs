@@ -11,7 +11,7 @@ namespace MiteVel.LocalNotificationManager
 {
     public static class LocalNotificationHelper
     {
-        private static System.Random radnomizer = new Random(Guid.NewGuid().GetHashCode());
+        private static System.Random randomizer = new Random(Guid.NewGuid().GetHashCode());
         private static readonly string notificationIdKey = "localNotificationIds";
         private static readonly AsyncLock readWriteLock = new AsyncLock();
 
@@ -23,7 +23,7 @@ namespace MiteVel.LocalNotificationManager
         {
             // Milliseconds since midnight UTC (below 86400000) plus a random value below 2061083646,
             // so the sum always fits in an int.
-            return (int)(DateTime.UtcNow - DateTime.UtcNow.Date).TotalMilliseconds + radnomizer.Next(0, 2061083646);
+            return (int)(DateTime.UtcNow - DateTime.UtcNow.Date).TotalMilliseconds + randomizer.Next(0, 2061083646);
         }
 
         /// <summary>
