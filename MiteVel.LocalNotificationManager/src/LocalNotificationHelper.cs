@@ -35,7 +35,7 @@ namespace MiteVel.LocalNotificationManager
         {
             // Read, append and write back happen under one lock, so calls running at the same time
             // cannot overwrite each other's added entries.
-            using (var x = await readWriteLock.LockAsync())
+            using (await readWriteLock.LockAsync())
             {
                 // When nothing is stored yet, the new entries start an empty list instead of
                 // failing.
@@ -51,7 +51,7 @@ namespace MiteVel.LocalNotificationManager
         /// <returns></returns>
         public static async Task ClearAllSavedNotifications()
         {
-            using (var x = await readWriteLock.LockAsync())
+            using (await readWriteLock.LockAsync())
             {
                 await NotificationStore.Instance.Remove(notificationIdKey);
             }
@@ -63,7 +63,7 @@ namespace MiteVel.LocalNotificationManager
         /// <returns></returns>
         public static async Task ClearPostedNotifications()
         {
-            using (var x = await readWriteLock.LockAsync())
+            using (await readWriteLock.LockAsync())
             {
                 var ids = (await NotificationStore.Instance.GetAsync(notificationIdKey)).Value?.ToObject<List<(int id, DateTime triggerTime)>>() ?? new List<(int, DateTime)>();
                 // Keeps only entries whose trigger time is now or later in UTC, so stored trigger
@@ -75,7 +75,7 @@ namespace MiteVel.LocalNotificationManager
 
         public static async Task<IEnumerable<int>> GetSavedNotificationIdsAsync()
         {
-            using (var x = await readWriteLock.LockAsync())
+            using (await readWriteLock.LockAsync())
             {
                 // The list is built inside the lock; with nothing stored, an empty sequence is
                 // returned.
