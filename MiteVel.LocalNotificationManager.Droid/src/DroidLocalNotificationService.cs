@@ -43,7 +43,7 @@ namespace MiteVel.LocalNotificationManager.Droid
 
             // Channels exist only from API 26; CreateChannel repeats this check, so this guard
             // just skips the call.
-            if ((int)Build.VERSION.SdkInt >= 26) CreateChannel();
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.O) CreateChannel();
 
             LocalNotificationHelper.ClearPostedNotifications();
         }
@@ -142,9 +142,9 @@ namespace MiteVel.LocalNotificationManager.Droid
         {
             var channelName = AppInfo.Name;
             // API 24 and above get Low importance, lower levels None.
-            var importance = (int)Build.VERSION.SdkInt >= 24 ? NotificationImportance.Low : NotificationImportance.None;
+            var importance = Build.VERSION.SdkInt >= BuildVersionCodes.N ? NotificationImportance.Low : NotificationImportance.None;
 
-            if ((int)Build.VERSION.SdkInt < 26)
+            if (Build.VERSION.SdkInt < BuildVersionCodes.O)
                 return;
 
             var channel = new NotificationChannel(NOTIFICATION_CHANNEL_ID, channelName, importance);
