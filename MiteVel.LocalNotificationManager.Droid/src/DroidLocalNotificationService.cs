@@ -152,8 +152,8 @@ namespace MiteVel.LocalNotificationManager.Droid
             channel.SetShowBadge(false);
             channel.LockscreenVisibility = NotificationVisibility.Public;
 
-            var nmag = (NotificationManager)Android.App.Application.Context.GetSystemService(Context.NotificationService);
-            nmag.CreateNotificationChannel(channel);
+            var manager = (NotificationManager)Android.App.Application.Context.GetSystemService(Context.NotificationService);
+            manager.CreateNotificationChannel(channel);
         }
       
         private PendingIntent GetCurrentAppPendingIntent(string url = null)
