@@ -11,7 +11,7 @@ namespace MiteVel.LocalNotificationManager
 {
     public static class LocalNotificationHelper
     {
-        private static System.Random radnomizer = new Random(Guid.NewGuid().GetHashCode());
+        private static System.Random randomizer = new Random(Guid.NewGuid().GetHashCode());
         private static readonly string notificationIdKey = "localNotificationIds";
         private static readonly AsyncLock readWriteLock = new AsyncLock();
 
@@ -23,7 +23,7 @@ namespace MiteVel.LocalNotificationManager
         {
             // Milliseconds since midnight UTC (below 86400000) plus a random value below 2061083646,
             // so the sum always fits in an int.
-            return (int)(DateTime.UtcNow - DateTime.UtcNow.Date).TotalMilliseconds + radnomizer.Next(0, 2061083646);
+            return (int)(DateTime.UtcNow - DateTime.UtcNow.Date).TotalMilliseconds + randomizer.Next(0, 2061083646);
         }
 
         /// <summary>
@@ -35,7 +35,7 @@ namespace MiteVel.LocalNotificationManager
         {
             // Read, append and write back happen under one lock, so calls running at the same time
             // cannot overwrite each other's added entries.
-            using (var x = await readWriteLock.LockAsync())
+            using (await readWriteLock.LockAsync())
             {
                 // When nothing is stored yet, the new entries start an empty list instead of
                 // failing.
@@ -51,7 +51,7 @@ namespace MiteVel.LocalNotificationManager
         /// <returns></returns>
         public static async Task ClearAllSavedNotifications()
         {
-            using (var x = await readWriteLock.LockAsync())
+            using (await readWriteLock.LockAsync())
             {
                 await NotificationStore.Instance.Remove(notificationIdKey);
             }
@@ -63,7 +63,7 @@ namespace MiteVel.LocalNotificationManager
         /// <returns></returns>
         public static async Task ClearPostedNotifications()
         {
-            using (var x = await readWriteLock.LockAsync())
+            using (await readWriteLock.LockAsync())
             {
                 var ids = (await NotificationStore.Instance.GetAsync(notificationIdKey)).Value?.ToObject<List<(int id, DateTime triggerTime)>>() ?? new List<(int, DateTime)>();
                 // Keeps only entries whose trigger time is now or later in UTC, so stored trigger
@@ -75,7 +75,7 @@ namespace MiteVel.LocalNotificationManager
 
         public static async Task<IEnumerable<int>> GetSavedNotificationIdsAsync()
         {
-            using (var x = await readWriteLock.LockAsync())
+            using (await readWriteLock.LockAsync())
             {
                 // The list is built inside the lock; with nothing stored, an empty sequence is
                 // returned.

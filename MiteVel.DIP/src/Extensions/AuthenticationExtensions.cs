@@ -4,9 +4,9 @@ using System.Security.Claims;
 using System.Security.Principal;
 using MiteVel.DIP.Models;
 
-namespace MiteVel.DIP.Exntenstions
+namespace MiteVel.DIP.Extensions
 {
-    public static class AuthentificationExtensions
+    public static class AuthenticationExtensions
     {
         /// <summary>
         /// Returns null unless the identity has at least two claims.
@@ -19,7 +19,7 @@ namespace MiteVel.DIP.Exntenstions
             var userId = GetValue(claims, AuthConstants.ClaimsConstants.NameIdentifier);
             var email = GetValue(claims, AuthConstants.ClaimsConstants.EmailAddress);
             // Falls back to the identity's Name when no givenname claim is present.
-            var firtName = GetValue(claims, AuthConstants.ClaimsConstants.FirstName) ?? claimsIdentity?.Name;
+            var firstName = GetValue(claims, AuthConstants.ClaimsConstants.FirstName) ?? claimsIdentity?.Name;
             var lastName = GetValue(claims, AuthConstants.ClaimsConstants.LastName);
             var picture = GetValue(claims, AuthConstants.ClaimsConstants.Picture);
             var street = GetValue(claims, AuthConstants.ClaimsConstants.CustomClaims.Street);
@@ -35,7 +35,7 @@ namespace MiteVel.DIP.Exntenstions
             {
                 Id = userId,
                 Email = email,
-                FirstName = firtName,
+                FirstName = firstName,
                 LastName = lastName,
                 Picture = picture,
                 Street = street,
@@ -47,7 +47,7 @@ namespace MiteVel.DIP.Exntenstions
                 Country = country,
                 State = state,
                 Language = language,
-                ExternalEdentity = claimsIdentity
+                ExternalIdentity = claimsIdentity
             };
             // Falls back to the email address when the token has no identity_id claim. If both are
             // missing, it is null.
