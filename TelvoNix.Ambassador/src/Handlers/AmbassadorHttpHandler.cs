@@ -31,9 +31,7 @@ namespace TelvoNix.Ambassador.Handlers
         /// </summary>
         public override Task<JToken> UI(HttpRequestDataModel request)
         {
-            var model = new { };
-
-            return Task.FromResult(JToken.FromObject(model));
+            return Task.FromResult(JToken.FromObject(new { }));
         }
     }
 }
