@@ -8,7 +8,7 @@ namespace TelvoNix.Podcast
 {
     public class PodcastModule
     {
-        public const string Scope = "podcast";
+        public const string Scope = ModuleConstants.SCOPE;
 
         static EmbeddedResourceProvider _Providers;
         /// <summary>
