@@ -9,7 +9,7 @@ namespace TelvoNix.ProductFinder
     public class ProductFinderModule
     {
         private static EmbeddedResourceProvider _Providers;
-        public const string Scope = "product-finder";
+        public const string Scope = ModuleConstants.SCOPE;
 
         public static Assembly Assembly => typeof(ProductFinderModule).Assembly;
 
