@@ -27,8 +27,7 @@ namespace TelvoNix.ProductFinder.Handlers
 		/// </summary>
 		public override Task<JToken> UI(HttpRequestDataModel request)
 		{
-			// Layouts are fetched with GET. The shown code does not say what the true argument to
-			// Send controls.
+			// Layouts are fetched from the server with GET; true bypasses the internal routes.
 			return Send("get", request, true);
 		}
 
