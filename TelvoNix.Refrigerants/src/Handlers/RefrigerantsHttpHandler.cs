@@ -36,10 +36,10 @@ namespace TelvoNix.Refrigerants.Handlers
             // A missing refId is passed on as null to the provider.
             var refId = request.QueryParams.GetOrDefault<string, string>("refId", null);
             // The request body binds to a PressureQuery: the temperature and the units.
-            var pressure = request.Data.ToObject<PressureQuery>();
+            var query = request.Data.ToObject<PressureQuery>();
             // The provider call is synchronous; its result is wrapped in a completed task to fit
             // the route signature.
-            return Task.FromResult(JToken.FromObject(refrigerantsProvider.Value.GetPressure(refId, pressure)));
+            return Task.FromResult(JToken.FromObject(refrigerantsProvider.Value.GetPressure(refId, query)));
         }
 
         [Route("temperature", "get", "post")]
@@ -47,8 +47,8 @@ namespace TelvoNix.Refrigerants.Handlers
         {
             var refId = request.QueryParams.GetOrDefault<string, string>("refId", null);
             // Same binding as GetPressure, with the body mapped to a TemperatureQuery.
-            var temperature = request.Data.ToObject<TemperatureQuery>();
-            return Task.FromResult(JToken.FromObject(refrigerantsProvider.Value.GetTemperature(refId, temperature)));
+            var query = request.Data.ToObject<TemperatureQuery>();
+            return Task.FromResult(JToken.FromObject(refrigerantsProvider.Value.GetTemperature(refId, query)));
         }
     }
 }
