@@ -3,7 +3,7 @@ namespace TelvoNix.Refrigerants
     public class ModuleConstants
     {
         /// <summary>
-        /// Must match RefrigerantsModule.Scope, which holds the same string separately.
+        /// Scope name for this module, read by RefrigerantsModule.Scope, which the handlers use.
         /// </summary>
         public const string SCOPE = "refrigerants";
     }

@@ -11,7 +11,7 @@ namespace TelvoNix.Refrigerants
     {
         private static EmbeddedResourceProvider _Providers;
 
-        public const string Scope = "refrigerants";
+        public const string Scope = ModuleConstants.SCOPE;
 
         public static Assembly Assembly => typeof(RefrigerantsModule).Assembly;
 
