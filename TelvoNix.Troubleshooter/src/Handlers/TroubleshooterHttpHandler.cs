@@ -79,9 +79,7 @@ namespace TelvoNix.Troubleshooter.Handlers
         {
             // The local database counts as valid only when it holds at least one troubleshooter
             // item.
-            var result = db.Table<TroubleshooterItem>().Count() > 0;
-            
-            return result;
+            return db.Table<TroubleshooterItem>().Count() > 0;
         }
     }
 }
