@@ -124,8 +124,8 @@ namespace TelvoNix.MagneticTool.Handlers
             var filterResult = this.filter.Process(magneticField);
             // Raw field strength, rounded to an int. The value below is the filtered spectral
             // peak, which stays 0 until the filter window fills.
-            var acMagnitude = Convert.ToInt32(magneticField.EMF);
-            var dcMagnitude = filterResult != null ? Convert.ToInt32(Round(filterResult.Magnitude)) : 0;
+            var dcMagnitude = Convert.ToInt32(magneticField.EMF);
+            var acMagnitude = filterResult != null ? Convert.ToInt32(Round(filterResult.Magnitude)) : 0;
 
             // update sensitivity values when advanced control switch is on or off.
             var finalDcThreshold = isAdvancedOptionsOn ? this.dcThreshold : defaultDcThreshold;
@@ -133,8 +133,8 @@ namespace TelvoNix.MagneticTool.Handlers
 
             // The raw strength is compared against the DC threshold, and the spectral peak against
             // the AC threshold.
-            bool isDcThresholdReached = acMagnitude >= finalDcThreshold;
-            bool isAcThresholdReached = dcMagnitude >= finalAcThreshold;
+            bool isDcThresholdReached = dcMagnitude >= finalDcThreshold;
+            bool isAcThresholdReached = acMagnitude >= finalAcThreshold;
 
             // found signal and should play feedback
             if ((isDcThresholdReached != this.isDcThresholdReachedPreviousTime) ||
@@ -165,8 +165,8 @@ namespace TelvoNix.MagneticTool.Handlers
             this.isAcThresholdReachedPreviousTime = isAcThresholdReached;
 
             // update latest calcaulted values
-            lastDcMagnitude = acMagnitude;
-            lastAcMagnitude = dcMagnitude;
+            lastDcMagnitude = dcMagnitude;
+            lastAcMagnitude = acMagnitude;
             lastAccuracy = magneticField.Accuracy;
         }
       
