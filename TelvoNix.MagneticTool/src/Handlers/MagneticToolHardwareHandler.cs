@@ -274,18 +274,18 @@ namespace TelvoNix.MagneticTool.Handlers
         }
 
         [HandlerMethod("set-sensitivity")]
-        public Task<JToken> SetSenisitivity(SetSensitivityRequest setSensitivityRequest)
+        public Task<JToken> SetSensitivity(SetSensitivityRequest setSensitivityRequest)
         {
             // Stored at once. The new value takes effect only while advanced options are on.
             if (setSensitivityRequest.SensitivityType == SensitivityType.Ac)
             {
                 this.acThreshold = setSensitivityRequest.Sensitivity;
-                SetPrefences(PreferencesKeys.AcThreshold, this.acThreshold);
+                SetPreferences(PreferencesKeys.AcThreshold, this.acThreshold);
             }
             else
             {
                 this.dcThreshold = setSensitivityRequest.Sensitivity;
-                SetPrefences(PreferencesKeys.DcThreshold, this.dcThreshold);
+                SetPreferences(PreferencesKeys.DcThreshold, this.dcThreshold);
             }
 
             return Task.FromResult(JToken.FromObject(true));
@@ -299,8 +299,8 @@ namespace TelvoNix.MagneticTool.Handlers
             this.isVibrationOn = hapticFeedbackConfig.IsVibrationEnabled ?? this.isVibrationOn;
             this.isVolumeOn = hapticFeedbackConfig.IsSoundEnabled ?? this.isVolumeOn;
 
-            SetPrefences(PreferencesKeys.IsVibrationOn, this.isVibrationOn);
-            SetPrefences(PreferencesKeys.IsVolumeOn, this.isVolumeOn);
+            SetPreferences(PreferencesKeys.IsVibrationOn, this.isVibrationOn);
+            SetPreferences(PreferencesKeys.IsVolumeOn, this.isVolumeOn);
 
             return Task.FromResult(JToken.FromObject(true));
         }
@@ -310,7 +310,7 @@ namespace TelvoNix.MagneticTool.Handlers
         {
             // A null config also turns advanced options off.
             this.isAdvancedOptionsOn = advancedOptionsConfig?.Enabled == true;
-            SetPrefences(PreferencesKeys.IsAdvancedOptionsOn, this.isAdvancedOptionsOn);
+            SetPreferences(PreferencesKeys.IsAdvancedOptionsOn, this.isAdvancedOptionsOn);
 
             return Task.FromResult(JToken.FromObject(true));
         }
@@ -318,11 +318,11 @@ namespace TelvoNix.MagneticTool.Handlers
         [HandlerMethod("preferences")]
         public Task<JToken> InitAndGetSettings()
         {
-            this.isVolumeOn = this.GetFromPrefences(PreferencesKeys.IsVolumeOn, true);
-            this.isVibrationOn = this.GetFromPrefences(PreferencesKeys.IsVibrationOn, true);
-            this.acThreshold = this.GetFromPrefences(PreferencesKeys.AcThreshold, defaultAcThreshold);
-            this.dcThreshold = this.GetFromPrefences(PreferencesKeys.DcThreshold, defaultDcThreshold);
-            this.isAdvancedOptionsOn = this.GetFromPrefences(PreferencesKeys.IsAdvancedOptionsOn, false);
+            this.isVolumeOn = this.GetFromPreferences(PreferencesKeys.IsVolumeOn, true);
+            this.isVibrationOn = this.GetFromPreferences(PreferencesKeys.IsVibrationOn, true);
+            this.acThreshold = this.GetFromPreferences(PreferencesKeys.AcThreshold, defaultAcThreshold);
+            this.dcThreshold = this.GetFromPreferences(PreferencesKeys.DcThreshold, defaultDcThreshold);
+            this.isAdvancedOptionsOn = this.GetFromPreferences(PreferencesKeys.IsAdvancedOptionsOn, false);
 
             var defaults = new
             {
@@ -388,7 +388,7 @@ namespace TelvoNix.MagneticTool.Handlers
         /// A missing key, a null, or an empty string returns the default. Any other stored value is
         /// converted to T.
         /// </summary>
-        private T GetFromPrefences<T>(string key, T defaultValue)
+        private T GetFromPreferences<T>(string key, T defaultValue)
         {
             var storeValue = storeHandler.Get(key);
 
@@ -405,7 +405,7 @@ namespace TelvoNix.MagneticTool.Handlers
         /// <summary>
         /// Bool and double arguments reach here through JToken's implicit conversions.
         /// </summary>
-        private void SetPrefences(string key, JToken value)
+        private void SetPreferences(string key, JToken value)
         {
             storeHandler.Set(new[] {
                 new StoreKeyValue
