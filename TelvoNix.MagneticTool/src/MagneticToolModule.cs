@@ -33,7 +33,7 @@ namespace TelvoNix.MagneticTool
         /// </summary>
         public static EmbeddedResourceProvider Providers = _Providers ?? (_Providers = new EmbeddedResourceProvider(Assembly));
 
-        public const string Scope = "magnetic-tool";
+        public const string Scope = ModuleConstants.SCOPE;
 
         public static Assembly Assembly
         {

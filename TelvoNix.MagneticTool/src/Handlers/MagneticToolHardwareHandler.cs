@@ -103,8 +103,7 @@ namespace TelvoNix.MagneticTool.Handlers
             player.Volume = 1;
             hapticFeedbackTimer.Elapsed += HapticFeedbackTimer_Elapsed;
             fieldReadingUiUpdateTimer.Elapsed += FieldReadingUiUpdateTimer_Elapsed;
-            // The lower bound is passed as the literal 2, which equals MinFrequency.
-            filter = new MagneticFrequencyFilter(SampleSize, ZeroPaddingMultiples, SampleRate, 2, MaxFrequency);
+            filter = new MagneticFrequencyFilter(SampleSize, ZeroPaddingMultiples, SampleRate, MinFrequency, MaxFrequency);
             this.storeHandler = App.GetRegisteredHandler<IStoreHandler>("store", ModuleConstants.SCOPE);
             // Loads settings from the store at construction, so the saved thresholds apply before
             // the front end asks for them.
