@@ -323,7 +323,7 @@ namespace TelvoNix.MagneticTool.Handlers
             this.dcThreshold = this.GetFromPreferences(PreferencesKeys.DcThreshold, defaultDcThreshold);
             this.isAdvancedOptionsOn = this.GetFromPreferences(PreferencesKeys.IsAdvancedOptionsOn, false);
 
-            var defaults = new
+            var settings = new
             {
                 isVolumeOn = this.isVolumeOn,
                 isVibrationOn = this.isVibrationOn,
@@ -331,7 +331,7 @@ namespace TelvoNix.MagneticTool.Handlers
                 isAdvancedOptionsOn = this.isAdvancedOptionsOn,
                 dcSensitivity = this.dcThreshold
             };
-            return Task.FromResult(JToken.FromObject(defaults));
+            return Task.FromResult(JToken.FromObject(settings));
         }
 
         /// <summary>
