@@ -46,7 +46,7 @@ namespace TelvoNix.MagneticTool.Handlers
         /// and returns true right after.
         /// </summary>
         [Route("legacy-tests/export", new[] { "get", "post" })]
-        public Task<JToken> DownloadLegacyTests()
+        public Task<JToken> ExportLegacyTests()
         {
             if (!TryGetLegacyTestPhotosExportService(out ILegacyTestPhotosExportService legacyTestPhotosExportService))
             {
