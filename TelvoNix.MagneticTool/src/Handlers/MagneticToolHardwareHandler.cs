@@ -258,7 +258,7 @@ namespace TelvoNix.MagneticTool.Handlers
                         magneticSensorService.Start(MagneticSensorSpeed);
                     }
                     IsMagnetometerMonitoringStarted = true;
-                    return await Task.FromResult(true);
+                    return true;
                 }
                 catch (FeatureNotSupportedException ex)
                 {

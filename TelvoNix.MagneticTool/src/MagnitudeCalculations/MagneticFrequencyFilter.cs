@@ -46,7 +46,7 @@ namespace TelvoNix.MagneticTool.MagnitudeCalculations
             // Source: http://www.bu.edu/pasi/courses/image-processing/lectures-i/fourier-transforms/
 
             frequencies = Enumerable.Range(0, paddedTotalSize / 2).
-                                     Select(i => (double)(i) * sampleRate / paddedTotalSize).ToList();
+                                     Select(i => i * sampleRate / paddedTotalSize).ToList();
 
             minIndex = GetClosestIndex(minFrequency, frequencies);
             maxIndex = GetClosestIndex(maxFrequency, frequencies);
