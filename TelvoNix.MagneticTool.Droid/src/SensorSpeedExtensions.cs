@@ -3,7 +3,7 @@ using Xamarin.Essentials;
 
 namespace TelvoNix.MagneticTool.Droid
 {
-    internal static class SensorSpeenExtension
+    internal static class SensorSpeedExtensions
     {
         /// <summary>
         /// Translates the Xamarin.Essentials speed into the delay used when registering with
