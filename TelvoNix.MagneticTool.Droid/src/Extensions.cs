@@ -11,7 +11,7 @@ namespace TelvoNix.MagneticTool.Droid
         /// Only medium and high accuracy keep their level; low, unreliable and any other status are
         /// reported as Low.
         /// </summary>
-        public static MagneticFieldCalibrationAccuracy ToAccuranyGeneralModel(this SensorStatus sensorStatus)
+        public static MagneticFieldCalibrationAccuracy ToCalibrationAccuracy(this SensorStatus sensorStatus)
         {
             switch (sensorStatus)
             {

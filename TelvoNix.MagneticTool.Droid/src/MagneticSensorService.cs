@@ -42,7 +42,7 @@ namespace TelvoNix.MagneticTool.Droid
 
         public void OnSensorChanged(SensorEvent e)
         {
-            ReadingChanged?.Invoke(this, e.ToMagneticField(e.Accuracy.ToAccuranyGeneralModel()));
+            ReadingChanged?.Invoke(this, e.ToMagneticField(e.Accuracy.ToCalibrationAccuracy()));
         }
     }
 }
