@@ -103,8 +103,7 @@ namespace TelvoNix.MagneticTool.Handlers
             player.Volume = 1;
             hapticFeedbackTimer.Elapsed += HapticFeedbackTimer_Elapsed;
             fieldReadingUiUpdateTimer.Elapsed += FieldReadingUiUpdateTimer_Elapsed;
-            // The lower bound is passed as the literal 2, which equals MinFrequency.
-            filter = new MagneticFrequencyFilter(SampleSize, ZeroPaddingMultiples, SampleRate, 2, MaxFrequency);
+            filter = new MagneticFrequencyFilter(SampleSize, ZeroPaddingMultiples, SampleRate, MinFrequency, MaxFrequency);
             this.storeHandler = App.GetRegisteredHandler<IStoreHandler>("store", ModuleConstants.SCOPE);
             // Loads settings from the store at construction, so the saved thresholds apply before
             // the front end asks for them.
@@ -124,8 +123,8 @@ namespace TelvoNix.MagneticTool.Handlers
             var filterResult = this.filter.Process(magneticField);
             // Raw field strength, rounded to an int. The value below is the filtered spectral
             // peak, which stays 0 until the filter window fills.
-            var acMagnitude = Convert.ToInt32(magneticField.EMF);
-            var dcMagnitude = filterResult != null ? Convert.ToInt32(Round(filterResult.Magnitude)) : 0;
+            var dcMagnitude = Convert.ToInt32(magneticField.EMF);
+            var acMagnitude = filterResult != null ? Convert.ToInt32(Round(filterResult.Magnitude)) : 0;
 
             // update sensitivity values when advanced control switch is on or off.
             var finalDcThreshold = isAdvancedOptionsOn ? this.dcThreshold : defaultDcThreshold;
@@ -133,8 +132,8 @@ namespace TelvoNix.MagneticTool.Handlers
 
             // The raw strength is compared against the DC threshold, and the spectral peak against
             // the AC threshold.
-            bool isDcThresholdReached = acMagnitude >= finalDcThreshold;
-            bool isAcThresholdReached = dcMagnitude >= finalAcThreshold;
+            bool isDcThresholdReached = dcMagnitude >= finalDcThreshold;
+            bool isAcThresholdReached = acMagnitude >= finalAcThreshold;
 
             // found signal and should play feedback
             if ((isDcThresholdReached != this.isDcThresholdReachedPreviousTime) ||
@@ -165,8 +164,8 @@ namespace TelvoNix.MagneticTool.Handlers
             this.isAcThresholdReachedPreviousTime = isAcThresholdReached;
 
             // update latest calcaulted values
-            lastDcMagnitude = acMagnitude;
-            lastAcMagnitude = dcMagnitude;
+            lastDcMagnitude = dcMagnitude;
+            lastAcMagnitude = acMagnitude;
             lastAccuracy = magneticField.Accuracy;
         }
       
@@ -259,7 +258,7 @@ namespace TelvoNix.MagneticTool.Handlers
                         magneticSensorService.Start(MagneticSensorSpeed);
                     }
                     IsMagnetometerMonitoringStarted = true;
-                    return await Task.FromResult(true);
+                    return true;
                 }
                 catch (FeatureNotSupportedException ex)
                 {
@@ -274,18 +273,18 @@ namespace TelvoNix.MagneticTool.Handlers
         }
 
         [HandlerMethod("set-sensitivity")]
-        public Task<JToken> SetSenisitivity(SetSensitivityRequest setSensitivityRequest)
+        public Task<JToken> SetSensitivity(SetSensitivityRequest setSensitivityRequest)
         {
             // Stored at once. The new value takes effect only while advanced options are on.
             if (setSensitivityRequest.SensitivityType == SensitivityType.Ac)
             {
                 this.acThreshold = setSensitivityRequest.Sensitivity;
-                SetPrefences(PreferencesKeys.AcThreshold, this.acThreshold);
+                SetPreferences(PreferencesKeys.AcThreshold, this.acThreshold);
             }
             else
             {
                 this.dcThreshold = setSensitivityRequest.Sensitivity;
-                SetPrefences(PreferencesKeys.DcThreshold, this.dcThreshold);
+                SetPreferences(PreferencesKeys.DcThreshold, this.dcThreshold);
             }
 
             return Task.FromResult(JToken.FromObject(true));
@@ -299,8 +298,8 @@ namespace TelvoNix.MagneticTool.Handlers
             this.isVibrationOn = hapticFeedbackConfig.IsVibrationEnabled ?? this.isVibrationOn;
             this.isVolumeOn = hapticFeedbackConfig.IsSoundEnabled ?? this.isVolumeOn;
 
-            SetPrefences(PreferencesKeys.IsVibrationOn, this.isVibrationOn);
-            SetPrefences(PreferencesKeys.IsVolumeOn, this.isVolumeOn);
+            SetPreferences(PreferencesKeys.IsVibrationOn, this.isVibrationOn);
+            SetPreferences(PreferencesKeys.IsVolumeOn, this.isVolumeOn);
 
             return Task.FromResult(JToken.FromObject(true));
         }
@@ -310,7 +309,7 @@ namespace TelvoNix.MagneticTool.Handlers
         {
             // A null config also turns advanced options off.
             this.isAdvancedOptionsOn = advancedOptionsConfig?.Enabled == true;
-            SetPrefences(PreferencesKeys.IsAdvancedOptionsOn, this.isAdvancedOptionsOn);
+            SetPreferences(PreferencesKeys.IsAdvancedOptionsOn, this.isAdvancedOptionsOn);
 
             return Task.FromResult(JToken.FromObject(true));
         }
@@ -318,13 +317,13 @@ namespace TelvoNix.MagneticTool.Handlers
         [HandlerMethod("preferences")]
         public Task<JToken> InitAndGetSettings()
         {
-            this.isVolumeOn = this.GetFromPrefences(PreferencesKeys.IsVolumeOn, true);
-            this.isVibrationOn = this.GetFromPrefences(PreferencesKeys.IsVibrationOn, true);
-            this.acThreshold = this.GetFromPrefences(PreferencesKeys.AcThreshold, defaultAcThreshold);
-            this.dcThreshold = this.GetFromPrefences(PreferencesKeys.DcThreshold, defaultDcThreshold);
-            this.isAdvancedOptionsOn = this.GetFromPrefences(PreferencesKeys.IsAdvancedOptionsOn, false);
+            this.isVolumeOn = this.GetFromPreferences(PreferencesKeys.IsVolumeOn, true);
+            this.isVibrationOn = this.GetFromPreferences(PreferencesKeys.IsVibrationOn, true);
+            this.acThreshold = this.GetFromPreferences(PreferencesKeys.AcThreshold, defaultAcThreshold);
+            this.dcThreshold = this.GetFromPreferences(PreferencesKeys.DcThreshold, defaultDcThreshold);
+            this.isAdvancedOptionsOn = this.GetFromPreferences(PreferencesKeys.IsAdvancedOptionsOn, false);
 
-            var defaults = new
+            var settings = new
             {
                 isVolumeOn = this.isVolumeOn,
                 isVibrationOn = this.isVibrationOn,
@@ -332,7 +331,7 @@ namespace TelvoNix.MagneticTool.Handlers
                 isAdvancedOptionsOn = this.isAdvancedOptionsOn,
                 dcSensitivity = this.dcThreshold
             };
-            return Task.FromResult(JToken.FromObject(defaults));
+            return Task.FromResult(JToken.FromObject(settings));
         }
 
         /// <summary>
@@ -388,7 +387,7 @@ namespace TelvoNix.MagneticTool.Handlers
         /// A missing key, a null, or an empty string returns the default. Any other stored value is
         /// converted to T.
         /// </summary>
-        private T GetFromPrefences<T>(string key, T defaultValue)
+        private T GetFromPreferences<T>(string key, T defaultValue)
         {
             var storeValue = storeHandler.Get(key);
 
@@ -405,7 +404,7 @@ namespace TelvoNix.MagneticTool.Handlers
         /// <summary>
         /// Bool and double arguments reach here through JToken's implicit conversions.
         /// </summary>
-        private void SetPrefences(string key, JToken value)
+        private void SetPreferences(string key, JToken value)
         {
             storeHandler.Set(new[] {
                 new StoreKeyValue
