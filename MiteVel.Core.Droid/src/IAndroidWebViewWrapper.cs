@@ -21,9 +21,6 @@ public interface IAndroidWebViewWrapper : IWebViewWrapper, IHandler
 	void StartActivity(Android.Content.Intent intent, Bundle options);
 	#endregion
 
-	/// <summary>
-	/// Name kept as declared in the contract.
-	/// </summary>
-	void ResetUIStatue();
+	void ResetUIStatus();
 	Task Visibility(bool visible);
 }

@@ -78,7 +78,7 @@ namespace MiteVel.Core.Droid.WebActivity
             return Handlers.Handler.Respond(this, method, request, jsRequestHandler, cancellationToken);
         }
 
-        public void ResetUIStatue()
+        public void ResetUIStatus()
         {
             UIStatus = new WebViewUIStatusModel();
         }
