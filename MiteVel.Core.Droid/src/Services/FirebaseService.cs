@@ -52,7 +52,7 @@ namespace MiteVel.Core.Droid.Services
         {
             // Bridges the Play Services callback to an awaitable Task; the listener is disposed
             // only after the await completes.
-            using var tokenTaskHandler = new GmsTaskCompletionHanlder();
+            using var tokenTaskHandler = new GmsTaskCompletionHandler();
             // false asks for the cached token rather than a forced refresh.
             FirebaseInstallations.Instance.GetToken(false).AddOnCompleteListener(tokenTaskHandler);
             return await tokenTaskHandler.Task;
@@ -63,7 +63,7 @@ namespace MiteVel.Core.Droid.Services
             FirebaseAnalyticsInstance.SetUserProperty(name, value);
         }
 
-        private class GmsTaskCompletionHanlder : Java.Lang.Object, IOnCompleteListener
+        private class GmsTaskCompletionHandler : Java.Lang.Object, IOnCompleteListener
         {
             private readonly TaskCompletionSource<string> taskCompletionSource = new TaskCompletionSource<string>();
 
