@@ -78,8 +78,8 @@ namespace MiteVel.Core.Droid
         private IFirebaseService _FirebaseService;
         public IFirebaseService FirebaseService => _FirebaseService ??= new FirebaseService();
 
-        private IDravavexService _IDravavexService;
-        public IDravavexService DravavexService => _IDravavexService ??= new DravavexService();
+        private IDravavexService _DravavexService;
+        public IDravavexService DravavexService => _DravavexService ??= new DravavexService();
 
         private IHardwareService _Hardware;
         /// <summary>
