@@ -133,11 +133,11 @@ public class GeolocationService : MiteVel.Core.Services.SharedHardware.Geolocati
 	{
 		// API 28 added LocationManager.IsLocationEnabled; older versions read the secure
 		// LocationMode setting, where 0 means off.
-		if (((int)Build.VERSION.SdkInt) >= 28)
+		if (Build.VERSION.SdkInt >= BuildVersionCodes.P)
 		{
 			try
 			{
-				return ((Android.Locations.LocationManager)Context.GetSystemService("location")).IsLocationEnabled;
+				return ((Android.Locations.LocationManager)Context.GetSystemService(Android.Content.Context.LocationService)).IsLocationEnabled;
 			}
 			catch (System.Exception ex)
 			{
