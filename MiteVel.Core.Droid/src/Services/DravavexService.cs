@@ -20,7 +20,7 @@ public class DravavexService:IDravavexService
 	#region Properties
 	#endregion
 
-	#region Contructors
+	#region Constructors
 	public DravavexService() 
 	{ 
 		// Subscribing to static events keeps this instance reachable until Dispose unsubscribes
@@ -128,16 +128,16 @@ public class DravavexService:IDravavexService
 
 		try
 		{
-			var cParts = cultureIso?.Split('-');
+			var cultureParts = cultureIso?.Split('-');
 			Locale locale = null;
-			if(cParts.Length == 1)
+			if(cultureParts.Length == 1)
 			{
-				locale = new Locale(cParts[0]);
+				locale = new Locale(cultureParts[0]);
 			}
 			else if(cultureIso.Length > 1)
 			{
 				// "en-gb" splits into "en" and "GB"; parts after the second are ignored.
-				locale = new Locale(cParts[0], cParts[1].ToUpper());
+				locale = new Locale(cultureParts[0], cultureParts[1].ToUpper());
 			}
 			
 			Dravavex.SetLocale(locale);
