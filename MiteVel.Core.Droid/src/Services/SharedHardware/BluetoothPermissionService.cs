@@ -58,7 +58,7 @@ public class BluetoothPermissionService : IBluetoothPermissionService
 			});
 		}
 
-		//if bluetooth geoloction not allowed then user can be asked for bluetooth permission
+		//if bluetooth geolocation not allowed then user can be asked for bluetooth permission
 		if (!hasBluetoothLocationPermission)
 		{
 			return Task.FromResult(new BluetoothPermissionResult
