@@ -77,9 +77,7 @@ namespace MiteVel.Core.Droid.Services
                     {
                         // Result arrives as a plain Java object and needs a cast to read the
                         // token.
-                        var result = task.Result.JavaCast<InstallationTokenResult>();
-                        var token = result.Token;
-                        taskCompletionSource?.TrySetResult(token);
+                        taskCompletionSource?.TrySetResult(task.Result.JavaCast<InstallationTokenResult>().Token);
                     }
                     else
                     {
