@@ -82,11 +82,7 @@ namespace MiteVel.Core.Droid
         public IDravavexService DravavexService => _DravavexService ??= new DravavexService();
 
         private IHardwareService _Hardware;
-        /// <summary>
-        /// Hides the base Hardware member. Callers holding a base Host reference do not reach this
-        /// Android implementation.
-        /// </summary>
-        public new IHardwareService Hardware => _Hardware ??= new AndroidHardwareService(Context);
+        public IHardwareService Hardware => _Hardware ??= new AndroidHardwareService(Context);
 
         private IBackgroundService _BackgroundService;
         public IBackgroundService BackgroundService => _BackgroundService ??= new BackgroundService();
