@@ -24,7 +24,7 @@ namespace MiteVel.Core.Droid
         }
 
         /// <summary>
-        /// Throws if the handler's WebViewWrapper is null.
+        /// Null when the handler's WebViewWrapper is null or not a BaseWebActivity.
         /// </summary>
         public static BaseWebActivity GetActivity(this IJsRequestHandler jsRequestHandler)
         {
