@@ -1,6 +1,6 @@
 using MiteVel.Core;
 using MiteVel.Core.Droid;
-using TelvoNix.Services;
+using TelvoNix.Droid.Services;
 using MiteVel.Core.Services;
 using MiteVel.Core.Droid.Services;
 using MiteVel.AudioPlayer;

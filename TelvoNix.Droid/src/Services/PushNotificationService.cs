@@ -1,7 +1,7 @@
 using MiteVel.Core;
 using Plugin.FirebasePushNotification;
 
-namespace TelvoNix.Services
+namespace TelvoNix.Droid.Services
 {
     /// <summary>
     /// Joins the push plugin to the app: a notification the user opens navigates the page to the
