@@ -78,15 +78,11 @@ namespace MiteVel.Core.Droid
         private IFirebaseService _FirebaseService;
         public IFirebaseService FirebaseService => _FirebaseService ??= new FirebaseService();
 
-        private IDravavexService _IDravavexService;
-        public IDravavexService DravavexService => _IDravavexService ??= new DravavexService();
+        private IDravavexService _DravavexService;
+        public IDravavexService DravavexService => _DravavexService ??= new DravavexService();
 
         private IHardwareService _Hardware;
-        /// <summary>
-        /// Hides the base Hardware member. Callers holding a base Host reference do not reach this
-        /// Android implementation.
-        /// </summary>
-        public new IHardwareService Hardware => _Hardware ??= new AndroidHardwareService(Context);
+        public IHardwareService Hardware => _Hardware ??= new AndroidHardwareService(Context);
 
         private IBackgroundService _BackgroundService;
         public IBackgroundService BackgroundService => _BackgroundService ??= new BackgroundService();
