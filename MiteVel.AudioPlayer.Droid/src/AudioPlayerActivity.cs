@@ -34,7 +34,7 @@ namespace MiteVel.AudioPlayer.Droid
         private Messenger messageHandler;
         private Messenger completetionMessageHandler;
 
-        internal UnhidenMediaController mediaController;
+        internal UnhiddenMediaController mediaController;
         private ImageView imageView;
 
         #endregion
@@ -108,7 +108,7 @@ namespace MiteVel.AudioPlayer.Droid
                 // Every read of the position by the media controller also reports the current
                 // track and position to the caller, so the last played position stays current
                 // while the controls poll it.
-                InformCurrentAudioAndPossition(player.activeAudio.Id, player.CurrentPosition);
+                InformCurrentAudioAndPosition(player.activeAudio.Id, player.CurrentPosition);
                 return player.CurrentPosition;
             }
         }
@@ -162,7 +162,7 @@ namespace MiteVel.AudioPlayer.Droid
             
             imageView = FindViewById<ImageView>(Resource.Id.audioImage);
 
-            mediaController = new UnhidenMediaController(this);
+            mediaController = new UnhiddenMediaController(this);
             mediaController.NextClick += MediaController_NextClick;
             mediaController.PreviousClick += MediaController_PreviousClick;
 
@@ -370,7 +370,7 @@ namespace MiteVel.AudioPlayer.Droid
             RegisterReceiver(playerNotificationDeleted, filter);
         }
 
-        private void InformCurrentAudioAndPossition(string id, int timeMilliseconds)
+        private void InformCurrentAudioAndPosition(string id, int timeMilliseconds)
         {
             Message message = Message.Obtain();
             Bundle data = new Bundle();

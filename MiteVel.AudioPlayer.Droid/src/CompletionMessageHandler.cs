@@ -33,7 +33,7 @@ namespace MiteVel.AudioPlayer.Droid
         public const string IsError = "IsError";
         public const string ErrorDetails = "ErrorDetails";
 
-        public event EventHandler<CompletionEventArgs> OnMessageRecieved;
+        public event EventHandler<CompletionEventArgs> OnMessageReceived;
 
         public CompletionMessageHandler(Looper looper) : base(looper)
         {
@@ -46,7 +46,7 @@ namespace MiteVel.AudioPlayer.Droid
             // close.
             var isError = msg.Data.GetBoolean(IsError);
             var errorDetails = msg.Data.GetString(ErrorDetails);
-            OnMessageRecieved?.Invoke(this, new CompletionEventArgs(isError, errorDetails));
+            OnMessageReceived?.Invoke(this, new CompletionEventArgs(isError, errorDetails));
 
             base.HandleMessage(msg);
         }

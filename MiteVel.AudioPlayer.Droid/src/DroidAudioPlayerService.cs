@@ -24,11 +24,11 @@ namespace MiteVel.AudioPlayer.Droid
 
         public DroidAudioPlayerService() : base()
         {
-            messageHandler.OnMessageRecieved += MessageHandler_OnMessageRecieved;
-            completionMessageHandler.OnMessageRecieved += CompletionMessageHandler_OnMessageRecieved;
+            messageHandler.OnMessageReceived += MessageHandler_OnMessageReceived;
+            completionMessageHandler.OnMessageReceived += CompletionMessageHandler_OnMessageReceived;
         }
 
-        private void CompletionMessageHandler_OnMessageRecieved(object sender, CompletionMessageHandler.CompletionEventArgs e)
+        private void CompletionMessageHandler_OnMessageReceived(object sender, CompletionMessageHandler.CompletionEventArgs e)
         {
             // A normal close raises OnClosed; an error raises OnError with the sent details
             // instead.
@@ -41,7 +41,7 @@ namespace MiteVel.AudioPlayer.Droid
             OnError?.Invoke(this, new Exception(e.Details.ErrorDetails));
         }
 
-        private void MessageHandler_OnMessageRecieved(object sender, LastPlayedAudioEventArgs e)
+        private void MessageHandler_OnMessageReceived(object sender, LastPlayedAudioEventArgs e)
         {
             LastPlayedItem = e.Details;
         }

@@ -105,7 +105,7 @@ namespace MiteVel.AudioPlayer.Droid
     /// </summary>
     public class LastPlayedAudioMessageHandler : Handler
     {
-        public event EventHandler<LastPlayedAudioEventArgs> OnMessageRecieved;
+        public event EventHandler<LastPlayedAudioEventArgs> OnMessageReceived;
 
         public const string IdKey = "IdKey";
         public const string TimeSecKey = "TimeSecKey";
@@ -119,7 +119,7 @@ namespace MiteVel.AudioPlayer.Droid
             var id = msg.Data.GetString(IdKey);
             var timeSec = msg.Data.GetInt(TimeSecKey);
 
-            OnMessageRecieved?.Invoke(this, new LastPlayedAudioEventArgs(id, timeSec));
+            OnMessageReceived?.Invoke(this, new LastPlayedAudioEventArgs(id, timeSec));
             base.HandleMessage(msg);
         }
 
@@ -137,9 +137,9 @@ namespace MiteVel.AudioPlayer.Droid
     /// MediaController whose Hide does nothing, so the controls stay visible; Back hides them and
     /// finishes the hosting activity.
     /// </summary>
-    public class UnhidenMediaController : MediaController
+    public class UnhiddenMediaController : MediaController
     {
-        public UnhidenMediaController(Context context)
+        public UnhiddenMediaController(Context context)
             : base(context, false)
         {
         }

@@ -74,17 +74,17 @@ namespace MiteVel.AudioPlayer.Droid
         {
             // After OnDestroy has released the player these getters return defaults instead of
             // touching it.
-            get => isActivityStoping ? 0 : mediaPlayer.CurrentPosition;
+            get => isServiceStopping ? 0 : mediaPlayer.CurrentPosition;
         }
 
         public int Duration
         {
-            get => isActivityStoping ? 0 : mediaPlayer.Duration;
+            get => isServiceStopping ? 0 : mediaPlayer.Duration;
         }
 
         public bool IsPlaying
         {
-            get => isActivityStoping ? false : mediaPlayer.IsPlaying;
+            get => isServiceStopping ? false : mediaPlayer.IsPlaying;
         }
 
         public bool IsPaused
@@ -109,7 +109,7 @@ namespace MiteVel.AudioPlayer.Droid
         /// it while paused so the resume lands on the new spot.
         /// </summary>
         private int resumePosition;
-        private AudioFocusRequestClass audioFocusRequset;
+        private AudioFocusRequestClass audioFocusRequest;
         private BroadcastReceiver becomingNoisyReceiver;
         private BroadcastReceiver notificationDeleted;
         private BroadcastReceiver playNewAudio;
@@ -122,7 +122,7 @@ namespace MiteVel.AudioPlayer.Droid
         internal MediaSessionManager mediaSessionManager;
         internal MediaSessionCompat mediaSession;
         internal MediaControllerCompat.TransportControls transportControls;
-        private bool isActivityStoping;
+        private bool isServiceStopping;
 
         /// <summary>
         /// Receivers and the binder are created here so OnCreate can register them and OnDestroy
@@ -387,7 +387,7 @@ namespace MiteVel.AudioPlayer.Droid
             }
             else
             {
-                audioFocusRequset =
+                audioFocusRequest =
                     new AudioFocusRequestClass
                         .Builder(AudioFocus.Gain)
                         .SetAudioAttributes(new AudioAttributes.Builder()
@@ -396,7 +396,7 @@ namespace MiteVel.AudioPlayer.Droid
                         .SetOnAudioFocusChangeListener(this)
                         .Build();
 
-                if (audioManager.RequestAudioFocus(audioFocusRequset) == AudioFocusRequest.Granted)
+                if (audioManager.RequestAudioFocus(audioFocusRequest) == AudioFocusRequest.Granted)
                 {
                     return true;
                 }
@@ -414,7 +414,7 @@ namespace MiteVel.AudioPlayer.Droid
             }
             else
             {
-                return audioManager?.AbandonAudioFocusRequest(audioFocusRequset) == AudioFocusRequest.Granted;
+                return audioManager?.AbandonAudioFocusRequest(audioFocusRequest) == AudioFocusRequest.Granted;
             }
         }
 
@@ -536,10 +536,10 @@ namespace MiteVel.AudioPlayer.Droid
 
         public override void OnDestroy()
         {
-            // Setting isActivityStoping before releasing makes the public getters stop touching
+            // Setting isServiceStopping before releasing makes the public getters stop touching
             // the player.
             base.OnDestroy();
-            isActivityStoping = true;
+            isServiceStopping = true;
 
             if (mediaPlayer != null)
             {
@@ -576,7 +576,7 @@ namespace MiteVel.AudioPlayer.Droid
             RegisterReceiver(playNewAudio, intentFilter);
         }
 
-        private Android.App.PendingIntent CreateNofificationDeletedIntent()
+        private Android.App.PendingIntent CreateNotificationDeletedIntent()
         {
             var playBackIntent = new Intent(ApplicationContext, typeof(AudioPlayerNotificationDeletedBroadcastReceiver));
             playBackIntent.SetAction(PLAYER_NOTIFICATION_DISMISSED);
@@ -694,7 +694,7 @@ namespace MiteVel.AudioPlayer.Droid
                 .AddAction(Android.Resource.Drawable.IcMediaPrevious, "previous", PlaybackAction((int)PlaybackActions.Previous))
                 .AddAction(notificationAction, "pause", playPauseAction)
                 .AddAction(Android.Resource.Drawable.IcMediaNext, "next", PlaybackAction((int)PlaybackActions.Next))
-                .SetDeleteIntent(CreateNofificationDeletedIntent());
+                .SetDeleteIntent(CreateNotificationDeletedIntent());
 
             var manager = (NotificationManager)Application.Context.GetSystemService(NotificationService);
             manager.Notify(NOTIFICATION_ID, builder.Build());
