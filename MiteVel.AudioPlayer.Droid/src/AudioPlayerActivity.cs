@@ -31,8 +31,8 @@ namespace MiteVel.AudioPlayer.Droid
         private MediaPlayerServiceConnection serviceConnection;
         private AudioPlayerNotificationDeletedBroadcastReceiver playerNotificationDeleted;
 
-        private Messenger messageHandler;
-        private Messenger completetionMessageHandler;
+        private Messenger playbackMessenger;
+        private Messenger completionMessenger;
 
         internal UnhiddenMediaController mediaController;
         private ImageView imageView;
@@ -167,8 +167,8 @@ namespace MiteVel.AudioPlayer.Droid
             mediaController.PreviousClick += MediaController_PreviousClick;
 
             //Receiving messenger from LastPlayedAudioMessageHandler
-            messageHandler = (Messenger)Intent.Extras.Get("CURRENT_PLAYBACK_MESSENGER");
-            completetionMessageHandler = (Messenger)Intent.Extras.Get("COMPLETION_MESSENGER");
+            playbackMessenger = (Messenger)Intent.Extras.Get("CURRENT_PLAYBACK_MESSENGER");
+            completionMessenger = (Messenger)Intent.Extras.Get("COMPLETION_MESSENGER");
 
             RegisterNotificationDeletedReceiver();
         }
@@ -328,19 +328,18 @@ namespace MiteVel.AudioPlayer.Droid
 
         private void UpdateAudioThumbnail(AudioItem audioItem)
         {
-            var currentAudio = audioItem;
             // The artwork is fetched off the UI thread; an empty, missing or failed download leaves
             // the current image unchanged.
             Task.Run(async () =>
             {
-                var bitmap = await ImageUtility.GetImageArrayFromUrl(currentAudio.ArtworkUrl);
+                var imageBytes = await ImageUtility.GetImageArrayFromUrl(audioItem.ArtworkUrl);
 
-                if (bitmap == null || bitmap.Length == 0)
+                if (imageBytes == null || imageBytes.Length == 0)
                 {
                     return null;
                 }
 
-                return BitmapFactory.DecodeByteArray(bitmap, 0, bitmap.Length);
+                return BitmapFactory.DecodeByteArray(imageBytes, 0, imageBytes.Length);
             }).ContinueWith(task =>
             {
                 RunOnUiThread(() =>
@@ -383,7 +382,7 @@ namespace MiteVel.AudioPlayer.Droid
             // interrupted by a gone caller.
             try
             {
-                messageHandler.Send(message);
+                playbackMessenger.Send(message);
             }
             catch (Exception)
             {
@@ -399,7 +398,7 @@ namespace MiteVel.AudioPlayer.Droid
 
             try
             {
-                completetionMessageHandler.Send(message);
+                completionMessenger.Send(message);
             }
             catch (Exception)
             {

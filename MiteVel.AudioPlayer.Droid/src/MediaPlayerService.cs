@@ -644,14 +644,14 @@ namespace MiteVel.AudioPlayer.Droid
 
         internal async Task<Bitmap> DownloadImage(string url)
         {
-            byte[] arr = await ImageUtility.GetImageArrayFromUrl(url);
+            byte[] imageBytes = await ImageUtility.GetImageArrayFromUrl(url);
             // A null or empty download gives a null bitmap, and the notification or metadata is
             // built without artwork.
-            if ((arr?.Length ?? 0) == 0)
+            if ((imageBytes?.Length ?? 0) == 0)
             {
                 return null;
             }
-            return BitmapFactory.DecodeByteArray(arr, 0, arr.Length);
+            return BitmapFactory.DecodeByteArray(imageBytes, 0, imageBytes.Length);
         }
 
         private void BuildNotificationInternal(PlaybackStatus playbackStatus, Bitmap largeIcon)
