@@ -371,7 +371,7 @@ namespace MiteVel.AudioPlayer.Droid
         /// <summary>
         /// API level 26 introduced AudioFocusRequest; older devices use the stream based request.
         /// </summary>
-        private bool UseLegacyAudioFocusRequest { get => (int)Build.VERSION.SdkInt < 26; }
+        private bool UseLegacyAudioFocusRequest { get => Build.VERSION.SdkInt < BuildVersionCodes.O; }
 
         /// <summary>
         /// Called on every play and resume, so a new focus request object replaces the previous one
@@ -469,7 +469,7 @@ namespace MiteVel.AudioPlayer.Droid
             {
                 try
                 {
-                    if ((int)Build.VERSION.SdkInt >= (int)BuildVersionCodes.O)
+                    if (Build.VERSION.SdkInt >= BuildVersionCodes.O)
                     {
                         CreateChannel();
                     }
@@ -781,7 +781,7 @@ namespace MiteVel.AudioPlayer.Droid
                 ? NotificationImportance.Low
                 : NotificationImportance.None;
 
-            if ((int)Build.VERSION.SdkInt >= (int)BuildVersionCodes.O)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.O)
             {
 
                 var mChannel = new NotificationChannel(id, name, importance)
