@@ -16,7 +16,7 @@ namespace MiteVel.AudioPlayer.Droid
         public LastPlayedAudioMessageHandler messageHandler = new LastPlayedAudioMessageHandler(Looper.MainLooper);
         public CompletionMessageHandler completionMessageHandler = new CompletionMessageHandler(Looper.MainLooper);
 
-        public MiteVel.AudioPlayer.Models.LastPlayedAudioPostion LastPlayedItem { get; private set; }
+        public MiteVel.AudioPlayer.Models.LastPlayedAudioPosition LastPlayedItem { get; private set; }
 
         public event EventHandler<Exception> OnError;
         public event EventHandler<bool> OnClosed;

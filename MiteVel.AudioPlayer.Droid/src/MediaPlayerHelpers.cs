@@ -125,10 +125,10 @@ namespace MiteVel.AudioPlayer.Droid
 
         public class LastPlayedAudioEventArgs : EventArgs
         {
-            public LastPlayedAudioPostion Details { get; private set; }
+            public LastPlayedAudioPosition Details { get; private set; }
             public LastPlayedAudioEventArgs(string id, int timeSec)
             {
-                Details = new LastPlayedAudioPostion() { Id = id, TimeSec = timeSec };
+                Details = new LastPlayedAudioPosition() { Id = id, TimeSec = timeSec };
             }
         }
     }

@@ -15,6 +15,6 @@ namespace MiteVel.AudioPlayer
 
         void PlayAudio(IJsRequestHandler jsRequestHandler, IEnumerable<AudioItem> playlist, int audioIndex, int positionSec = 0);
 
-        LastPlayedAudioPostion LastPlayedItem { get; }
+        LastPlayedAudioPosition LastPlayedItem { get; }
     }
 }
