@@ -7,7 +7,7 @@ namespace MiteVel.AudioPlayer
 {
     public static class ImageUtility
     {
-        private static readonly AsyncLock dowloadingLock = new AsyncLock();
+        private static readonly AsyncLock downloadingLock = new AsyncLock();
         /// <summary>
         /// Cache keyed by the bare url, without the crop query, and never evicted.
         /// </summary>
@@ -19,7 +19,7 @@ namespace MiteVel.AudioPlayer
         /// </summary>
         public static async Task<byte[]> GetImageArrayFromUrl(string url)
         {
-            using var avc = await dowloadingLock.LockAsync();
+            using var heldLock = await downloadingLock.LockAsync();
             if (downloadedImages.ContainsKey(url))
             {
                 return downloadedImages[url];
