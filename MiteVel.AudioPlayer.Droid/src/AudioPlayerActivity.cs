@@ -31,10 +31,10 @@ namespace MiteVel.AudioPlayer.Droid
         private MediaPlayerServiceConnection serviceConnection;
         private AudioPlayerNotificationDeletedBroadcastReceiver playerNotificationDeleted;
 
-        private Messenger messageHandler;
-        private Messenger completetionMessageHandler;
+        private Messenger playbackMessenger;
+        private Messenger completionMessenger;
 
-        internal UnhidenMediaController mediaController;
+        internal UnhiddenMediaController mediaController;
         private ImageView imageView;
 
         #endregion
@@ -108,7 +108,7 @@ namespace MiteVel.AudioPlayer.Droid
                 // Every read of the position by the media controller also reports the current
                 // track and position to the caller, so the last played position stays current
                 // while the controls poll it.
-                InformCurrentAudioAndPossition(player.activeAudio.Id, player.CurrentPosition);
+                InformCurrentAudioAndPosition(player.activeAudio.Id, player.CurrentPosition);
                 return player.CurrentPosition;
             }
         }
@@ -162,13 +162,13 @@ namespace MiteVel.AudioPlayer.Droid
             
             imageView = FindViewById<ImageView>(Resource.Id.audioImage);
 
-            mediaController = new UnhidenMediaController(this);
+            mediaController = new UnhiddenMediaController(this);
             mediaController.NextClick += MediaController_NextClick;
             mediaController.PreviousClick += MediaController_PreviousClick;
 
             //Receiving messenger from LastPlayedAudioMessageHandler
-            messageHandler = (Messenger)Intent.Extras.Get("CURRENT_PLAYBACK_MESSENGER");
-            completetionMessageHandler = (Messenger)Intent.Extras.Get("COMPLETION_MESSENGER");
+            playbackMessenger = (Messenger)Intent.Extras.Get("CURRENT_PLAYBACK_MESSENGER");
+            completionMessenger = (Messenger)Intent.Extras.Get("COMPLETION_MESSENGER");
 
             RegisterNotificationDeletedReceiver();
         }
@@ -328,19 +328,18 @@ namespace MiteVel.AudioPlayer.Droid
 
         private void UpdateAudioThumbnail(AudioItem audioItem)
         {
-            var currentAudio = audioItem;
             // The artwork is fetched off the UI thread; an empty, missing or failed download leaves
             // the current image unchanged.
             Task.Run(async () =>
             {
-                var bitmap = await ImageUtility.GetImageArrayFromUrl(currentAudio.ArtworkUrl);
+                var imageBytes = await ImageUtility.GetImageArrayFromUrl(audioItem.ArtworkUrl);
 
-                if (bitmap == null || bitmap.Length == 0)
+                if (imageBytes == null || imageBytes.Length == 0)
                 {
                     return null;
                 }
 
-                return BitmapFactory.DecodeByteArray(bitmap, 0, bitmap.Length);
+                return BitmapFactory.DecodeByteArray(imageBytes, 0, imageBytes.Length);
             }).ContinueWith(task =>
             {
                 RunOnUiThread(() =>
@@ -370,7 +369,7 @@ namespace MiteVel.AudioPlayer.Droid
             RegisterReceiver(playerNotificationDeleted, filter);
         }
 
-        private void InformCurrentAudioAndPossition(string id, int timeMilliseconds)
+        private void InformCurrentAudioAndPosition(string id, int timeMilliseconds)
         {
             Message message = Message.Obtain();
             Bundle data = new Bundle();
@@ -383,7 +382,7 @@ namespace MiteVel.AudioPlayer.Droid
             // interrupted by a gone caller.
             try
             {
-                messageHandler.Send(message);
+                playbackMessenger.Send(message);
             }
             catch (Exception)
             {
@@ -399,7 +398,7 @@ namespace MiteVel.AudioPlayer.Droid
 
             try
             {
-                completetionMessageHandler.Send(message);
+                completionMessenger.Send(message);
             }
             catch (Exception)
             {
