@@ -67,7 +67,7 @@ namespace MiteVel.Tests
 		public async Task SnapshotKeepsItsTimestampAtItsOwnOffset()
 		{
 			var taken = new DateTimeOffset(2001, 2, 5, 10, 0, 0, TimeSpan.FromHours(5));
-			await App.GetRegisteredHandler<GlobaRecentActivityHandler>("recentActivities", "global").Save(new ActivitySnapshot { SnapshotName = "f", Scope = "global", Timestamp = taken });
+			await App.GetRegisteredHandler<GlobalRecentActivityHandler>("recentActivities", "global").Save(new ActivitySnapshot { SnapshotName = "f", Scope = "global", Timestamp = taken });
 			Assert.Equal(taken, (DateTimeOffset)(await Day("2001-02-05"))["data"][0]["timestamp"]);
 		}
 

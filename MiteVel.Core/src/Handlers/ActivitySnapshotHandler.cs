@@ -49,9 +49,9 @@ namespace MiteVel.Core.Handlers
             return MainThread.InvokeOnMainThreadAsync(() => App.Host.Hardware.GeolocationService.GetLocationAsync(GeolocationAccuracy.High, 30));
         }
 
-        private JToken ToPage(PagginationRequest request, int total, IEnumerable<ActivitySnapshot> snapshots)
+        private JToken ToPage(PaginationRequest request, int total, IEnumerable<ActivitySnapshot> snapshots)
         {
-            return JToken.FromObject(new PagginationResult<ActivitySnapshot[]>
+            return JToken.FromObject(new PaginationResult<ActivitySnapshot[]>
             {
                 Total = total,
                 CurrentPage = request.Offset / request.PageSize,
@@ -95,7 +95,7 @@ namespace MiteVel.Core.Handlers
         /// A Day gives that whole day; otherwise from (inclusive) to (exclusive).
         /// </summary>
         [HandlerMethod("get-by-date")]
-        public Task<JToken> GetByDate(ActivitySnaphotsDatePaginationRequest request)
+        public Task<JToken> GetByDate(ActivitySnapshotsDatePaginationRequest request)
         {
             var from = request.Day?.Date ?? request.FromDate;
             var to = request.Day?.Date.AddDays(1) ?? request.ToDate;
@@ -108,7 +108,7 @@ namespace MiteVel.Core.Handlers
         }
 
         [HandlerMethod("get-around")]
-        public async Task<JToken> GetAround(ActivitySnaphotsAroundPaginationRequest request)
+        public async Task<JToken> GetAround(ActivitySnapshotsAroundPaginationRequest request)
         {
             var location = await GetDeviceLocation();
             var around = UsingDb(db => db.Table<ActivitySnapshot>().ToList())
@@ -131,13 +131,13 @@ namespace MiteVel.Core.Handlers
             var snapshots = UsingDb(db => db.Table<ActivitySnapshot>().Where(x => !x.IsSynced).ToList());
             if (snapshots.Count == 0)
             {
-                return JToken.FromObject(new PostActivitySnapshotResoponse { Errors = new Dictionary<Guid, string>(), Failed = new Guid[0], Created = new Guid[0], Updated = new Guid[0] }, App.CamelCaseJsonSerializer);
+                return JToken.FromObject(new PostActivitySnapshotResponse { Errors = new Dictionary<Guid, string>(), Failed = new Guid[0], Created = new Guid[0], Updated = new Guid[0] }, App.CamelCaseJsonSerializer);
             }
 
             var body = new PostActivitySnapshotModel { Token = await App.Host.FirebaseService.GetTokenAsync(), Snapshots = snapshots };
             var http = App.GetRegisteredHandler<IHttpHandler>(Constants.Handlers.HTTP, Scope);
             var answer = await http.Post(new HttpRequestDataModel { Endpoint = SyncEndpoint, Data = JObject.FromObject(body) }, cancellationToken);
-            var response = answer.ToObject<PostActivitySnapshotResoponse>();
+            var response = answer.ToObject<PostActivitySnapshotResponse>();
 
             var synced = response.Created.Concat(response.Updated).ToList();
             UsingDb(db => db.RunInTransaction(() =>

@@ -109,7 +109,7 @@ namespace MiteVel.Core.Handlers
         }
 
         [HandlerMethod("placemark")]
-        public async Task<JToken> GetPlacemarks(LatLongitunedeModel location)
+        public async Task<JToken> GetPlacemarks(LatLongitudeModel location)
         {
             // FirstOrDefault returns null when no placemark is found, and the page then gets null.
             var placemark = (await GeocodingService.GetPlacemarksAsync(location.Latitude, location.Longitude)).FirstOrDefault();

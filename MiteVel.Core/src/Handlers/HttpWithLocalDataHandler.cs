@@ -22,7 +22,7 @@ namespace MiteVel.Core.Handlers
 	/// Handler whose local SQLite database is seeded from an embedded archive and replaced by
 	/// validated downloads. Subclasses decide what a valid database looks like.
 	/// </summary>
-	public abstract class HttpWithLocalDataHandler : HttptHandler, ISQLiteDataProvider
+	public abstract class HttpWithLocalDataHandler : HttpHandler, ISQLiteDataProvider
 	{
 		public const string DbFileName = "data_store.db3";
 		public const string DbInfoFileName = DbFileName + ".json";

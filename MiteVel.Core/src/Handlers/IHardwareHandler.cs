@@ -17,7 +17,7 @@ namespace MiteVel.Core.Handlers
         /// </summary>
         Task<JToken> AskGeolocaitonPermission(IJsRequestHandler jsRequestHandler);
         Task<JToken> GetGeolocation(GeoLocationRequestModel request);
-        Task<JToken> GetPlacemarks(LatLongitunedeModel location);
+        Task<JToken> GetPlacemarks(LatLongitudeModel location);
         /// <summary>
         /// Without a location argument, the placemarks are for a location that the implementation
         /// determines itself.

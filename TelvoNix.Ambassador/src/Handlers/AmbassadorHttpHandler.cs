@@ -9,7 +9,7 @@ using System.Threading.Tasks;
 namespace TelvoNix.Ambassador.Handlers
 {
     [HandlerAttribute("http", "ambassador")]
-    public class AmbassadorHttpHandler : HttptHandler
+    public class AmbassadorHttpHandler : HttpHandler
     {
         private HttpClient _authorizedHttpClient;
         /// <summary>

@@ -13,7 +13,7 @@ namespace TelvoNix.Basket.Handlers
   }
 
   [Handler("http", ModuleConstants.SCOPE)]
-  public class BasketHttpHandler : HttptHandler
+  public class BasketHttpHandler : HttpHandler
   {
     /// <summary>
     /// Set before the first request; each handler instance caches its client on first use, so a

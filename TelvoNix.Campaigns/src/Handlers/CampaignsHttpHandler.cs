@@ -8,7 +8,7 @@ using MiteVel.DIP.Factories;
 namespace TelvoNix.Campaigns.Handlers
 {
     [Handler("http", CampaignsModule.Scope)]
-    public class CampaignsHttpHandler : MiteVel.Core.Handlers.HttptHandler
+    public class CampaignsHttpHandler : MiteVel.Core.Handlers.HttpHandler
     {
         /// <summary>
         /// Lazy defers building the client until first use; its default thread-safe mode runs the

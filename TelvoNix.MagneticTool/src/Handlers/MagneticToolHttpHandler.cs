@@ -11,7 +11,7 @@ using MiteVel.Core.Models;
 namespace TelvoNix.MagneticTool.Handlers
 {
     [Handler("http", ModuleConstants.SCOPE)]
-    public class MagneticToolHttpHandler : HttptHandler
+    public class MagneticToolHttpHandler : HttpHandler
     {
         public override EmbeddedResourceProvider Providers => MagneticToolModule.Providers;
 

@@ -11,7 +11,7 @@ using MiteVel.DIP.Factories;
 namespace TelvoNix.PartnerPortal.Handlers
 {
     [HandlerAttribute("http", ModuleConstants.SCOPE)]
-    public class PartnerPortalHttpHandler : HttptHandler
+    public class PartnerPortalHttpHandler : HttpHandler
     {
         /// <summary>
         /// Lazy defers creating the authorized client until the first request, then reuses it for

@@ -8,7 +8,7 @@ using Newtonsoft.Json.Linq;
 namespace TelvoNix.Podcast.Handlers
 {
     [Handler("http", ModuleConstants.SCOPE)]
-    public class PodcastHttpHandler : HttptHandler
+    public class PodcastHttpHandler : HttpHandler
     {
         public override EmbeddedResourceProvider Providers => PodcastModule.Providers;
         public override string Scope => ModuleConstants.SCOPE;

@@ -7,7 +7,7 @@ using System.Net.Http;
 namespace TelvoNix.ProductDataTool.Handlers
 {
     [HandlerAttribute("http", ModuleConstants.SCOPE)]
-    public class ProductDataToolHttpHandler : HttptHandler
+    public class ProductDataToolHttpHandler : HttpHandler
     {
         public override EmbeddedResourceProvider Providers => ProductDataToolModule.Providers;
 

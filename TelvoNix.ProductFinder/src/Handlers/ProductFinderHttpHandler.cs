@@ -10,7 +10,7 @@ namespace TelvoNix.ProductFinder.Handlers
     /// The handler to processing `http` with `product-finder` scope
     /// </summary>
     [Handler("http", "product-finder")]
-    public class ProductFinderHttpHandler : HttptHandler
+    public class ProductFinderHttpHandler : HttpHandler
     {
         /// <summary>
         /// see <see cref="EmbeddedResourceProvider.EmbeddedResourceProvider(System.Reflection.Assembly)"/>

@@ -14,7 +14,7 @@ using Newtonsoft.Json.Linq;
 namespace TelvoNix.Refrigerants.Handlers
 {
     [Handler("http", RefrigerantsModule.Scope)]
-    public class RefrigerantsHttpHandler : HttptHandler
+    public class RefrigerantsHttpHandler : HttpHandler
     {
         private readonly Lazy<IDCSRefrigerantsProvider> refrigerantsProvider;
 

@@ -10,7 +10,7 @@ namespace MiteVel.Core.Handlers.Http
 {
     public class Route
     {
-        public Route(RouteAttribute describer, HttptHandler handler)
+        public Route(RouteAttribute describer, HttpHandler handler)
         {
             // Validation runs first, so an invalid endpoint throws before a route exists.
             handler.ValidateEndpoint(describer.Endpoint);
@@ -38,7 +38,7 @@ namespace MiteVel.Core.Handlers.Http
 
         public HttpMethod[] Methods { get; }
 
-        public Task<JToken> Invoke(HttptHandler handler, HttpRequestDataModel request, CancellationToken cancellationToken = default)
+        public Task<JToken> Invoke(HttpHandler handler, HttpRequestDataModel request, CancellationToken cancellationToken = default)
         {
             if (HandlerParameters.Length == 0)
             {

@@ -16,7 +16,7 @@ using System.Web;
 
 namespace MiteVel.Core.Handlers
 {
-    public abstract class HttptHandler : Handler, IHttpHandler
+    public abstract class HttpHandler : Handler, IHttpHandler
     {
         public RouteCollection Routes { get; set; }
 
@@ -59,7 +59,7 @@ namespace MiteVel.Core.Handlers
         /// Routes are found by reflection on the runtime type, so routes declared in subclasses are
         /// picked up.
         /// </summary>
-        public HttptHandler()
+        public HttpHandler()
         {
             Routes = GetRouteCollection(this);
         }
@@ -283,7 +283,7 @@ namespace MiteVel.Core.Handlers
             }
         }
 
-        public static RouteCollection GetRouteCollection(HttptHandler handler)
+        public static RouteCollection GetRouteCollection(HttpHandler handler)
         {
             var type = handler.GetType();
             var attributeType = typeof(RouteAttribute);

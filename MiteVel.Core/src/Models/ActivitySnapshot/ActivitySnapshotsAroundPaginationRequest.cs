@@ -6,7 +6,7 @@ namespace MiteVel.Core.Models.ActivitySnapshot
     /// <summary>
     /// Paged query for snapshots within RadiusMeters.
     /// </summary>
-    public class ActivitySnaphotsAroundPaginationRequest : PagginationRequest
+    public class ActivitySnapshotsAroundPaginationRequest : PaginationRequest
     {
         [JsonProperty("radiusMeters")]
         public double RadiusMeters { get; set; }

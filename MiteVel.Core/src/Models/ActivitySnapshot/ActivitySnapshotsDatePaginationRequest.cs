@@ -8,7 +8,7 @@ namespace MiteVel.Core.Models.ActivitySnapshot
     /// <summary>
     /// Paged query over a date range; Day is optional and absent when not sent.
     /// </summary>
-    public class ActivitySnaphotsDatePaginationRequest : PagginationRequest
+    public class ActivitySnapshotsDatePaginationRequest : PaginationRequest
     {
         [JsonProperty("from")]
         public DateTime FromDate { get; set; }

@@ -7,7 +7,7 @@ namespace MiteVel.Core.Models.Store
     /// <summary>
     /// Server reply, keyed by snapshot id as a Guid, so ids must parse as Guids.
     /// </summary>
-    public class PostActivitySnapshotResoponse
+    public class PostActivitySnapshotResponse
     {
         [JsonProperty("errors")]
         public IDictionary<Guid, string> Errors { get; set; }

@@ -5,7 +5,7 @@ namespace MiteVel.Core.Models
     /// <summary>
     /// One page of results together with the total count.
     /// </summary>
-    public class PagginationResult<T>
+    public class PaginationResult<T>
     {
         [JsonProperty("total")]
         public int Total { get; set; }

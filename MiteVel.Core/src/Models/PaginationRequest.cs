@@ -5,7 +5,7 @@ namespace MiteVel.Core.Models
     /// <summary>
     /// Offset starts at zero; the page size defaults to 30.
     /// </summary>
-    public class PagginationRequest
+    public class PaginationRequest
     {
         [JsonProperty("offset")]
         public int Offset { get; set; }

@@ -6,7 +6,7 @@ namespace MiteVel.Core.Models.Hardware
     /// <summary>
     /// Plain latitude and longitude pair.
     /// </summary>
-    public class LatLongitunedeModel
+    public class LatLongitudeModel
     {
         [JsonProperty("latitude")]
         public double Latitude { get; set; }

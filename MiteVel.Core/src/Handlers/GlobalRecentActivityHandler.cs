@@ -6,7 +6,7 @@ namespace MiteVel.Core.Handlers
     /// Handles all global recent activities.
     /// </summary>
     [Handler("recentActivities", "global")]
-    public class GlobaRecentActivityHandler : ActivitySnapshotHandler
+    public class GlobalRecentActivityHandler : ActivitySnapshotHandler
     {
         /// <summary>
         /// Uses the app-wide resource providers, like the other global handlers.

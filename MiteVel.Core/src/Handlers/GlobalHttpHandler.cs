@@ -15,7 +15,7 @@ namespace MiteVel.Core.Handlers
     /// Handles all global http actions.
     /// </summary>
     [Handler("http", "global")]
-    public class GlobalHttptHandler : HttptHandler
+    public class GlobalHttpHandler : HttpHandler
     {
         public override Providers.EmbeddedResourceProvider Providers => App.Providers;
 
