@@ -129,7 +129,7 @@ namespace MiteVel.Core
 		/// <summary>
 		/// Each access resolves through the container; SingleInstance keeps it the same object.
 		/// </summary>
-		public static IStoreHandler GloablStoreHandler => GetRegisteredHandler<IStoreHandler>("store", "global");
+		public static IStoreHandler GlobalStoreHandler => GetRegisteredHandler<IStoreHandler>("store", "global");
 		public static IHttpHandler GlobalHttpHandler => GetRegisteredHandler<IHttpHandler>("http", "global");
 		public static INavigationHandler GlobalNavigationHandler => GetRegisteredHandler<INavigationHandler>("navigation", "global");
 		public static event EventHandler<string> OnCultureSet;
@@ -144,12 +144,12 @@ namespace MiteVel.Core
 					lock (_CurrentCultureLock)
 					{
 						if (_CurrentCulture.IsNotEmpty()) return _CurrentCulture;
-						_CurrentCulture = GloablStoreHandler.GetValue(Constants.StoreKeys.Culture).Result?.ToString();
+						_CurrentCulture = GlobalStoreHandler.GetValue(Constants.StoreKeys.Culture).Result?.ToString();
 						// A stored culture that the filter no longer allows is erased from the
 						// store, so the default is used next.
 						if (_CurrentCulture.IsNotEmpty() && !IsCultureAllowed(_CurrentCulture))
 						{
-							GloablStoreHandler.Set(Constants.StoreKeys.Culture, null).Wait();
+							GlobalStoreHandler.Set(Constants.StoreKeys.Culture, null).Wait();
 							_CurrentCulture = null;
 						}
 					}

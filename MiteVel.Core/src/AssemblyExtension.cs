@@ -11,21 +11,21 @@ namespace MiteVel.Core
 	{
 		public static JObject GetUIResources(this Assembly assembly)
 		{
-			return assembly.GetEmbededJson(Constants.ResourceNames.UI);
+			return assembly.GetEmbeddedJson(Constants.ResourceNames.UI);
 		}
 		public static JObject GetLocaleResources(this Assembly assembly)
 		{
-			return assembly.GetEmbededJson(Constants.ResourceNames.Locale);
+			return assembly.GetEmbeddedJson(Constants.ResourceNames.Locale);
 		}
-		public static JObject GetEmbededJson(this Assembly assembly, string resourceName)
+		public static JObject GetEmbeddedJson(this Assembly assembly, string resourceName)
 		{
-			return assembly.GetEmbededJson<JObject>(resourceName);
+			return assembly.GetEmbeddedJson<JObject>(resourceName);
 		}
 		/// <summary>
 		/// Matches by suffix, so "resources/ui.json" finds "X.resources.ui.json"; the first match
 		/// wins if several end the same way.
 		/// </summary>
-		public static Stream GetEmbededResource(this Assembly assembly, string resourceName)
+		public static Stream GetEmbeddedResource(this Assembly assembly, string resourceName)
 		{
 			if (resourceName.IsEmpty()) throw new ArgumentException("Must not be empty.", nameof(resourceName));
 			var availableNames = assembly.GetManifestResourceNames();
@@ -35,10 +35,10 @@ namespace MiteVel.Core
 			if (name.IsEmpty()) throw new Exception($"No embedded resource found with the name: '{resourceName}' in assembly: {assembly.FullName}");
 			return assembly.GetManifestResourceStream(name);
 		}
-		public static T GetEmbededJson<T>(this Assembly assembly, string resourceName)
+		public static T GetEmbeddedJson<T>(this Assembly assembly, string resourceName)
 		{
 			// All three readers are disposed, closing the resource stream after deserialising.
-			using (var stream = GetEmbededResource(assembly, resourceName))
+			using (var stream = GetEmbeddedResource(assembly, resourceName))
 			using (var reader = new StreamReader(stream))
 			using (var jsonReader = new JsonTextReader(reader))
 				return new JsonSerializer().Deserialize<T>(jsonReader);

@@ -39,9 +39,9 @@ namespace MiteVel.Core
 			// Returns the first non-blank fallback, or null if none.
 			return !str.IsEmpty() ? str : defaultvalue.FirstOrDefault(x => x.IsNotEmpty());
 		}
-		public static List<string> SplitToList(this string str, char delimiter = ',', bool retrunNullIfEmptyString = false, bool excludeEmptyValues = false, bool lowerCaseAll = false)
+		public static List<string> SplitToList(this string str, char delimiter = ',', bool returnNullIfEmptyString = false, bool excludeEmptyValues = false, bool lowerCaseAll = false)
 		{
-			if (retrunNullIfEmptyString && str.IsEmpty()) return null;
+			if (returnNullIfEmptyString && str.IsEmpty()) return null;
 			// Outer spaces and delimiters are trimmed before splitting, so ",a, b," gives ["a",
 			// "b"].
 			var result = (str ?? string.Empty).Trim(' ', delimiter).Split(delimiter).Select(x => x.Trim()).Where(x => !excludeEmptyValues || x.IsNotEmpty());

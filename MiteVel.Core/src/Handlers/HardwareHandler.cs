@@ -158,7 +158,7 @@ namespace MiteVel.Core.Handlers
         }
 
         [HandlerMethod("ask-geopermission")]
-        public async Task<JToken> AskGeolocaitonPermission(IJsRequestHandler jsRequestHandler)
+        public async Task<JToken> AskGeolocationPermission(IJsRequestHandler jsRequestHandler)
         {
             await GeolocationService.AskPermission(jsRequestHandler);
             return true;

@@ -208,7 +208,7 @@ namespace MiteVel.Core.Handlers
                     catch (RouteHandlerException httpErrorException)
                     {
                         // This is to catch errors that route throws 
-                        status = httpErrorException.StatueCode;
+                        status = httpErrorException.StatusCode;
                         throw httpErrorException;
                     }
                     catch (OperationCanceledException)

@@ -102,12 +102,12 @@ namespace MiteVel.Core.Handlers
 
 		public Stream GetEmbeddedDbZipResource()
 		{
-			return Providers.Assembly.GetEmbededResource(EmbeddedDbZipResourceName);
+			return Providers.Assembly.GetEmbeddedResource(EmbeddedDbZipResourceName);
 		}
 
 		public DbInfoModel GetEmbeddedDbInfo()
 		{
-			return Providers.Assembly.GetEmbededJson<DbInfoModel>(EmbeddedDbInfoResourceName);
+			return Providers.Assembly.GetEmbeddedJson<DbInfoModel>(EmbeddedDbInfoResourceName);
 		}
 
 		public override void Init()

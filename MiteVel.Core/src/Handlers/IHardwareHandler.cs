@@ -15,7 +15,7 @@ namespace MiteVel.Core.Handlers
         /// Takes the request handler because the permission outcome may be reported back to the
         /// page asynchronously.
         /// </summary>
-        Task<JToken> AskGeolocaitonPermission(IJsRequestHandler jsRequestHandler);
+        Task<JToken> AskGeolocationPermission(IJsRequestHandler jsRequestHandler);
         Task<JToken> GetGeolocation(GeoLocationRequestModel request);
         Task<JToken> GetPlacemarks(LatLongitudeModel location);
         /// <summary>

@@ -17,6 +17,6 @@ namespace MiteVel.Core.Handlers
         /// The method is the HTTP verb as a string. A caller-supplied HttpClient may replace the
         /// default one.
         /// </summary>
-        Task<JToken> Send(string method, HttpRequestDataModel request, bool bypassInternalRoutes = false, HttpClient customerHttpClient = null, CancellationToken cancellationToken = default);
+        Task<JToken> Send(string method, HttpRequestDataModel request, bool bypassInternalRoutes = false, HttpClient customHttpClient = null, CancellationToken cancellationToken = default);
     }
 }

@@ -20,9 +20,9 @@ namespace MiteVel.Core.Handlers
         /// <summary>
         /// async Get a value from store by key
         /// </summary>
-        /// <param name="keys">the key</param>
+        /// <param name="key">the key</param>
         /// <returns>the object related to the key</returns>
-        Task<StoreKeyValue> GetAsync(string keys);
+        Task<StoreKeyValue> GetAsync(string key);
 
         /// <summary>
         /// async Get a value from store by key
@@ -54,8 +54,8 @@ namespace MiteVel.Core.Handlers
         /// <summary>
         /// Remove item/items from store
         /// </summary>
-        /// <param name="key">key of item to remove</param>
-        Task<bool> Remove(params string[] key);
+        /// <param name="keys">key of item to remove</param>
+        Task<bool> Remove(params string[] keys);
 
         /// <summary>
         /// Synchronously obtain data from the repository

@@ -15,9 +15,9 @@ namespace MiteVel.Core.Handlers
 
 		public JsRequestCancellationHandler CancellationHandler { get; }
 
-		public JsRequestHandler(IWebViewWrapper uIHandler)
+		public JsRequestHandler(IWebViewWrapper webViewWrapper)
 		{
-			WebViewWrapper = uIHandler;
+			WebViewWrapper = webViewWrapper;
 			CancellationHandler = new JsRequestCancellationHandler();
 		}
 

@@ -80,7 +80,7 @@ namespace MiteVel.Core.Handlers
         }
 
         [HandlerMethod("set-multiple")]
-        public async Task<JToken> Setmultiple(JToken request)
+        public async Task<JToken> SetMultiple(JToken request)
         {
             // A missing data.items is treated as an empty set, so the write becomes a no-op
             // instead of an error.
@@ -234,9 +234,9 @@ namespace MiteVel.Core.Handlers
             return await Task.FromResult(true);
         }
 
-        public virtual async Task<bool> Remove(params string[] key)
+        public virtual async Task<bool> Remove(params string[] keys)
         {
-            RemovePreferences(key);
+            RemovePreferences(keys);
 
             return await Task.FromResult(true);
         }

@@ -13,7 +13,7 @@ namespace MiteVel.Core.Providers
         readonly Func<CachedType> _LoadFunction;
         readonly Func<Task<CachedType>> _AsyncLoadFunction;
         readonly object _LoadLock;
-        readonly AsyncLock _AsycLoadLock;
+        readonly AsyncLock _AsyncLoadLock;
         readonly TimeSpan? _CacheTimeout;
 
         bool _Expired;
@@ -43,7 +43,7 @@ namespace MiteVel.Core.Providers
         public CacheProvider(Func<Task<CachedType>> asyncLoadFunction, TimeSpan? cacheTimeout = null)
         {
             _AsyncLoadFunction = asyncLoadFunction ?? throw new ArgumentNullException(nameof(asyncLoadFunction)); ;
-            _AsycLoadLock = new AsyncLock();
+            _AsyncLoadLock = new AsyncLock();
             _CacheTimeout = cacheTimeout;
         }
 
@@ -57,7 +57,7 @@ namespace MiteVel.Core.Providers
             _LoadLock = new object();
 
             _AsyncLoadFunction = asyncLoadFunction;
-            _AsycLoadLock = new AsyncLock();
+            _AsyncLoadLock = new AsyncLock();
 
             _CacheTimeout = cacheTimeout;
         }
@@ -98,7 +98,7 @@ namespace MiteVel.Core.Providers
 
             if (IsExpired())
             {
-                using (await _AsycLoadLock.LockAsync())
+                using (await _AsyncLoadLock.LockAsync())
                 {
                     if (!IsExpired())
                         return _Cache;//not expired - do not reload

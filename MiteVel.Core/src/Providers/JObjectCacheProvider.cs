@@ -8,8 +8,8 @@ namespace MiteVel.Core.Providers
     /// </summary>
     public class JObjectCacheProvider : CacheProvider<JObject>
     {
-        public JObjectCacheProvider(Func<JObject> loanFunction)
-            : base(loanFunction)
+        public JObjectCacheProvider(Func<JObject> loadFunction)
+            : base(loadFunction)
         {
         }
     }

@@ -17,15 +17,15 @@ namespace MiteVel.Core.Providers
     public class LocaleProvider : IDisposable
     {
         public Assembly SourceAssembly { get; }
-        public string EmbeddedLocalResource { get; }
+        public string EmbeddedLocaleResource { get; }
         public string Culture { get; private set; } = "en";
         public string[] Path { get; private set; } = new string[0];
         public JObjectCacheProvider CacheProvider { get; }
 
-        public LocaleProvider(Assembly sourceAssembly, string embeddedLocalResource = "resources.locale.zip")
+        public LocaleProvider(Assembly sourceAssembly, string embeddedLocaleResource = "resources.locale.zip")
         {
             SourceAssembly = sourceAssembly ?? throw new ArgumentNullException(nameof(sourceAssembly));
-            EmbeddedLocalResource = embeddedLocalResource;
+            EmbeddedLocaleResource = embeddedLocaleResource;
 
             // The lambda reads Culture and Path at load time, so changing them and clearing the
             // cache is enough to reload.
@@ -86,7 +86,7 @@ namespace MiteVel.Core.Providers
 
             JObject jsonData;
 
-            if (EmbeddedLocalResource.ToLower().EndsWith(".zip"))
+            if (EmbeddedLocaleResource.ToLower().EndsWith(".zip"))
             {
                 //prepare base jsonData
                 jsonData = new JObject();
@@ -105,7 +105,7 @@ namespace MiteVel.Core.Providers
                 // needed.
                 int didLoadLocales = defaultUI == culture ? 1 : 2;
 
-                using (var zipStream = SourceAssembly.GetEmbededResource(EmbeddedLocalResource))
+                using (var zipStream = SourceAssembly.GetEmbeddedResource(EmbeddedLocaleResource))
                 {
                     using (var archive = new ZipArchive(zipStream, ZipArchiveMode.Read))
                     {
@@ -144,7 +144,7 @@ namespace MiteVel.Core.Providers
             }
             else
             {
-                jsonData = SourceAssembly.GetEmbededJson(EmbeddedLocalResource);
+                jsonData = SourceAssembly.GetEmbeddedJson(EmbeddedLocaleResource);
             }
 
             //Get the default culture in the requested path

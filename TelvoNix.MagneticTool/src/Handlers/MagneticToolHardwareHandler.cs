@@ -97,7 +97,7 @@ namespace TelvoNix.MagneticTool.Handlers
             base()
         {
             // The sound is loaded once, and each feedback tick replays it at full volume.
-            this.audioStream = MagneticToolModule.Assembly.GetEmbededResource("ding.mp3");
+            this.audioStream = MagneticToolModule.Assembly.GetEmbeddedResource("ding.mp3");
             player = CrossSimpleAudioPlayer.Current;
             player.Load(audioStream);
             player.Volume = 1;

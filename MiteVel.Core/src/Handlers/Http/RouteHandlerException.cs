@@ -10,14 +10,14 @@ namespace MiteVel.Core.Handlers.Http
         /// <summary>
         /// Left at the default value of 0 when a null error model is given.
         /// </summary>
-        public HttpStatusCode StatueCode { get; }
+        public HttpStatusCode StatusCode { get; }
 
         /// <summary>
         /// The message becomes the exception's JSON payload as a string token.
         /// </summary>
-        public RouteHandlerException(HttpStatusCode statueCode, string message = null, Exception innerException = null) : base((JToken)message, innerException)
+        public RouteHandlerException(HttpStatusCode statusCode, string message = null, Exception innerException = null) : base((JToken)message, innerException)
         {
-            StatueCode = statueCode;
+            StatusCode = statusCode;
         }
 
         /// <summary>
@@ -27,7 +27,7 @@ namespace MiteVel.Core.Handlers.Http
         {
             if (error != null)
             {
-                StatueCode = error.Status;
+                StatusCode = error.Status;
             }
         }
     }

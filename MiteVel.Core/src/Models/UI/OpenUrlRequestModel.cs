@@ -3,7 +3,7 @@ using Newtonsoft.Json;
 namespace MiteVel.Core.Models.UI
 {
     /// <summary>
-    /// When PreferEmbeded is false, the page opens in the external browser.
+    /// When PreferEmbedded is false, the page opens in the external browser.
     /// </summary>
     public class OpenUrlRequestModel
     {
@@ -11,7 +11,7 @@ namespace MiteVel.Core.Models.UI
         public string URL { get; set; }
 
         [JsonProperty("preferEmbeded")]
-        public bool PreferEmbeded { get; set; }
+        public bool PreferEmbedded { get; set; }
 
         [JsonProperty("darkMode")]
         public bool DarkMode { get; set; }

@@ -15,7 +15,7 @@ namespace MiteVel.Core.Models.UI
         /// The JSON key keeps this exact spelling, so callers must send "disableHistoy".
         /// </summary>
         [JsonProperty("disableHistoy")]
-        public bool DisableHistoy { get; set; }
+        public bool DisableHistory { get; set; }
 
         [JsonProperty("enableWebContentLinks")]
         public bool EnableWebContentLinks { get; set; }

@@ -17,8 +17,8 @@ namespace MiteVel.Core.Services.SharedUI
         Task<bool> ShareFile(string subject, string filePath);
         Task<bool> OpenUrl(OpenUrlRequestModel request);
         /// <summary>
-        /// preferEmbeded and darkMode are passed through to the implementation as given.
+        /// preferEmbedded and darkMode are passed through to the implementation as given.
         /// </summary>
-        Task<bool> OpenUrl(string url, bool preferEmbeded, bool darkMode);
+        Task<bool> OpenUrl(string url, bool preferEmbedded, bool darkMode);
     }
 }

@@ -107,13 +107,13 @@ namespace MiteVel.Core.Services.SharedUI
             if (request == null)
                 throw new ArgumentNullException(nameof(request));
 
-            return OpenUrl(request.URL, request.PreferEmbeded, request.DarkMode);
+            return OpenUrl(request.URL, request.PreferEmbedded, request.DarkMode);
         }
 
         /// <summary>
         /// A null url throws here before any main-thread work is queued.
         /// </summary>
-        public Task<bool> OpenUrl(string url, bool preferEmbeded, bool darkMode)
+        public Task<bool> OpenUrl(string url, bool preferEmbedded, bool darkMode)
         {
             if (url.StartsWith("//"))
                 url = "http:" + url;
@@ -129,7 +129,7 @@ namespace MiteVel.Core.Services.SharedUI
                 {
                     await Xamarin.Essentials.Browser.OpenAsync(uri, new BrowserLaunchOptions()
                     {
-                        LaunchMode = preferEmbeded ? BrowserLaunchMode.SystemPreferred : BrowserLaunchMode.External,
+                        LaunchMode = preferEmbedded ? BrowserLaunchMode.SystemPreferred : BrowserLaunchMode.External,
                         TitleMode = BrowserTitleMode.Hide,
                         PreferredToolbarColor = darkMode ? System.Drawing.Color.Black : System.Drawing.Color.White,
                         PreferredControlColor = darkMode ? System.Drawing.Color.White : System.Drawing.Color.Black,

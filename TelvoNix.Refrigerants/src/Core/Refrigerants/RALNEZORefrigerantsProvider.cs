@@ -20,7 +20,7 @@ namespace RALNEZOInstaller.Core.Refrigerants
         public RALNEZORefrigerantsProvider(IDCSUnitsProvider units)
         {
             this.units = units;
-            var table = typeof(RALNEZORefrigerantsProvider).Assembly.GetEmbededJson<SaturationTable>("refrigerants.saturation.json");
+            var table = typeof(RALNEZORefrigerantsProvider).Assembly.GetEmbeddedJson<SaturationTable>("refrigerants.saturation.json");
             temperatures = table.Temperatures;
             logPressures = table.Pressures.ToDictionary(x => x.Key, x => x.Value.Select(v => Math.Log(v)).ToArray(), StringComparer.OrdinalIgnoreCase);
         }
