@@ -49,11 +49,11 @@ namespace MiteVel.Core
 			JsonConvert.DefaultSettings = () => defaultJsonSettings;
 		}
 
-		public static void Initialize<Host>(Action<ContainerBuilder> dependencyInjector = null, params Assembly[] handlerAssemblies) where Host : IHost
+		public static void Initialize<THost>(Action<ContainerBuilder> dependencyInjector = null, params Assembly[] handlerAssemblies) where THost : IHost
 		{
-			Initialize<Host>(null, dependencyInjector, handlerAssemblies);
+			Initialize<THost>(null, dependencyInjector, handlerAssemblies);
 		}
-		public static void Initialize<Host>(AppConfig configs, Action<ContainerBuilder> dependencyInjector = null, params Assembly[] handlerAssemblies) where Host : IHost
+		public static void Initialize<THost>(AppConfig configs, Action<ContainerBuilder> dependencyInjector = null, params Assembly[] handlerAssemblies) where THost : IHost
 		{
 			// Handlers are registered before dependencyInjector runs, so the caller's
 			// registrations come later and can override the same keys.
@@ -61,7 +61,7 @@ namespace MiteVel.Core
 			SetJsonSerializerDefaults();
 			CamelCaseJsonSerializer.Converters.Add(new StringEnumConverter(new CamelCaseNamingStrategy(), true));
 			var builder = new ContainerBuilder();
-			builder.RegisterType<Host>().As<IHost>().SingleInstance();
+			builder.RegisterType<THost>().As<IHost>().SingleInstance();
 			InitializeHandlers(builder, handlerAssemblies);
 			dependencyInjector?.Invoke(builder);
 			Container = builder.Build();
@@ -214,9 +214,9 @@ namespace MiteVel.Core
 				{
 					handler.Invoke(null, cultureIso);
 				}
-				catch (Exception eee)
+				catch (Exception ex)
 				{
-					LogError($"An error occurred while executing OnCultureSet event handler. {eee}");
+					LogError($"An error occurred while executing OnCultureSet event handler. {ex}");
 				}
 			}
 		}

@@ -22,9 +22,9 @@ namespace MiteVel.Core
 			{
 				CultureDidChange(cultureIso);
 			}
-			catch (Exception eee)
+			catch (Exception ex)
 			{
-				App.LogError($"An error occurred during the invocation of the CultureDidChange handler. {eee}");
+				App.LogError($"An error occurred during the invocation of the CultureDidChange handler. {ex}");
 			}
 		}
 		protected virtual void CultureDidChange(string cultureIso) { }

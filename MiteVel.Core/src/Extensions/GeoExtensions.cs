@@ -46,11 +46,11 @@ namespace MiteVel.Core.Extensions
 
             // This value is the haversine term, not a length. It stays between 0 and 1 for valid
             // coordinates, and both square roots below depend on that range.
-            var distance = Math.Pow(Math.Sin((toLat - fromLat) / 2), 2) + Math.Cos(fromLat) * Math.Cos(toLat) * Math.Pow(Math.Sin(dLon / 2), 2);
+            var haversine = Math.Pow(Math.Sin((toLat - fromLat) / 2), 2) + Math.Cos(fromLat) * Math.Cos(toLat) * Math.Pow(Math.Sin(dLon / 2), 2);
             // Atan2 of sqrt(a) and sqrt(1 - a) gives the central angle in radians. It remains
             // stable for nearly identical points and for antipodal ones, where Asin would lose
             // precision.
-            var angle = 2 * Math.Atan2(Math.Sqrt(distance), Math.Sqrt(1 - distance));
+            var angle = 2 * Math.Atan2(Math.Sqrt(haversine), Math.Sqrt(1 - haversine));
 
             // Arc length is the radius times the angle. For example, an angle of 0.001 rad gives
             // about 6376.5 m.

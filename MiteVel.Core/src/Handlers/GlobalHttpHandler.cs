@@ -71,9 +71,9 @@ namespace MiteVel.Core.Handlers
             {
                 // Caps the backend call at 10 seconds so the fallback below is reached within that
                 // time.
-                using (var cancellatonSource = new CancellationTokenSource(TimeSpan.FromSeconds(10)))
+                using (var cancellationSource = new CancellationTokenSource(TimeSpan.FromSeconds(10)))
                 {
-                    return await Send("get", request, bypassInternalRoutes: true, cancellationToken: cancellatonSource.Token);
+                    return await Send("get", request, bypassInternalRoutes: true, cancellationToken: cancellationSource.Token);
                 }
             }
             catch

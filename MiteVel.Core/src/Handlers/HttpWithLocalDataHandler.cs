@@ -165,20 +165,20 @@ namespace MiteVel.Core.Handlers
 		/// </summary>
 		private void UpdateLocalDbFromStream(Stream dbZipStream, bool validateDb = true)
 		{
-			string tempRootDbFile = GetTempDbRoot();
-			string rootDbFile = GetDbRoot();
+			string tempDbRoot = GetTempDbRoot();
+			string dbRoot = GetDbRoot();
 
 			try
 			{
 				App.LogInfo($"Updating local database of http handler '{Scope}'");
 				// extract zip to temp db file
-				ZipHelper.ExtractToDirectory(dbZipStream, tempRootDbFile, cleanDestinationDirectory: true);
+				ZipHelper.ExtractToDirectory(dbZipStream, tempDbRoot, cleanDestinationDirectory: true);
 
 				if (validateDb)
 				{
 					try
 					{
-						if (!ValidateDb(tempRootDbFile))
+						if (!ValidateDb(tempDbRoot))
 						{
 							throw new Exception("Db is invalid");
 						}
@@ -190,10 +190,10 @@ namespace MiteVel.Core.Handlers
 				}
 
 				// delete old db file
-				IOHelper.DeleteDirectoryIfExists(rootDbFile);
+				IOHelper.DeleteDirectoryIfExists(dbRoot);
 
 				// replace the old db file with the new one
-				IOHelper.MoveDirectory(tempRootDbFile, rootDbFile);
+				IOHelper.MoveDirectory(tempDbRoot, dbRoot);
 
 				App.LogInfo($"Updated local database of http handler '{Scope}'");
 			}
@@ -201,7 +201,7 @@ namespace MiteVel.Core.Handlers
 			{
 				// The temp directory is removed on any failure; the old database is kept only if
 				// the failure happened before the delete step.
-				IOHelper.DeleteDirectoryIfExists(tempRootDbFile);
+				IOHelper.DeleteDirectoryIfExists(tempDbRoot);
 
 				App.LogInfo($"Unable to update local database of http handler '{Scope}'. Error: {ex}");
 				throw ex;
@@ -311,7 +311,7 @@ namespace MiteVel.Core.Handlers
 			if (UpdateDownloadCancellationTokenSource != null) UpdateDownloadCancellationTokenSource.Cancel();
 			try
 			{
-				await App.Host.BackgroundService.RunAsync(async (backgroundCanellationToken) =>
+				await App.Host.BackgroundService.RunAsync(async (backgroundCancellationToken) =>
 				 {
 					 UriBuilder downloadUri = GetUrlBuilder(new HttpRequestDataModel()
 					 {
@@ -330,8 +330,8 @@ namespace MiteVel.Core.Handlers
 						 // cancel.
 						 using CancellationTokenSource linkedSource = CancellationTokenSource.CreateLinkedTokenSource(
 								cancellationTokenSource.Token,
-								backgroundCanellationToken);
-						 CancellationToken cancelationToken = linkedSource.Token;
+								backgroundCancellationToken);
+						 CancellationToken cancellationToken = linkedSource.Token;
 
 
 						 using (var file = new FileStream(tempFileName, FileMode.Create, FileAccess.Write))
@@ -342,11 +342,11 @@ namespace MiteVel.Core.Handlers
 								 new FileDownloadProgress(progress =>
 								 {
 									 UpdateDownloadTaskProgress = progress * 100;
-								 }), cancelationToken);
+								 }), cancellationToken);
 						 }
 						 // A cancellation that lands after the download completes still stops the
 						 // swap.
-						 cancelationToken.ThrowIfCancellationRequested();
+						 cancellationToken.ThrowIfCancellationRequested();
 
 						 using (var file = new FileStream(tempFileName, FileMode.Open))
 						 {
@@ -354,7 +354,7 @@ namespace MiteVel.Core.Handlers
 						 }
 						 // By this point the swap has already happened, so a cancellation here
 						 // marks the task Failed even though the new database is in place.
-						 cancelationToken.ThrowIfCancellationRequested();
+						 cancellationToken.ThrowIfCancellationRequested();
 						 UpdateDownloadTaskProgress = 100;
 						 UpdateTaskState = Handlers.UpdateTaskState.Succeeded;
 					 }

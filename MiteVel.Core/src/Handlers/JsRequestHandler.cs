@@ -127,10 +127,10 @@ namespace MiteVel.Core.Handlers
 		/// </summary>
 		public void ExecuteJs(string method, params object[] args)
 		{
-			string argsJson = (args == null || args.Length == 0)
+			string script = (args == null || args.Length == 0)
 				? method + "()"
 				: method + "(" + string.Join(",", args.Select(x => JsonConvert.SerializeObject(x))) + ")";
-			ExecuteRawJs(argsJson);
+			ExecuteRawJs(script);
 		}
 
 		public void ExecuteRawJs(string js)

@@ -92,18 +92,18 @@ namespace MiteVel.Core.Providers
                 jsonData = new JObject();
                 // Builds empty nested objects along the path so each loaded file lands at the same
                 // dotted position SelectToken later reads.
-                JObject tJsonData = jsonData;
+                JObject targetJsonData = jsonData;
 
                 foreach (var item in path)
                 {
                     JObject tmp = new JObject();
-                    tJsonData[item] = tmp;
-                    tJsonData = tmp;
+                    targetJsonData[item] = tmp;
+                    targetJsonData = tmp;
                 }
 
                 // Counts the files still wanted; when the culture is "en", only one file is
                 // needed.
-                int didLoadLocales = defaultUI == culture ? 1 : 2;
+                int localesToLoad = defaultUI == culture ? 1 : 2;
 
                 using (var zipStream = SourceAssembly.GetEmbeddedResource(EmbeddedLocaleResource))
                 {
@@ -130,13 +130,13 @@ namespace MiteVel.Core.Providers
                                 {
                                     string value = reader.ReadToEnd();
 
-                                    tJsonData[isDefaultCulture ? defaultUI : culture] = JToken.Parse(value);
+                                    targetJsonData[isDefaultCulture ? defaultUI : culture] = JToken.Parse(value);
                                 }
                             }
 
-                            didLoadLocales--;
+                            localesToLoad--;
 
-                            if (didLoadLocales == 0)
+                            if (localesToLoad == 0)
                                 break;
                         }
                     }
