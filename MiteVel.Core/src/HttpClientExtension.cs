@@ -29,7 +29,7 @@ namespace MiteVel.Core
 						return;
 					}
 					// Converts byte counts to a 0–1 fraction: 40960 of 81920 bytes reports 0.5.
-					var progressWrapper = new Progress<long>(totalBytes => progress.Report((float)totalBytes / (float)contentLength.Value));
+					var progressWrapper = new Progress<long>(totalBytes => progress.Report((float)totalBytes / contentLength.Value));
 					await StreamExtension.CopyToAsync(download, destination, 81920, progressWrapper, cancellationToken);
 					// Guarantees a final 1 is reported after the copy ends.
 					progress.Report(1f);

@@ -18,7 +18,7 @@ namespace MiteVel.Core.Handlers
         /// <summary>
         /// The culture is cached because it is read on every request, and writes update the cache.
         /// </summary>
-        public override string[] CacheableKeys { get; } = { "$culture" };
+        public override string[] CacheableKeys { get; } = { Constants.StoreKeys.Culture };
 
         public override StoreKeyValue StoreValueOrDefault(string key, StoreKeyValue item)
         {
@@ -32,7 +32,7 @@ namespace MiteVel.Core.Handlers
             if (item.Value != null && item.Value.ToString().IsNotEmpty()) return item;
 
 
-            if (item.Key == "$culture")
+            if (item.Key == Constants.StoreKeys.Culture)
             {
                 // An unset culture falls back to the app default.
                 item.Value = App.DefaultCultureIso;
@@ -47,7 +47,7 @@ namespace MiteVel.Core.Handlers
 
             foreach (var item in items)
             {
-                if (item.Key == "$culture")
+                if (item.Key == Constants.StoreKeys.Culture)
                 {
                     // Writing $culture switches the running app's culture straight away.
                     App.CurrentCulture = item.Value?.ToString();

@@ -114,9 +114,7 @@ namespace MiteVel.Core.Handlers
 
             // Inherited methods are included, so "init" from this base class is always reachable
             // on every handler.
-            var dict = query.ToDictionary(x => x.Describer.MethodName, x => x.MethodInfo, StringComparer.OrdinalIgnoreCase);
-
-            return dict;
+            return query.ToDictionary(x => x.Describer.MethodName, x => x.MethodInfo, StringComparer.OrdinalIgnoreCase);
         }
 
         public static async Task<JToken> Respond(IHandler handler, string methodName, JToken request, IJsRequestHandler jsRequestHandler, CancellationToken cancellationToken = default)

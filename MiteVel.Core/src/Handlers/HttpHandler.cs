@@ -201,9 +201,7 @@ namespace MiteVel.Core.Handlers
                         // changed in place.
                         request.QueryParams = data;
 
-                        var result = await route.Invoke(this, request, cancellationToken);
-
-                        return result;
+                        return await route.Invoke(this, request, cancellationToken);
                     }
                     catch (RouteHandlerException httpErrorException)
                     {

@@ -23,15 +23,11 @@ namespace MiteVel.Core.Models
         /// </summary>
         public string GetCulture()
         {
-            const string defaultValue = "en";
-
             string culture = null;
 
             QueryParams?.TryGetValue("culture", out culture);
 
-            culture = culture.SelfOrDefault(defaultValue);
-
-            return culture;
+            return culture.SelfOrDefault(Constants.Defaults.Culture);
         }
     }
 }

@@ -17,7 +17,7 @@ namespace MiteVel.Core.Providers
         /// <summary>
         /// Built on first access from the zip resource of the given assembly.
         /// </summary>
-        public LocaleProvider Locale => _Locale ?? (_Locale = new LocaleProvider(Assembly, "resources.locale.zip"));
+        public LocaleProvider Locale => _Locale ?? (_Locale = new LocaleProvider(Assembly, Constants.ResourceNames.Locale));
 
         /// <summary>
         /// Built on first access from the ui json resource of the given assembly.

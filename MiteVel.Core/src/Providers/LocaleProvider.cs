@@ -18,11 +18,11 @@ namespace MiteVel.Core.Providers
     {
         public Assembly SourceAssembly { get; }
         public string EmbeddedLocaleResource { get; }
-        public string Culture { get; private set; } = "en";
+        public string Culture { get; private set; } = Constants.Defaults.Culture;
         public string[] Path { get; private set; } = new string[0];
         public JObjectCacheProvider CacheProvider { get; }
 
-        public LocaleProvider(Assembly sourceAssembly, string embeddedLocaleResource = "resources.locale.zip")
+        public LocaleProvider(Assembly sourceAssembly, string embeddedLocaleResource = Constants.ResourceNames.Locale)
         {
             SourceAssembly = sourceAssembly ?? throw new ArgumentNullException(nameof(sourceAssembly));
             EmbeddedLocaleResource = embeddedLocaleResource;
@@ -65,7 +65,7 @@ namespace MiteVel.Core.Providers
             if (path == null)
                 path = new string[0];
 
-            const string defaultUI = "en";
+            const string defaultUI = Constants.Defaults.Culture;
 
             // An empty culture falls back to "en", and the value is lower-cased to match the
             // lower-cased entry names.

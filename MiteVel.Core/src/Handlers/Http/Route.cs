@@ -58,9 +58,7 @@ namespace MiteVel.Core.Handlers.Http
             }).ToArray();
 
             // The handler method has to return Task<JToken>, or this cast throws.
-            var result = (Task<JToken>)Handler.Invoke(handler, BindingFlags.DoNotWrapExceptions, null, args, null);
-
-            return result;
+            return (Task<JToken>)Handler.Invoke(handler, BindingFlags.DoNotWrapExceptions, null, args, null);
         }
     }
 }

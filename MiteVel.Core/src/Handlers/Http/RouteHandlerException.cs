@@ -23,7 +23,7 @@ namespace MiteVel.Core.Handlers.Http
         /// <summary>
         /// Status comes from the error model, which is also the payload.
         /// </summary>
-        public RouteHandlerException(HttpResponseErrorModel error, Exception innerException = null) : base((object)error, innerException)
+        public RouteHandlerException(HttpResponseErrorModel error, Exception innerException = null) : base(error, innerException)
         {
             if (error != null)
             {
