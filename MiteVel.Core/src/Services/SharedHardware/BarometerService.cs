@@ -45,14 +45,14 @@ namespace MiteVel.Core.Services.SharedHardware
             GettingPressureCompleted(this, new AsyncCompletedEventArgs(null, false, e.Reading.PressureInHectopascals));
         }
 
-        async Task<AsyncCompletedEventArgs> GetPressureAsync(CancellationToken token, int timeout = -1)
+        async Task<AsyncCompletedEventArgs> GetPressureAsync(CancellationToken token, int timeout = Timeout.Infinite)
         {
             var tcs = new TaskCompletionSource<AsyncCompletedEventArgs>();
 
             using (var cts = CancellationTokenSource.CreateLinkedTokenSource(token))
             {
                 // Minus one means no timeout.
-                if (timeout != -1)
+                if (timeout != Timeout.Infinite)
                     cts.CancelAfter(timeout);
 
                 AsyncCompletedEventHandler handler = (s, e) =>
