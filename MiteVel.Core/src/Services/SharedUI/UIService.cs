@@ -24,7 +24,7 @@ namespace MiteVel.Core.Services.SharedUI
         {
             // The task completes with true once the share sheet call returns, or faults with the
             // platform exception; it never completes with false.
-            var tsc = new TaskCompletionSource<bool>();
+            var tcs = new TaskCompletionSource<bool>();
 
             MainThread.BeginInvokeOnMainThread(async () =>
             {
@@ -32,15 +32,15 @@ namespace MiteVel.Core.Services.SharedUI
                 {
                     await Share.RequestAsync(new ShareTextRequest { Title = subject, Text = body });
 
-                    tsc.TrySetResult(true);
+                    tcs.TrySetResult(true);
                 }
                 catch (Exception ex)
                 {
-                    tsc.TrySetException(ex);
+                    tcs.TrySetException(ex);
                 }
             });
 
-            return tsc.Task;
+            return tcs.Task;
         }
 
         public Task<bool> SendEmail(SendEmailRequestModel request)
@@ -53,7 +53,7 @@ namespace MiteVel.Core.Services.SharedUI
 
         public Task<bool> SendEmail(string subject, string body, string[] recipients)
         {
-            var tsc = new TaskCompletionSource<bool>();
+            var tcs = new TaskCompletionSource<bool>();
 
             // Email composing must start on the main thread, so completion is carried back through
             // the task source.
@@ -70,20 +70,20 @@ namespace MiteVel.Core.Services.SharedUI
                         To = recipients?.ToList() ?? new System.Collections.Generic.List<string>()
                     });
 
-                    tsc.TrySetResult(true);
+                    tcs.TrySetResult(true);
                 }
                 catch (Exception ex)
                 {
-                    tsc.TrySetException(ex);
+                    tcs.TrySetException(ex);
                 }
             });
 
-            return tsc.Task;
+            return tcs.Task;
         }
 
         public Task<bool> ShareFile(string subject, string filePath)
         {
-            var tsc = new TaskCompletionSource<bool>();
+            var tcs = new TaskCompletionSource<bool>();
 
             MainThread.BeginInvokeOnMainThread(async () =>
             {
@@ -91,15 +91,15 @@ namespace MiteVel.Core.Services.SharedUI
                 {
                     await Share.RequestAsync(new ShareFileRequest { Title = subject, File = new ShareFile(filePath) });
 
-                    tsc.TrySetResult(true);
+                    tcs.TrySetResult(true);
                 }
                 catch (Exception ex)
                 {
-                    tsc.TrySetException(ex);
+                    tcs.TrySetException(ex);
                 }
             });
 
-            return tsc.Task;
+            return tcs.Task;
         }
 
         public Task<bool> OpenUrl(OpenUrlRequestModel request)
@@ -121,7 +121,7 @@ namespace MiteVel.Core.Services.SharedUI
             // An invalid url throws from this constructor on the caller's thread, not through the
             // returned task.
             var uri = new Uri(url);
-            var tsc = new TaskCompletionSource<bool>();
+            var tcs = new TaskCompletionSource<bool>();
 
             MainThread.BeginInvokeOnMainThread(async () =>
             {
@@ -136,15 +136,15 @@ namespace MiteVel.Core.Services.SharedUI
                         Flags = BrowserLaunchFlags.LaunchAdjacent | BrowserLaunchFlags.PresentAsPageSheet
                     });
 
-                    tsc.TrySetResult(true);
+                    tcs.TrySetResult(true);
                 }
                 catch (Exception ex)
                 {
-                    tsc.TrySetException(ex);
+                    tcs.TrySetException(ex);
                 }
             });
 
-            return tsc.Task;
+            return tcs.Task;
         }
     }
 }
