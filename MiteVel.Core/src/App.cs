@@ -49,11 +49,11 @@ namespace MiteVel.Core
 			JsonConvert.DefaultSettings = () => defaultJsonSettings;
 		}
 
-		public static void Initialize<Host>(Action<ContainerBuilder> dependencyInjector = null, params Assembly[] handlerAssemblies) where Host : IHost
+		public static void Initialize<THost>(Action<ContainerBuilder> dependencyInjector = null, params Assembly[] handlerAssemblies) where THost : IHost
 		{
-			Initialize<Host>(null, dependencyInjector, handlerAssemblies);
+			Initialize<THost>(null, dependencyInjector, handlerAssemblies);
 		}
-		public static void Initialize<Host>(AppConfig configs, Action<ContainerBuilder> dependencyInjector = null, params Assembly[] handlerAssemblies) where Host : IHost
+		public static void Initialize<THost>(AppConfig configs, Action<ContainerBuilder> dependencyInjector = null, params Assembly[] handlerAssemblies) where THost : IHost
 		{
 			// Handlers are registered before dependencyInjector runs, so the caller's
 			// registrations come later and can override the same keys.
@@ -61,7 +61,7 @@ namespace MiteVel.Core
 			SetJsonSerializerDefaults();
 			CamelCaseJsonSerializer.Converters.Add(new StringEnumConverter(new CamelCaseNamingStrategy(), true));
 			var builder = new ContainerBuilder();
-			builder.RegisterType<Host>().As<IHost>().SingleInstance();
+			builder.RegisterType<THost>().As<IHost>().SingleInstance();
 			InitializeHandlers(builder, handlerAssemblies);
 			dependencyInjector?.Invoke(builder);
 			Container = builder.Build();
@@ -129,7 +129,7 @@ namespace MiteVel.Core
 		/// <summary>
 		/// Each access resolves through the container; SingleInstance keeps it the same object.
 		/// </summary>
-		public static IStoreHandler GloablStoreHandler => GetRegisteredHandler<IStoreHandler>("store", "global");
+		public static IStoreHandler GlobalStoreHandler => GetRegisteredHandler<IStoreHandler>("store", "global");
 		public static IHttpHandler GlobalHttpHandler => GetRegisteredHandler<IHttpHandler>("http", "global");
 		public static INavigationHandler GlobalNavigationHandler => GetRegisteredHandler<INavigationHandler>("navigation", "global");
 		public static event EventHandler<string> OnCultureSet;
@@ -144,12 +144,12 @@ namespace MiteVel.Core
 					lock (_CurrentCultureLock)
 					{
 						if (_CurrentCulture.IsNotEmpty()) return _CurrentCulture;
-						_CurrentCulture = GloablStoreHandler.GetValue(Constants.StoreKeys.Culture).Result?.ToString();
+						_CurrentCulture = GlobalStoreHandler.GetValue(Constants.StoreKeys.Culture).Result?.ToString();
 						// A stored culture that the filter no longer allows is erased from the
 						// store, so the default is used next.
 						if (_CurrentCulture.IsNotEmpty() && !IsCultureAllowed(_CurrentCulture))
 						{
-							GloablStoreHandler.Set(Constants.StoreKeys.Culture, null).Wait();
+							GlobalStoreHandler.Set(Constants.StoreKeys.Culture, null).Wait();
 							_CurrentCulture = null;
 						}
 					}
@@ -214,9 +214,9 @@ namespace MiteVel.Core
 				{
 					handler.Invoke(null, cultureIso);
 				}
-				catch (Exception eee)
+				catch (Exception ex)
 				{
-					LogError($"An error occurred while executing OnCultureSet event handler. {eee}");
+					LogError($"An error occurred while executing OnCultureSet event handler. {ex}");
 				}
 			}
 		}

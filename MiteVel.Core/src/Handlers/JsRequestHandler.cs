@@ -15,9 +15,9 @@ namespace MiteVel.Core.Handlers
 
 		public JsRequestCancellationHandler CancellationHandler { get; }
 
-		public JsRequestHandler(IWebViewWrapper uIHandler)
+		public JsRequestHandler(IWebViewWrapper webViewWrapper)
 		{
-			WebViewWrapper = uIHandler;
+			WebViewWrapper = webViewWrapper;
 			CancellationHandler = new JsRequestCancellationHandler();
 		}
 
@@ -127,10 +127,10 @@ namespace MiteVel.Core.Handlers
 		/// </summary>
 		public void ExecuteJs(string method, params object[] args)
 		{
-			string argsJson = (args == null || args.Length == 0)
+			string script = (args == null || args.Length == 0)
 				? method + "()"
 				: method + "(" + string.Join(",", args.Select(x => JsonConvert.SerializeObject(x))) + ")";
-			ExecuteRawJs(argsJson);
+			ExecuteRawJs(script);
 		}
 
 		public void ExecuteRawJs(string js)

@@ -17,15 +17,15 @@ namespace MiteVel.Core.Providers
     public class LocaleProvider : IDisposable
     {
         public Assembly SourceAssembly { get; }
-        public string EmbeddedLocalResource { get; }
-        public string Culture { get; private set; } = "en";
+        public string EmbeddedLocaleResource { get; }
+        public string Culture { get; private set; } = Constants.Defaults.Culture;
         public string[] Path { get; private set; } = new string[0];
         public JObjectCacheProvider CacheProvider { get; }
 
-        public LocaleProvider(Assembly sourceAssembly, string embeddedLocalResource = "resources.locale.zip")
+        public LocaleProvider(Assembly sourceAssembly, string embeddedLocaleResource = Constants.ResourceNames.Locale)
         {
             SourceAssembly = sourceAssembly ?? throw new ArgumentNullException(nameof(sourceAssembly));
-            EmbeddedLocalResource = embeddedLocalResource;
+            EmbeddedLocaleResource = embeddedLocaleResource;
 
             // The lambda reads Culture and Path at load time, so changing them and clearing the
             // cache is enough to reload.
@@ -65,7 +65,7 @@ namespace MiteVel.Core.Providers
             if (path == null)
                 path = new string[0];
 
-            const string defaultUI = "en";
+            const string defaultUI = Constants.Defaults.Culture;
 
             // An empty culture falls back to "en", and the value is lower-cased to match the
             // lower-cased entry names.
@@ -86,26 +86,26 @@ namespace MiteVel.Core.Providers
 
             JObject jsonData;
 
-            if (EmbeddedLocalResource.ToLower().EndsWith(".zip"))
+            if (EmbeddedLocaleResource.ToLower().EndsWith(".zip"))
             {
                 //prepare base jsonData
                 jsonData = new JObject();
                 // Builds empty nested objects along the path so each loaded file lands at the same
                 // dotted position SelectToken later reads.
-                JObject tJsonData = jsonData;
+                JObject targetJsonData = jsonData;
 
                 foreach (var item in path)
                 {
                     JObject tmp = new JObject();
-                    tJsonData[item] = tmp;
-                    tJsonData = tmp;
+                    targetJsonData[item] = tmp;
+                    targetJsonData = tmp;
                 }
 
                 // Counts the files still wanted; when the culture is "en", only one file is
                 // needed.
-                int didLoadLocales = defaultUI == culture ? 1 : 2;
+                int localesToLoad = defaultUI == culture ? 1 : 2;
 
-                using (var zipStream = SourceAssembly.GetEmbededResource(EmbeddedLocalResource))
+                using (var zipStream = SourceAssembly.GetEmbeddedResource(EmbeddedLocaleResource))
                 {
                     using (var archive = new ZipArchive(zipStream, ZipArchiveMode.Read))
                     {
@@ -130,13 +130,13 @@ namespace MiteVel.Core.Providers
                                 {
                                     string value = reader.ReadToEnd();
 
-                                    tJsonData[isDefaultCulture ? defaultUI : culture] = JToken.Parse(value);
+                                    targetJsonData[isDefaultCulture ? defaultUI : culture] = JToken.Parse(value);
                                 }
                             }
 
-                            didLoadLocales--;
+                            localesToLoad--;
 
-                            if (didLoadLocales == 0)
+                            if (localesToLoad == 0)
                                 break;
                         }
                     }
@@ -144,7 +144,7 @@ namespace MiteVel.Core.Providers
             }
             else
             {
-                jsonData = SourceAssembly.GetEmbededJson(EmbeddedLocalResource);
+                jsonData = SourceAssembly.GetEmbeddedJson(EmbeddedLocaleResource);
             }
 
             //Get the default culture in the requested path

@@ -10,24 +10,24 @@ namespace MiteVel.Core.Handlers.Http
         /// <summary>
         /// Left at the default value of 0 when a null error model is given.
         /// </summary>
-        public HttpStatusCode StatueCode { get; }
+        public HttpStatusCode StatusCode { get; }
 
         /// <summary>
         /// The message becomes the exception's JSON payload as a string token.
         /// </summary>
-        public RouteHandlerException(HttpStatusCode statueCode, string message = null, Exception innerException = null) : base((JToken)message, innerException)
+        public RouteHandlerException(HttpStatusCode statusCode, string message = null, Exception innerException = null) : base((JToken)message, innerException)
         {
-            StatueCode = statueCode;
+            StatusCode = statusCode;
         }
 
         /// <summary>
         /// Status comes from the error model, which is also the payload.
         /// </summary>
-        public RouteHandlerException(HttpResponseErrorModel error, Exception innerException = null) : base((object)error, innerException)
+        public RouteHandlerException(HttpResponseErrorModel error, Exception innerException = null) : base(error, innerException)
         {
             if (error != null)
             {
-                StatueCode = error.Status;
+                StatusCode = error.Status;
             }
         }
     }

@@ -16,7 +16,7 @@ using System.Web;
 
 namespace MiteVel.Core.Handlers
 {
-    public abstract class HttptHandler : Handler, IHttpHandler
+    public abstract class HttpHandler : Handler, IHttpHandler
     {
         public RouteCollection Routes { get; set; }
 
@@ -59,7 +59,7 @@ namespace MiteVel.Core.Handlers
         /// Routes are found by reflection on the runtime type, so routes declared in subclasses are
         /// picked up.
         /// </summary>
-        public HttptHandler()
+        public HttpHandler()
         {
             Routes = GetRouteCollection(this);
         }
@@ -201,14 +201,12 @@ namespace MiteVel.Core.Handlers
                         // changed in place.
                         request.QueryParams = data;
 
-                        var result = await route.Invoke(this, request, cancellationToken);
-
-                        return result;
+                        return await route.Invoke(this, request, cancellationToken);
                     }
                     catch (RouteHandlerException httpErrorException)
                     {
                         // This is to catch errors that route throws 
-                        status = httpErrorException.StatueCode;
+                        status = httpErrorException.StatusCode;
                         throw httpErrorException;
                     }
                     catch (OperationCanceledException)
@@ -283,7 +281,7 @@ namespace MiteVel.Core.Handlers
             }
         }
 
-        public static RouteCollection GetRouteCollection(HttptHandler handler)
+        public static RouteCollection GetRouteCollection(HttpHandler handler)
         {
             var type = handler.GetType();
             var attributeType = typeof(RouteAttribute);
